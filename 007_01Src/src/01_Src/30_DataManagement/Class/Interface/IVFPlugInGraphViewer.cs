@@ -1,0 +1,5 @@
+namespace TelbeRen.DormeDor.Data {
+    public interface IVFPlugInGraphViewer {
+        void SetMainView(object viewModel);
+    }
+}

@@ -1,0 +1,12 @@
+namespace TelbeRen.DormeDor.Data{
+        public enum LineStyleType
+    {
+        NoLine,
+        Continuous,
+        Dashed,
+        DashDotted,
+        Dotted
+    
+
+    }
+}

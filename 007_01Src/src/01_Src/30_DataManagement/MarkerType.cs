@@ -1,0 +1,13 @@
+namespace TelbeRen.DormeDor.Data{
+        public enum MarkerType
+    {
+        NoMarker, 
+        Cross,   
+        Plus,    
+        Triangle,
+        Square,  
+        Circle,  
+        Dot = 10
+       
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace TelbeRen.DormeDor.Data{
+        public enum ColumnEntryType
+    {
+        String, 
+        Number, 
+        Link  
+    }
+}

@@ -1,0 +1,6 @@
+namespace TelbeRen.DormeDor.Data {
+    public enum DataTransferModeType {
+        Instantaneous,
+        WaitForRowCompletion
+    }
+}

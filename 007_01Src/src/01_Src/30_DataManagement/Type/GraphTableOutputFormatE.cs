@@ -1,0 +1,7 @@
+namespace TelbeRen.DormeDor.Data {
+    public enum GraphTableOutputFormatE {
+        html,
+        excel,
+        plugin
+    }
+}

@@ -1,0 +1,7 @@
+namespace TelbeRen.DormeDor.Data {
+    public enum GraphTableType {
+        NoPlots,
+        OneXMultipleY,
+        XYPairs
+    }
+}

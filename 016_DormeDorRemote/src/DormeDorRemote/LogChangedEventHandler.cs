@@ -1,0 +1,8 @@
+namespace TelbeRen.DormeDor.DormeDorRemote
+{
+    /// <summary>
+    /// Handler for log changed events
+    /// </summary>
+    /// <param name="logEntry">The string of the entry just added</param>
+    public delegate void LogChangedEventHandler(string logEntry);
+}

@@ -1,0 +1,14 @@
+namespace TelbeRen.DormeDor.Instruments
+{
+	/// <summary>
+	/// Memory configuration for data generator modules.
+	/// </summary>
+	public enum M8000MemoryConfigurationE
+	{
+		SINGle,
+		DUAL,
+		FOUR,
+		IFO,
+		INT
+	} // M8000MemoryConfigurationE
+}

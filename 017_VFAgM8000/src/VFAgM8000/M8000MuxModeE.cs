@@ -1,0 +1,10 @@
+namespace TelbeRen.DormeDor.Instruments
+{
+	public enum M8000MuxModeE
+	{
+		NONe,
+		MUX,
+		DMUX,
+		BOTH,
+	}
+}

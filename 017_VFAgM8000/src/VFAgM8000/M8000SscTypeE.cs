@@ -1,0 +1,21 @@
+namespace TelbeRen.DormeDor.Instruments
+{
+	/// <summary>
+	/// Defines the SSC modulation type for M8000 clock generator configuration.
+	/// </summary>
+	/// <remarks>
+	/// SSC type determines whether the spread spectrum clocking modulation is applied as
+	/// downspread/upspread or centerspread to the clock signal.
+	/// </remarks>
+	public enum M8000SscTypeE
+	{
+		/// <summary>
+		/// Specifies downspread/upspread type of SSC modulation.
+		/// </summary>
+		DOWN,
+		/// <summary>
+		/// Specifies centerspread type of SSC modulation.
+		/// </summary>
+		CENTer
+	}
+}

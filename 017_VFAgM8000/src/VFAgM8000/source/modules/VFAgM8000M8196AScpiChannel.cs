@@ -1,0 +1,75 @@
+using System;
+using TelbeRen.DormeDor.Base;
+
+namespace TelbeRen.DormeDor.Instruments
+{
+    public class M8196AScpiChannel : M8000ScpiWrapperGroup, ISignalStateScpiChannel, IAmplifierScpiChannel, IMultitoneSinusoidalInterferenceScpiChannel
+    {
+        public M8196AScpiChannel(VFAgM8000 system, string identifier) : base(system, identifier) { }
+
+        public Func<bool> IsRunning => ScpiQueryWithIdentifier.GetInstance<bool>(System, Identifier, ":STAT:INST:RUN");
+        public Func<bool> WaitForRunning => ScpiQueryWithIdentifier.GetInstance<bool>(System, Identifier, ":STAT:INST:RUN:WAIT");
+        public Func<bool> HasClockLoss => ScpiQueryWithIdentifier.GetInstance<bool>(System, Identifier, ":STAT:INST:CLOS");
+        public Func<bool> HasOverload => ScpiQueryWithIdentifier.GetInstance<bool>(System, Identifier, ":STAT:INST:OVER");
+
+        public IInstrumentParameter<M8000MultiChannelCouplingE> ChannelCoupling => new ScpiParameterWithIdentifier<M8000MultiChannelCouplingE>(System, Identifier, ":SOUR:MEM:CONF:COUP", M8000MultiChannelCouplingE.ONET);
+        public IInstrumentParameter<bool> OutputState => new ScpiParameterWithIdentifier<bool>(System, Identifier, ":OUTP:STAT", false);
+        public IInstrumentParameterWithRange<double> TerminationVoltage => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":OUTP:TVOL", 0d, 0d, 0d);
+        public IInstrumentParameterWithRange<double> Amplitude => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:VOLT", 0d, 0d, 1d);
+        public IInstrumentParameterWithRange<double> Offset => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:VOLT:OFFS", 0d, 0d, 0d);
+        public IInstrumentParameterWithRange<double> High => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:VOLT:HIGH", 0d, 0d, 0d);
+        public IInstrumentParameterWithRange<double> Low => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:VOLT:LOW", 0d, 0d, 0d);
+        public IInstrumentParameterWithRange<double> TransitionTime => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:PULS:TRAN", 0d, 0d, 0d);
+        public IInstrumentParameterWithRange<double> Delay => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:PULS:DEL", 0d, 0d, 0d);
+
+
+        // Jitter Parameters
+        public IInstrumentParameter<M8000JitterUnitE> JitterUnit => new ScpiParameterWithIdentifier<M8000JitterUnitE>(System, Identifier, ":SOUR:JITT:HFR:UNIT", M8000JitterUnitE.UINTerval);
+        public IInstrumentParameter<bool> PeriodicJitter1State => new ScpiParameterWithIdentifier<bool>(System, Identifier, ":SOUR:JITT:HFR:PER1:STAT", false);
+        public IInstrumentParameterWithRange<double> PeriodicJitter1Amplitude => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:JITT:HFR:PER1:AMPL", 0d, 0d, 0d);  // Unit = JitterUnit settings 
+        public IInstrumentParameterWithRange<double> PeriodicJitter1Frequency => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:JITT:HFR:PER1:FREQ", 0d, 0d, 0d);
+        public IInstrumentParameter<bool> PeriodicJitter2State => new ScpiParameterWithIdentifier<bool>(System, Identifier, ":SOUR:JITT:HFR:PER2:STAT", false);
+        public IInstrumentParameterWithRange<double> PeriodicJitter2Amplitude => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:JITT:HFR:PER2:AMPL", 0d, 0d, 0d);// Unit = JitterUnit settings 
+        public IInstrumentParameterWithRange<double> PeriodicJitter2Frequency => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:JITT:HFR:PER2:FREQ", 0d, 0d, 0d);
+        public IInstrumentParameter<bool> RandomJitterState => new ScpiParameterWithIdentifier<bool>(System, Identifier, ":SOUR:JITT:HFR:RAND:STAT", false);
+        public IInstrumentParameterWithRange<double> RandomJitterAmplitude => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:JITT:HFR:RAND:AMPL", 0d, 0d, 0d); // Unit = JitterUnit settings 
+        public IInstrumentParameterWithRange<double> RandomJitterLowPassFilter => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:JITT:HFR:RAND:FILT:LPAS:VAL", 0d, 0d, 0d);
+        public IInstrumentParameterWithRange<double> RandomJitterHighPassFilter => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:JITT:HFR:RAND:FILT:HPAS:VAL", 0d, 0d, 0d);
+
+        // Amplifier Parameters
+        public IInstrumentParameter<bool> EmbeddingState => new ScpiParameterWithIdentifier<bool>(System, Identifier, ":OUTP:EMB:SPAR:STAT", false);
+        public IInstrumentParameter<string> EmbeddingProfile => new ScpiParameterWithIdentifier<string>(System, Identifier, ":OUTP:EMB:SPAR:PROF", null);
+        public IInstrumentParameterWithRange<int> EmbeddingInputPort => new ScpiParameterWithRangeAndIdentifier<int>(System, Identifier, ":OUTP:EMB:SPAR:IPOR", 0, 0, 0);
+        public IInstrumentParameterWithRange<int> EmbeddingOutputPort => new ScpiParameterWithRangeAndIdentifier<int>(System, Identifier, ":OUTP:EMB:SPAR:OPOR", 0, 0, 0);
+        public IInstrumentParameter<bool> DeEmbeddingStandardCable => new ScpiParameterWithIdentifier<bool>(System, Identifier, "OUTP:DEMB:SCAB:STAT", false);
+        public IInstrumentParameter<bool> DeEmbeddingState => new ScpiParameterWithIdentifier<bool>(System, Identifier, ":OUTP:DEMB:SPAR:STAT", false);
+        public IInstrumentParameter<string> DeEmbeddingProfile => new ScpiParameterWithIdentifier<string>(System, Identifier, ":OUTP:DEMB:SPAR:PROF", null);
+        public IInstrumentParameterWithRange<int> DeEmbeddingInputPort => new ScpiParameterWithRangeAndIdentifier<int>(System, Identifier, ":OUTP:DEMB:SPAR:IPOR", 0, 0, 0);
+        public IInstrumentParameterWithRange<int> DeEmbeddingOutputPort => new ScpiParameterWithRangeAndIdentifier<int>(System, Identifier, ":OUTP:DEMB:SPAR:OPOR", 0, 0, 0);
+
+        // Interference generation parameters
+        public IInstrumentParameter<bool> RandomInterferenceOutputState => new ScpiParameterWithRangeAndIdentifier<bool>(System, Identifier, ":SOUR:INT:RAND:STAT", false, false, false);
+        public IInstrumentParameter<InterferenceMode> RandomInterferenceMode => new ScpiParameterWithIdentifier<InterferenceMode>(System, Identifier, ":SOUR:INT:RAND:MODE", InterferenceMode.OFF);
+        public IInstrumentParameterWithRange<double> RandomInterferenceAmplitude => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:INT:RAND:AMPL", 0d, 0d, 0d);
+        public IInstrumentParameterWithRange<double> RandomInterferenceHighestFrequency => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:INT:RAND:HFR", 0d, 0d, 0d);
+        public IInstrumentParameterWithRange<double> RandomInterferenceLowestFrequency => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:INT:RAND:LFR", 0d, 0d, 0d);
+        public IInstrumentParameterWithRange<double> RandomInterferenceCrestFactor => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:INT:RAND:CRES", 0d, 0d, 0d);
+        public IInstrumentParameter<M8000CrestFactorUnitE> RandomInterferenceCrestFactorUnit => new ScpiParameterWithIdentifier<M8000CrestFactorUnitE>(System, Identifier, ":SOUR:INT:RAND:CRES:UNIT", M8000CrestFactorUnitE.LIN);
+
+        public IInstrumentParameterWithRange<double> SinusoidalInterferenceFrequency => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:INT:SIN:FREQ", 0d, 0d, 0d);
+        public IInstrumentParameterWithRange<double> MultitoneSinusoidalInterferenceAmplitudeCorrectionFactor => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:VOLT:CFAM", 0d, 0d, 0d);
+
+
+        public IInstrumentParameter<bool> SinusoidalInterferenceOutputState1 => new ScpiParameterWithIdentifier<bool>(System, Identifier, ":SOUR:INT:SIN:STAT1", false);
+        public IInstrumentParameter<InterferenceMode> SinusoidalInterferenceMode1 => new ScpiParameterWithIdentifier<InterferenceMode>(System, Identifier, ":SOUR:INT:SIN:TON1", InterferenceMode.OFF);
+        public IInstrumentParameterWithRange<double> SinusoidalInterferenceFrequency1 => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:INT:SIN:TFR1", 0d, 0d, 0d);
+        public IInstrumentParameterWithRange<double> SinusoidalInterferenceAmplitude1 => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:INT:SIN:AMPL1", 0d, 0d, 1d);
+        public IInstrumentParameterWithRange<double> SinusoidalInterferencePhase1 => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:INT:SIN:PHAS1", 0d, 0d, 0d);
+
+        public IInstrumentParameter<bool> SinusoidalInterferenceOutputState2 => new ScpiParameterWithIdentifier<bool>(System, Identifier, ":SOUR:INT:SIN:STAT2", false);
+        public IInstrumentParameter<InterferenceMode> SinusoidalInterferenceMode2 => new ScpiParameterWithIdentifier<InterferenceMode>(System, Identifier, ":SOUR:INT:SIN:TON2", InterferenceMode.OFF);
+        public IInstrumentParameterWithRange<double> SinusoidalInterferenceFrequency2 => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:INT:SIN:TFR2", 0d, 0d, 0d);
+        public IInstrumentParameterWithRange<double> SinusoidalInterferenceAmplitude2 => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:INT:SIN:AMPL2", 0d, 0d, 1d);
+        public IInstrumentParameterWithRange<double> SinusoidalInterferencePhase2 => new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":SOUR:INT:SIN:PHAS2", 0d, 0d, 0d);
+    }
+}
