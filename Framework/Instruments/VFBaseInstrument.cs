@@ -1,0 +1,46 @@
+using System;
+using TelbeRen.DormeDor.Base;
+
+namespace TelbeRen.DormeDor.Instruments
+{
+    /// <summary>
+    /// What every instrument has: its identity, its address and its connection state.
+    /// </summary>
+    public abstract class VFBaseInstrument : IVFComponentClass, IVFInstrument
+    {
+        protected VFString m_company = new VFString("Company", "");
+        protected VFString m_model = new VFString("Model", "");
+        protected VFBoolean m_DoNotConnect = new VFBoolean("Do not connect", true);
+
+        public string Name { get; set; }
+
+        public string Model
+        {
+            get { return m_model.Value; }
+        }
+
+        public string Company
+        {
+            get { return m_company.Value; }
+        }
+
+        public string Address { get; protected set; }
+
+        public bool Connected { get; protected set; }
+
+        public bool DoNotConnect
+        {
+            get { return m_DoNotConnect.Value; }
+            set { m_DoNotConnect.Value = value; }
+        }
+
+        public virtual bool OnCreate()
+        {
+            return true;
+        }
+
+        public abstract void Connect(string address, TimeSpan timeOut, bool queryIdentity, bool performReset);
+
+        public abstract void Disconnect();
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace TelbeRen.DormeDor.Instruments
+{
+    /// <summary>
+    /// An error that an instrument reported, or that its driver found.
+    /// </summary>
+    public class VFInstrumentException : Exception
+    {
+        public VFInstrumentException(string message) : base(message)
+        {
+        }
+    }
+}

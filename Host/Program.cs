@@ -1,0 +1,234 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using TelbeRen.DormeDor.Base;
+using TelbeRen.DormeDor.Instruments;
+
+namespace TelbeRen.DormeDor.Host
+{
+    /// <summary>
+    /// Does the DormeDor host's part: loads a plug-in, creates its component through its VFInstanceCreator,
+    /// connects an instrument to --address and runs each call (a member chain with literal arguments) on it.
+    /// DormeDorHost.exe &lt;plug-in.dll&gt; [--address &lt;VISA address&gt;] [&lt;call&gt; ...]
+    /// </summary>
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            return Run(args, Console.Out, Console.Error);
+        }
+
+        public static int Run(string[] args, TextWriter output, TextWriter error)
+        {
+            if (args.Length == 0)
+            {
+                error.WriteLine("usage: DormeDorHost <plug-in.dll> [--address <VISA address>] [<call> ...]");
+                return 2;
+            }
+            IVFInstrument instrument = null;
+            try
+            {
+                List<string> calls = args.Skip(1).ToList();
+                string address = null;
+                int option = calls.IndexOf("--address");
+                if (option >= 0)
+                {
+                    address = calls[option + 1];
+                    calls.RemoveRange(option, 2);
+                }
+
+                object component = CreateComponent(args[0]);
+                PropertyInfo name = component.GetType().GetProperty("Name");
+                output.WriteLine("Created " + component.GetType().FullName + (name == null ? "" : ": " + name.GetValue(component)));
+
+                instrument = component as IVFInstrument;
+                if (instrument != null && address != null)
+                {
+                    instrument.DoNotConnect = false;
+                    instrument.Connect(address, TimeSpan.FromSeconds(5), true, false);
+                    output.WriteLine("Connected to " + address + ": Model " + instrument.Model + ", Company " + instrument.Company);
+                }
+
+                foreach (string call in calls)
+                {
+                    object result;
+                    bool isVoid = Invoke(component, call, out result);
+                    output.WriteLine(call + (isVoid ? ": done" : " = " + Format(result)));
+                }
+                return 0;
+            }
+            catch (Exception e)
+            {
+                while (e is TargetInvocationException && e.InnerException != null)
+                {
+                    e = e.InnerException;
+                }
+                error.WriteLine("Error: " + e.Message);
+                return 1;
+            }
+            finally
+            {
+                if (instrument != null && instrument.Connected)
+                {
+                    instrument.Disconnect();
+                }
+            }
+        }
+
+        /// <summary>Loads the plug-in assembly and creates its component as DormeDor does.</summary>
+        public static IVFComponentClass CreateComponent(string pluginPath)
+        {
+            Assembly plugin = Assembly.LoadFrom(Path.GetFullPath(pluginPath));
+            Type creatorType = plugin.GetTypes().FirstOrDefault(t => t.Name == "VFInstanceCreator" && typeof(VFComponent).IsAssignableFrom(t));
+            if (creatorType == null)
+            {
+                throw new InvalidOperationException(pluginPath + " holds no VFInstanceCreator");
+            }
+            VFComponent creator = (VFComponent)Activator.CreateInstance(creatorType, true);
+            return creator.CreateInstance();
+        }
+
+        /// <summary>Runs a chain such as GetChannel(1).SetVoltage(3.3); false when it ends in a value.</summary>
+        public static bool Invoke(object target, string call, out object result)
+        {
+            result = target;
+            bool isVoid = false;
+            int position = 0;
+            while (position < call.Length)
+            {
+                if (result == null)
+                {
+                    throw new NullReferenceException("'" + call.Substring(0, position) + "' gave null");
+                }
+                int end = position;
+                while (end < call.Length && (char.IsLetterOrDigit(call[end]) || call[end] == '_'))
+                {
+                    end++;
+                }
+                string member = call.Substring(position, end - position);
+                List<string> arguments = null;
+                if (end < call.Length && call[end] == '(')
+                {
+                    arguments = ParseArguments(call, ref end);
+                }
+                position = end < call.Length && call[end] == '.' ? end + 1 : end;
+                if (end < call.Length && call[end] != '.')
+                {
+                    throw new FormatException("Cannot read the call '" + call + "' at position " + end);
+                }
+
+                PropertyInfo property = arguments == null ? result.GetType().GetProperty(member) : null;
+                if (property != null)
+                {
+                    result = property.GetValue(result);
+                    isVoid = false;
+                    continue;
+                }
+                MethodInfo method;
+                object[] values = Bind(result.GetType(), member, arguments ?? new List<string>(), out method);
+                isVoid = method.ReturnType == typeof(void);
+                result = method.Invoke(result, values);
+            }
+            return isVoid;
+        }
+
+        private static List<string> ParseArguments(string call, ref int position)
+        {
+            List<string> arguments = new List<string>();
+            int start = ++position;
+            bool quoted = false;
+            for (; position < call.Length; position++)
+            {
+                char c = call[position];
+                if (c == '"')
+                {
+                    quoted = !quoted;
+                }
+                else if (!quoted && (c == ',' || c == ')'))
+                {
+                    string argument = call.Substring(start, position - start).Trim();
+                    if (argument.Length > 0 || c == ',' || arguments.Count > 0)
+                    {
+                        arguments.Add(argument);
+                    }
+                    start = position + 1;
+                    if (c == ')')
+                    {
+                        position++;
+                        return arguments;
+                    }
+                }
+            }
+            throw new FormatException("Missing ')' in '" + call + "'");
+        }
+
+        private static object[] Bind(Type type, string name, List<string> arguments, out MethodInfo method)
+        {
+            foreach (MethodInfo candidate in type.GetMethods().Where(m => m.Name == name && m.GetParameters().Length == arguments.Count))
+            {
+                ParameterInfo[] parameters = candidate.GetParameters();
+                object[] values = new object[arguments.Count];
+                int i = 0;
+                while (i < values.Length && TryConvert(arguments[i], parameters[i].ParameterType, out values[i]))
+                {
+                    i++;
+                }
+                if (i == values.Length)
+                {
+                    method = candidate;
+                    return values;
+                }
+            }
+            throw new MissingMethodException(type.Name + " has no member " + name + " taking (" + string.Join(", ", arguments) + ")");
+        }
+
+        private static bool TryConvert(string literal, Type type, out object value)
+        {
+            value = null;
+            if (literal.Length >= 2 && literal[0] == '"' && literal[literal.Length - 1] == '"')
+            {
+                value = literal.Substring(1, literal.Length - 2);
+                return type == typeof(string) || type == typeof(object);
+            }
+            if (type.IsEnum)
+            {
+                if (!Enum.GetNames(type).Contains(literal))
+                {
+                    return false;
+                }
+                value = Enum.Parse(type, literal);
+                return true;
+            }
+            if (type == typeof(bool))
+            {
+                value = literal == "true";
+                return literal == "true" || literal == "false";
+            }
+            double number;
+            if (type.IsPrimitive && double.TryParse(literal, NumberStyles.Float, CultureInfo.InvariantCulture, out number)
+                && (type == typeof(double) || type == typeof(float) || number == Math.Floor(number)))
+            {
+                value = Convert.ChangeType(number, type, CultureInfo.InvariantCulture);
+                return true;
+            }
+            return false;
+        }
+
+        public static string Format(object value)
+        {
+            if (value == null)
+            {
+                return "null";
+            }
+            if (value is IEnumerable && !(value is string))
+            {
+                return string.Join(", ", ((IEnumerable)value).Cast<object>().Select(Format));
+            }
+            return Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using System.IO;
+using InstrumentSimulator;
+
+namespace DormeDor.Tests
+{
+    /// <summary>Test helpers: a simulated instrument on a free loopback port, and the host run in-process.</summary>
+    public static class Simulated
+    {
+        public static ScpiSimulator Start(string model)
+        {
+            ScpiSimulator simulator = new ScpiSimulator(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "profiles", model + ".txt"));
+            simulator.Start(0);
+            return simulator;
+        }
+
+        public static string Address(ScpiSimulator simulator)
+        {
+            return "TCPIP0::127.0.0.1::" + simulator.Port + "::SOCKET";
+        }
+
+        /// <summary>Runs DormeDorHost with a plug-in of the test's folder; returns the exit code, the output and the errors.</summary>
+        public static int Host(out string output, out string error, string plugin, params string[] arguments)
+        {
+            StringWriter outWriter = new StringWriter(), errorWriter = new StringWriter();
+            string[] args = new string[arguments.Length + 1];
+            args[0] = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, plugin);
+            arguments.CopyTo(args, 1);
+            int exitCode = TelbeRen.DormeDor.Host.Program.Run(args, outWriter, errorWriter);
+            output = outWriter.ToString();
+            error = errorWriter.ToString();
+            return exitCode;
+        }
+    }
+}
