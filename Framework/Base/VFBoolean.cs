@@ -3,15 +3,12 @@ namespace TelbeRen.DormeDor.Base
     /// <summary>
     /// A named boolean setting.
     /// </summary>
-    public class VFBoolean
+    public class VFBoolean : VFObject
     {
-        public VFBoolean(string name, bool value)
+        public VFBoolean(string name, bool value) : base(name)
         {
-            Name = name;
             Value = value;
         }
-
-        public string Name { get; }
 
         public bool Value { get; set; }
     }

@@ -3,15 +3,12 @@ namespace TelbeRen.DormeDor.Base
     /// <summary>
     /// A named string setting.
     /// </summary>
-    public class VFString
+    public class VFString : VFObject
     {
-        public VFString(string name, string value)
+        public VFString(string name, string value) : base(name)
         {
-            Name = name;
             Value = value;
         }
-
-        public string Name { get; }
 
         public string Value { get; set; }
     }

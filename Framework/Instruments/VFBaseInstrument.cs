@@ -6,13 +6,19 @@ namespace TelbeRen.DormeDor.Instruments
     /// <summary>
     /// What every instrument has: its identity, its address and its connection state.
     /// </summary>
-    public abstract class VFBaseInstrument : IVFComponentClass, IVFInstrument
+    public abstract class VFBaseInstrument : VFObject, IVFComponentClass, IVFInstrument
     {
+        protected VFBaseInstrument()
+        {
+        }
+
+        protected VFBaseInstrument(string name) : base(name)
+        {
+        }
+
         protected VFString m_company = new VFString("Company", "");
         protected VFString m_model = new VFString("Model", "");
         protected VFBoolean m_DoNotConnect = new VFBoolean("Do not connect", true);
-
-        public string Name { get; set; }
 
         public string Model
         {

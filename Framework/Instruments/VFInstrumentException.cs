@@ -10,5 +10,9 @@ namespace TelbeRen.DormeDor.Instruments
         public VFInstrumentException(string message) : base(message)
         {
         }
+
+        public VFInstrumentException(string message, Exception innerException) : base(message, innerException)
+        {
+        }
     }
 }

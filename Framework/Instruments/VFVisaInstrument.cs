@@ -18,6 +18,10 @@ namespace TelbeRen.DormeDor.Instruments
         {
         }
 
+        public VFVisaInstrument(string name) : base(name)
+        {
+        }
+
         public string ErrorQueryString { get; set; } = ":SYST:ERR?";
 
         public string DefaultNoErrorString { get; set; } = "0,\"No error\"";
@@ -45,6 +49,19 @@ namespace TelbeRen.DormeDor.Instruments
                     m_model.Value = identity[1].Trim();
                 }
             }
+            ConnectSpecific(address, timeOut, queryIdentity, performReset);
+        }
+
+        /// <summary>
+        /// What a driver does once its session is open.
+        /// </summary>
+        protected virtual void ConnectSpecific(string address, TimeSpan timeOut, bool queryIdentity, bool performReset)
+        {
+        }
+
+        public virtual void Reset()
+        {
+            SendCommand("*RST");
         }
 
         public override void Disconnect()
@@ -59,39 +76,79 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SendCommand(string command)
         {
-            if (!Connected)
+            SendCommandWithoutErrorQuery(command);
+            if (Connected)
             {
-                return;
+                CheckForError(command);
             }
-            m_Visa.WriteLine(command);
-            CheckForError(command);
+        }
+
+        public void SendCommandWithoutErrorQuery(string command)
+        {
+            if (Connected)
+            {
+                m_Visa.WriteLine(command);
+            }
         }
 
         public string QueryString(string command)
+        {
+            string reply = QueryStringWithoutErrorQuery(command);
+            if (Connected)
+            {
+                CheckForError(command);
+            }
+            return reply;
+        }
+
+        public string QueryStringWithoutErrorQuery(string command)
         {
             if (!Connected)
             {
                 return string.Empty;
             }
             m_Visa.WriteLine(command);
-            string reply = m_Visa.ReadLine();
-            CheckForError(command);
-            return reply;
+            return m_Visa.ReadLine();
         }
 
         public double QueryDouble(string label, string command)
         {
             string reply = QueryString(command);
-            if (reply.Length == 0)
+            double value = 0;
+            if (reply.Length > 0 && !double.TryParse(reply, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
             {
-                return 0;
-            }
-            double value;
-            if (!double.TryParse(reply, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
-            {
-                throw new VFInstrumentException(Name + ": " + label + ": '" + reply + "' is not a number");
+                throw NotA("number", label, reply);
             }
             return value;
+        }
+
+        public int QueryInt(string label, string command)
+        {
+            string reply = QueryString(command);
+            int value = 0;
+            if (reply.Length > 0 && !int.TryParse(reply, NumberStyles.Integer, CultureInfo.InvariantCulture, out value))
+            {
+                throw NotA("whole number", label, reply);
+            }
+            return value;
+        }
+
+        /// <summary>
+        /// 1 or ON is true; 0, OFF or no answer (offline) is false.
+        /// </summary>
+        public bool QueryBool(string label, string command)
+        {
+            string reply = QueryString(command).Trim().ToUpperInvariant();
+            if (reply != "1" && reply != "ON" && reply != "0" && reply != "OFF" && reply.Length > 0)
+            {
+                throw NotA("boolean", label, reply);
+            }
+            return reply == "1" || reply == "ON";
+        }
+
+        private VFInstrumentException NotA(string kind, string label, string reply)
+        {
+            return new VFInstrumentException(Name + ": " + label + ": '" + reply + "' is not a " + kind);
         }
 
         /// <summary>

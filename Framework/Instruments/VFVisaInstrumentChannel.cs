@@ -32,9 +32,24 @@ namespace TelbeRen.DormeDor.Instruments
             m_Parent.SendCommand(command);
         }
 
+        protected string QueryString(string command)
+        {
+            return m_Parent.QueryString(command);
+        }
+
         protected double QueryDouble(string label, string command)
         {
             return m_Parent.QueryDouble(label, command);
+        }
+
+        protected int QueryInt(string label, string command)
+        {
+            return m_Parent.QueryInt(label, command);
+        }
+
+        protected bool QueryBool(string label, string command)
+        {
+            return m_Parent.QueryBool(label, command);
         }
     }
 }

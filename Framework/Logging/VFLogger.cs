@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+
+namespace TelbeRen.DormeDor.Logging
+{
+    /// <summary>
+    /// DormeDor's log: one line per entry, with its time and level, on the standard error stream.
+    /// </summary>
+    public class VFLogger
+    {
+        public static VFLogger Instance { get; } = new VFLogger();
+
+        public TextWriter Writer { get; set; } = Console.Error;
+
+        public void Critical(string message)
+        {
+            Write("Critical", message);
+        }
+
+        public void Warning(string message)
+        {
+            Write("Warning", message);
+        }
+
+        public void Tracing(string message)
+        {
+            Write("Tracing", message);
+        }
+
+        public void Internal(Exception exception)
+        {
+            Write("Internal", exception.ToString());
+        }
+
+        private void Write(string level, string message)
+        {
+            lock (this)
+            {
+                Writer.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + level + ": " + message);
+            }
+        }
+    }
+}
