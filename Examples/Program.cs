@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+
+namespace TelbeRen.DormeDor.Examples
+{
+    /// <summary>
+    /// DormeDorExamples.exe &lt;example&gt; [args]: runs one example of a library.
+    /// </summary>
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            return Run(args, Console.Out, Console.Error);
+        }
+
+        public static int Run(string[] args, TextWriter output, TextWriter error)
+        {
+            try
+            {
+                switch (args.Length > 0 ? args[0] : "")
+                {
+                    default:
+                        error.WriteLine("usage: DormeDorExamples <example> [args]");
+                        return 2;
+                }
+            }
+            catch (Exception e)
+            {
+                error.WriteLine("Error: " + e.Message);
+                return 1;
+            }
+        }
+    }
+}
