@@ -172,5 +172,21 @@ namespace TelbeRen.DormeDor.Instruments
                 throw new VFInstrumentException(Name + ": '" + command + "' gave " + string.Join("; ", errors));
             }
         }
+
+        /// <summary>
+        /// Queries an IEEE 488.2 definite-length block (#&lt;n&gt;&lt;length&gt;&lt;bytes&gt;) and returns its bytes;
+        /// empty when not connected.
+        /// </summary>
+        public byte[] QueryUInt8Array(string label, string command)
+        {
+            if (!Connected)
+            {
+                return new byte[0];
+            }
+            m_Visa.WriteLine(command);
+            byte[] data = m_Visa.ReadBlock(label);
+            CheckForError(command);
+            return data;
+        }
     }
 }

@@ -83,5 +83,33 @@ namespace TelbeRen.DormeDor.VisaInstrument
             m_Stream.Close();
             m_Client.Close();
         }
+
+        /// <summary>
+        /// Reads a definite-length block (#&lt;n&gt;&lt;length&gt;&lt;bytes&gt;) and the line end after it.
+        /// </summary>
+        public byte[] ReadBlock(string label)
+        {
+            int digits = m_Reader.ReadByte() == '#' ? m_Reader.ReadByte() - '0' : -1;
+            if (digits < 1 || digits > 9)
+            {
+                throw new IOException(label + ": the instrument sent no definite-length block");
+            }
+            byte[] data = ReadBytes(int.Parse(s_Encoding.GetString(ReadBytes(digits))));
+            ReadLine();
+            return data;
+        }
+
+        private byte[] ReadBytes(int count)
+        {
+            byte[] data = new byte[count];
+            for (int read = 0, n; read < count; read += n)
+            {
+                if ((n = m_Reader.Read(data, read, count - read)) <= 0)
+                {
+                    throw new IOException("The instrument closed the connection");
+                }
+            }
+            return data;
+        }
     }
 }
