@@ -166,7 +166,7 @@ namespace TelbeRen.DormeDor.Instruments
             if (!Connected)
                 return retValue;
 
-            retValue = QueryDouble("Data Rate", ":CREC:RATE?");
+            retValue = QueryDouble("Data Rate", ":CREC:CRAT?");
 
             return retValue;
         }
