@@ -222,9 +222,9 @@ namespace InstrumentSimulator
                 {
                     return "1";
                 }
-                if (header == "SYST:ERR?")
+                if (header.EndsWith("SYST:ERR?"))
                 {
-                    return m_Errors.Count > 0 ? m_Errors.Dequeue() : NoError;
+                    return NextError(header, arguments);
                 }
                 if (header.EndsWith("?"))
                 {
@@ -294,5 +294,38 @@ namespace InstrumentSimulator
         {
             return arguments.Length > 0 ? header + " " + arguments : header;
         }
+
+        /// <summary>Puts an entry into the error queue of another error query, e.g. MEAS:SYST:ERR? (a subsystem's own queue).</summary>
+        public void AddError(string errorQuery, string error)
+        {
+            lock (m_Lock)
+            {
+                ErrorQueue(Header(errorQuery)).Enqueue(error);
+            }
+        }
+
+        /// <summary>The oldest entry of the query's queue; when empty, the profile's reply to the query, or 0,"No error".</summary>
+        private string NextError(string header, string arguments)
+        {
+            Queue<string> errors = ErrorQueue(header);
+            string noError;
+            return errors.Count > 0 ? errors.Dequeue() : m_Profile.TryGetValue(QueryKey(header, arguments), out noError) ? noError : NoError;
+        }
+
+        private Queue<string> ErrorQueue(string header)
+        {
+            Queue<string> errors;
+            if (header == "SYST:ERR?")
+            {
+                return m_Errors;
+            }
+            if (!m_SubsystemErrors.TryGetValue(header, out errors))
+            {
+                m_SubsystemErrors[header] = errors = new Queue<string>();
+            }
+            return errors;
+        }
+
+        private readonly Dictionary<string, Queue<string>> m_SubsystemErrors = new Dictionary<string, Queue<string>>(StringComparer.OrdinalIgnoreCase);
     }
 }
