@@ -19,6 +19,9 @@ namespace TelbeRen.DormeDor.Examples
             {
                 switch (args.Length > 0 ? args[0] : "")
                 {
+                    case "jbert-files":
+                        JBertFilesExample.Run(args[1], output);
+                        return 0;
                     default:
                         error.WriteLine("usage: DormeDorExamples <example> [args]");
                         return 2;

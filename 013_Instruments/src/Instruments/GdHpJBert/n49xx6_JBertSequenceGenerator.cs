@@ -113,7 +113,7 @@ namespace TelbeRen.DormeDor.Instruments
         {
             m_TriggerOnSyncBlock = true;
             m_SourceChannelNumber = 0;
-            m_FilenameFormatString = @"$B_$C.ptrn";
+            m_FilenameFormatString = @"$N_$C.ptrn";
             m_UseSecondChannel = false;
             m_AnalyzerChannel = 0;
             m_TriggerType = TriggerTypeE.Rising;
@@ -355,7 +355,7 @@ namespace TelbeRen.DormeDor.Instruments
                 + "\": no raw data defined");
 
             output.WriteLine("Version=EPA 2.0");
-            output.WriteLine("Format=Hex");
+            output.WriteLine("Format=" + patternFormat.ToString());
             output.WriteLine("Description=" + block.Name);
             if (m_UseSecondChannel && !m_GenerateMuxPattern)
             {
