@@ -22,6 +22,9 @@ namespace TelbeRen.DormeDor.Examples
                     case "jbert-files":
                         JBertFilesExample.Run(args[1], output);
                         return 0;
+                    case "eye-diagram":
+                        EyeDiagramExample.Run(args[1], output);
+                        return 0;
                     default:
                         error.WriteLine("usage: DormeDorExamples <example> [args]");
                         return 2;
