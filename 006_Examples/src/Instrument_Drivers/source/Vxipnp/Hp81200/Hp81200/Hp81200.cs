@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Resources;
+using Agilent.TMFramework.InstrumentIO;
 
 /* Do not rename! Driver class name must be the same as VXIPlug&Play programming prefix.*/
 namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
