@@ -19,6 +19,8 @@ namespace TelbeRen.DormeDor.Examples
             {
                 switch (args.Length > 0 ? args[0] : "")
                 {
+                    case "hp81200":
+                        return Hp81200Examples.Run(output);
                     default:
                         error.WriteLine("usage: DormeDorExamples <example> [args]");
                         return 2;
