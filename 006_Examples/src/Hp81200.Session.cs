@@ -30,7 +30,9 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		/// <exception cref="VxipnpException">Thrown when the wrapper cannot open a driver session to the instrument.</exception>
 		public void Initialize(string resourceName, bool idQuery, bool reset, string options)
 		{
-			SetInitOptions(resourceName, idQuery, reset);
+			ResourceName = resourceName;
+			IdQueryOnInit = idQuery;
+			ResetOnInit = reset;
 			m_disposed = false;
 			int newSessionHandle = 0;
 			int initResult = hp81200_init(ResourceName, IdQueryOnInit, ResetOnInit, ref newSessionHandle);

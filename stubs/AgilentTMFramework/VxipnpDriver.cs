@@ -25,7 +25,9 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 
 		protected VxipnpDriver(string resourceName, bool idQuery, bool reset)
 		{
-			SetInitOptions(resourceName, idQuery, reset);
+			ResourceName = resourceName;
+			IdQueryOnInit = idQuery;
+			ResetOnInit = reset;
 		}
 
 		~VxipnpDriver()
@@ -33,11 +35,11 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 			Dispose(false);
 		}
 
-		public string ResourceName { get; private set; }
+		public string ResourceName { get; protected set; }
 
-		public bool IdQueryOnInit { get; private set; }
+		public bool IdQueryOnInit { get; protected set; }
 
-		public bool ResetOnInit { get; private set; }
+		public bool ResetOnInit { get; protected set; }
 
 		/// <summary>
 		/// The driver session (the VXIplug&amp;play vi); 0 when no session is open.
@@ -53,16 +55,6 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		public int LastStatusCode
 		{
 			get { return m_lastStatusCode; }
-		}
-
-		/// <summary>
-		/// Keeps what the session is opened with, for a wrapper that opens it after construction.
-		/// </summary>
-		protected void SetInitOptions(string resourceName, bool idQuery, bool reset)
-		{
-			ResourceName = resourceName;
-			IdQueryOnInit = idQuery;
-			ResetOnInit = reset;
 		}
 
 		protected void SetViSessionHandle(int vi)
