@@ -25,6 +25,8 @@ namespace TelbeRen.DormeDor.Examples
                     case "eye-diagram":
                         EyeDiagramExample.Run(args[1], output);
                         return 0;
+                    case "hp81200":
+                        return Hp81200Examples.Run(output);
                     default:
                         error.WriteLine("usage: DormeDorExamples <example> [args]");
                         return 2;
