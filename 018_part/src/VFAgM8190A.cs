@@ -217,7 +217,7 @@ namespace TelbeRen.DormeDor.Instruments
                     float[] data = new float[2];
                     SetUserFunctionData(data);
                     SetUserFunction("VOLATILE");
-                    SetFunctionInternally(SignalFunctionE.USER);
+                    SetFunctionInternally(SignalFunctionE.User);
                 }
                 else
                     SetFunction(m_CurrentFunction);
@@ -507,16 +507,16 @@ namespace TelbeRen.DormeDor.Instruments
                 state = (state >> 19) & 0x03;
                 switch (state)
                 {
-                    case 0: retval.State = AwgSequenceRunE.TERM; break;
-                    case 1: retval.State = AwgSequenceRunE.INIT; break;
-                    case 2: retval.State = AwgSequenceRunE.RUN; break;
-                    case 3: retval.State = AwgSequenceRunE.WAIT; break;
-                    default: retval.State = AwgSequenceRunE.CODE_ERROR; break;
+                    case 0: retval.State = AwgSequenceRunE.STOPPED; break;
+                    case 1: retval.State = AwgSequenceRunE.WAIT_FOR_START_TRIGGER; break;
+                    case 2: retval.State = AwgSequenceRunE.RUNNING; break;
+                    case 3: retval.State = AwgSequenceRunE.WAIT_FOR_RUN_TRIGGER; break;
+                    default: retval.State = AwgSequenceRunE.UNKNOWN; break;
                 }
                 return retval;
             }
             else
-            return new AwgSequenceState() { State = AwgSequenceRunE.CODE_ERROR, ActiveSequenceTableEntry = 0 };
+            return new AwgSequenceState() { State = AwgSequenceRunE.UNKNOWN, ActiveSequenceTableEntry = 0 };
         }
 
         public void SetSequence(DataSequence sequence)
@@ -988,7 +988,7 @@ namespace TelbeRen.DormeDor.Instruments
                 data[i] = (float)(div * Math.Cos(angularFreq1 * i) + mod * Math.Cos(angularFreq2 * i));
             SetUserFunctionData(data);
             SetUserFunction("VOLATILE");
-            SetFunction(SignalFunctionE.USER);
+            SetFunction(SignalFunctionE.User);
             SetFrequency(4.0e9/lengthOfSignal);
             SetAmplitude(amplitude1 + amplitude2);
         }
@@ -1039,7 +1039,7 @@ namespace TelbeRen.DormeDor.Instruments
 
             SetUserFunctionData(data);
             SetUserFunction("VOLATILE");
-            SetFunction(SignalFunctionE.USER);
+            SetFunction(SignalFunctionE.User);
             SetFrequency(1.0/frequRes);
             SetAmplitude(amplitude1 + amplitude2);
         }
@@ -1068,7 +1068,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void InitNoise()
         {
-            SetFunction(SignalFunctionE.NOISE);
+            SetFunction(SignalFunctionE.Noise);
             SetAmplitude(0);
             SetOutput(true);
         }

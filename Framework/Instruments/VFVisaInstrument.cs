@@ -172,5 +172,28 @@ namespace TelbeRen.DormeDor.Instruments
                 throw new VFInstrumentException(Name + ": '" + command + "' gave " + string.Join("; ", errors));
             }
         }
+
+        /// <summary>
+        /// Sends the command followed by the words as an IEEE 488.2 definite-length block, most significant byte first.
+        /// </summary>
+        public virtual void SendBlock(string command, short[] data)
+        {
+            byte[] bytes = new byte[data.Length * 2];
+            for (int i = 0; i < data.Length; i++)
+            {
+                bytes[2 * i] = (byte)(data[i] >> 8);
+                bytes[2 * i + 1] = (byte)data[i];
+            }
+            SendBlock(command, bytes);
+        }
+
+        /// <summary>
+        /// Sends the command followed by the bytes as an IEEE 488.2 definite-length block (#&lt;digits&gt;&lt;length&gt;&lt;bytes&gt;).
+        /// </summary>
+        public virtual void SendBlock(string command, byte[] data)
+        {
+            string length = data.Length.ToString(CultureInfo.InvariantCulture);
+            SendCommand(command + "#" + length.Length + length + System.Text.Encoding.GetEncoding(28591).GetString(data));
+        }
     }
 }

@@ -51,5 +51,54 @@ namespace TelbeRen.DormeDor.Instruments
         {
             return m_Parent.QueryBool(label, command);
         }
+
+        protected void SendBlock(string command, short[] data)
+        {
+            m_Parent.SendBlock(command, data);
+        }
+
+        protected void SendBlock(string command, byte[] data)
+        {
+            m_Parent.SendBlock(command, data);
+        }
+
+        // A channel is an instrument reached through its parent (IVFInstrument for the channels that declare it).
+
+        public string Name
+        {
+            get { return m_Parent.Name; }
+            set { m_Parent.Name = value; }
+        }
+
+        public string Model
+        {
+            get { return m_Parent.Model; }
+        }
+
+        public string Company
+        {
+            get { return m_Parent.Company; }
+        }
+
+        public string Address
+        {
+            get { return m_Parent.Address; }
+        }
+
+        public bool DoNotConnect
+        {
+            get { return m_Parent.DoNotConnect; }
+            set { m_Parent.DoNotConnect = value; }
+        }
+
+        public void Connect(string address, System.TimeSpan timeOut, bool queryIdentity, bool performReset)
+        {
+            m_Parent.Connect(address, timeOut, queryIdentity, performReset);
+        }
+
+        public void Disconnect()
+        {
+            m_Parent.Disconnect();
+        }
     }
 }

@@ -325,7 +325,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public double GetMaxOffset()
         {
-            return m_Channels[0].GetOffset();
+            return m_Channels[0].GetMaxOffset();
         }
 
         public double GetMinOffset()

@@ -39,7 +39,7 @@ namespace TelbeRen.DormeDor.Instruments
             m_DoNotConnect.Value = true;
         }
 
-        private SignalFunctionE m_CurrentFunction = SignalFunctionE.sine;
+        private SignalFunctionE m_CurrentFunction = SignalFunctionE.Sinewave;
 
         bool m_ForceAmplitudeToZeroMode = false;
         /// <summary>
@@ -89,25 +89,25 @@ namespace TelbeRen.DormeDor.Instruments
             if (!Connected) return;
             switch (function)
             {
-                case SignalFunctionE.noise:
+                case SignalFunctionE.Noise:
                     SendCommand("FUNCtion NOISe");
                     break;
-                case SignalFunctionE.sine:
+                case SignalFunctionE.Sinewave:
                     SendCommand("FUNCtion SINusoid");
                     break;
-                case SignalFunctionE.square:
+                case SignalFunctionE.Square:
                     SendCommand("FUNCtion SQUare");
                     break;
-                case SignalFunctionE.ramp:
+                case SignalFunctionE.Ramp:
                     SendCommand("FUNCtion RAMP");
                     break;
-                case SignalFunctionE.pulse:
+                case SignalFunctionE.Pulse:
                     SendCommand("FUNCtion PULSe");
                     break;
-                case SignalFunctionE.user:
+                case SignalFunctionE.User:
                     SendCommand("FUNCtion USER");
                     break;
-                case SignalFunctionE.dc:
+                case SignalFunctionE.Constant:
                     SendCommand("FUNCtion DC");
                     break;
                 default:
@@ -124,13 +124,13 @@ namespace TelbeRen.DormeDor.Instruments
         public SignalFunctionE GetFunction()
         {
             string current = QueryString("FUNCtion?");
-            SignalFunctionE selFunction = SignalFunctionE.sine;
+            SignalFunctionE selFunction = SignalFunctionE.Sinewave;
 
-            if (current.Contains("NOI")) selFunction = SignalFunctionE.noise;
-            else if (current.Contains("SQU")) selFunction = SignalFunctionE.square;
-            else if (current.Contains("RAMP")) selFunction = SignalFunctionE.ramp;
-            else if (current.Contains("SIN")) selFunction = SignalFunctionE.sine;
-            else if (current.Contains("PULS")) selFunction = SignalFunctionE.pulse;
+            if (current.Contains("NOI")) selFunction = SignalFunctionE.Noise;
+            else if (current.Contains("SQU")) selFunction = SignalFunctionE.Square;
+            else if (current.Contains("RAMP")) selFunction = SignalFunctionE.Ramp;
+            else if (current.Contains("SIN")) selFunction = SignalFunctionE.Sinewave;
+            else if (current.Contains("PULS")) selFunction = SignalFunctionE.Pulse;
 
             return selFunction;
         }
@@ -165,7 +165,7 @@ namespace TelbeRen.DormeDor.Instruments
         /// <summary>
         /// Sets up the instrument to output the specified segment.
         /// The segment must be defined first.
-        /// After this, use SetFunction(SignalFunctionE.user) and SetUserFunction("VOLATILE") in order to activate the waveform.
+        /// After this, use SetFunction(SignalFunctionE.User) and SetUserFunction("VOLATILE") in order to activate the waveform.
         /// </summary>
         /// <param name="i">Segment number. Must be in range 0 to 3995.</param>
         /// <param name="length">The length of the segment. Must be in range 8 to 16384 number of samples.</param>
@@ -272,7 +272,7 @@ namespace TelbeRen.DormeDor.Instruments
             }
 
             SetUserFunctionData(data);
-            SetFunction(SignalFunctionE.user);
+            SetFunction(SignalFunctionE.User);
             SetUserFunction("VOLATILE");
             SetFrequency(frequency1);
             SetAmplitude(amplitude1 + amplitude2);
@@ -312,7 +312,7 @@ namespace TelbeRen.DormeDor.Instruments
             int nPts = 0;
 
             VFMath.CalculateTwoToneSinusParameters(frequency1, frequency2, 2E8, 64000,
-                                                   ref nPts, ref period, ref t1, ref t2);
+                                                   out nPts, out period, out t1, out t2);
 
             float[] data = new float[nPts];
 
@@ -329,7 +329,7 @@ namespace TelbeRen.DormeDor.Instruments
             }
 
             SetUserFunctionData(data);
-            SetFunction(SignalFunctionE.user);
+            SetFunction(SignalFunctionE.User);
             SetUserFunction("VOLATILE");
             SetFrequency(1.0 / period);
             SetAmplitude(amplitude1 + amplitude2);

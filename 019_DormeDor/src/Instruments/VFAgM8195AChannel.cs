@@ -95,7 +95,7 @@ namespace TelbeRen.DormeDor.Instruments
                     double f = double.Parse(sparams[i + 0]);
                     double m = double.Parse(sparams[i + 1]);
                     double p = double.Parse(sparams[i + 2].Trim(new char[]{'\n', '\r','"'}));
-                    r.Add(f, Complex.FromPolarCoordinates(m, p));
+                    r.Add(f, Complex.FromPolarCoordinates(m, p * Math.PI / 180));
                 }
             }
             return r;
@@ -114,8 +114,8 @@ namespace TelbeRen.DormeDor.Instruments
                 VFsParameter chp = new VFsParameter()
                 {
                     frequency = double.Parse(paramStrs[i + 0]),
-                    si = new double[,] { { 0, mag * Math.Sin(deg) }, { mag * Math.Sin(deg), 0 } },
-                    sr = new double[,] { { 0, mag * Math.Cos(deg) }, { mag * Math.Cos(deg), 0 } }
+                    si = new double[,] { { 0, mag * Math.Sin(deg * Math.PI / 180) }, { mag * Math.Sin(deg * Math.PI / 180), 0 } },
+                    sr = new double[,] { { 0, mag * Math.Cos(deg * Math.PI / 180) }, { mag * Math.Cos(deg * Math.PI / 180), 0 } }
                 };
                 chparams.Add(chp);
             }
@@ -254,7 +254,7 @@ namespace TelbeRen.DormeDor.Instruments
                     float[] data = new float[2];
                     SetUserFunctionData(data);
                     SetUserFunction("VOLATILE");
-                    SetFunctionInternally(SignalFunctionE.USER);
+                    SetFunctionInternally(SignalFunctionE.User);
                 }
                 else
                     SetFunction(m_CurrentFunction);
@@ -1241,7 +1241,7 @@ namespace TelbeRen.DormeDor.Instruments
 
             SetUserFunctionData(points);
             SetUserFunction("VOLATILE");
-            SetFunction(SignalFunctionE.USER);
+            SetFunction(SignalFunctionE.User);
             SetFrequency(4e9 / sampleCount);
             SetAmplitude(amplitude1 + amplitude2);
 
@@ -1290,7 +1290,7 @@ namespace TelbeRen.DormeDor.Instruments
 
             SetUserFunctionData(points);
             SetUserFunction("VOLATILE");
-            SetFunction(SignalFunctionE.USER);
+            SetFunction(SignalFunctionE.User);
             SetFrequency(1.0 / perDJPeriod);
             SetAmplitude(amplitude1 + amplitude2);
         }
@@ -1342,7 +1342,7 @@ namespace TelbeRen.DormeDor.Instruments
         /// </summary>
         public void InitNoise()
         {
-            SetFunction(SignalFunctionE.NOISE);
+            SetFunction(SignalFunctionE.Noise);
             SetAmplitude(0);
             SetOutput(true);
         }

@@ -31,7 +31,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public double GetMinAmplitude()
         {
-            return Connected ? QueryDouble("Min Amplitude", ":VOLT" + m_Channel + "? MIN") : 5.0;
+            return Connected ? QueryDouble("Min Amplitude", ":VOLT" + m_Channel + "? MIN") : 0.05;
         }
 
         public double GetMaxFrequency()
@@ -57,7 +57,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public double GetFrequency()
         {
-            return QueryDouble("Frequency", ":PULS:FREQ" + m_Channel + "?");
+            return QueryDouble("Frequency", ":FREQ" + m_Channel + "?");
         }
 
         public void SetAmplitude(double amplitude)
@@ -618,7 +618,7 @@ namespace TelbeRen.DormeDor.Instruments
         public VFAg81150AUpdateModeE GetUpdateMode()
         {
             string response = QueryString(":DIG" + m_Channel + ":UPD?");
-            return (VFAg81150AUpdateModeE)Enum.Parse(typeof(VFAg81150AUpdateModeE), response);
+            return (VFAg81150AUpdateModeE)Enum.Parse(typeof(VFAg81150AUpdateModeE), response, true);
         }
 
         [InstrumentOption("PAT Pattern Option")]
@@ -644,7 +644,7 @@ namespace TelbeRen.DormeDor.Instruments
         public VFAg81150ABitShapeE GetBitShapeMode()
         {
             string response = QueryString(":DIG" + m_Channel + ":SIGN:FORM?");
-            return (VFAg81150ABitShapeE)Enum.Parse(typeof(VFAg81150ABitShapeE), response);
+            return (VFAg81150ABitShapeE)Enum.Parse(typeof(VFAg81150ABitShapeE), response, true);
         }
 
         [InstrumentOption("PAT Pattern Option")]
@@ -868,7 +868,7 @@ namespace TelbeRen.DormeDor.Instruments
                     param = "ONCE";
                     break;
             }
-            SendCommand((":PULSe:TRANsition" + m_Channel + ":TRAiling: AUTO " + param));
+            SendCommand((":PULSe:TRANsition" + m_Channel + ":TRAiling:AUTO " + param));
         }
 
         public void SetPulseWave()

@@ -410,19 +410,19 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetTriggerMode(TriggerModeE mode)
         {
-            if (mode == TriggerModeE.CONT)
+            if (mode == TriggerModeE.CONTinuous)
             {
                 SendCommand("INIT:CONT 1");
             }
             else if (mode == TriggerModeE.GATE)
             {
                 SendCommand("INIT:CONT 0");
-                SendCommand(":INIT:GATE 0");
+                SendCommand(":INIT:GATE 1");
             }
             else
             {
                 SendCommand("INIT:CONT 0");
-                SendCommand(":INIT:GATE 1");
+                SendCommand(":INIT:GATE 0");
             }
         }
         public void SetTriggerSource(TriggerSourceE source)

@@ -1,0 +1,11 @@
+namespace TelbeRen.DormeDor.VisaInstrumentBase
+{
+    /// <summary>
+    /// Kind of a FileParameter.
+    /// </summary>
+    public enum FileParameterE
+    {
+        DIR,
+        FILE
+    }
+}

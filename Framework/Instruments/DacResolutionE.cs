@@ -1,0 +1,11 @@
+namespace TelbeRen.DormeDor.Instruments
+{
+    /// <summary>
+    /// DAC width of an AWG channel.
+    /// </summary>
+    public enum DacResolutionE
+    {
+        DR_12BIT,
+        DR_14BIT
+    }
+}

@@ -1,0 +1,11 @@
+namespace TelbeRen.DormeDor.Instruments
+{
+    /// <summary>
+    /// Source of the trigger (its name is sent).
+    /// </summary>
+    public enum TriggerSourceE
+    {
+        FIXed,
+        bus
+    }
+}
