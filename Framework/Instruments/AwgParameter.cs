@@ -5,21 +5,21 @@ namespace TelbeRen.DormeDor.Instruments
     /// </summary>
     public class AwgParameter
     {
-        public int MaxDacValue;
-        public int MinDacValue;
-        public double DacVoltageRatio;
-        public double MinSamplingRate;
-        public double MaxSamplingRate;
-        public double SamplingRate;
-        public long MaxMemorySize;
-        public long MinMemorySize;
-        public int MinGranularity;
-        public int SubsegmentGranularity;
-        public int MinimumSegmentSize;
-        public int SampleRateDivider;
-        public bool FixedSampleRate;
-        public double MinOutputAmplitude;
-        public double MaxOutputAmplitude;
-        public double TransitionTime;
+        public int MaxDacValue { get; set; }
+        public int MinDacValue { get; set; }
+        public double DacVoltageRatio { get; set; }
+        public double MinSamplingRate { get; set; }
+        public double MaxSamplingRate { get; set; }
+        public double SamplingRate { get; set; }
+        public long MaxMemorySize { get; set; }
+        public long MinMemorySize { get; set; }
+        public int MinGranularity { get; set; }
+        public int SubsegmentGranularity { get; set; }
+        public int MinimumSegmentSize { get; set; }
+        public int SampleRateDivider { get; set; }
+        public bool FixedSampleRate { get; set; }
+        public double MinOutputAmplitude { get; set; }
+        public double MaxOutputAmplitude { get; set; }
+        public double TransitionTime { get; set; }
     }
 }
