@@ -1,0 +1,88 @@
+using InstrumentSimulator;
+using TelbeRen.DormeDor.Instruments;
+using Xunit;
+
+namespace DormeDor.Tests
+{
+    /// <summary>The 33250A (015) and 81150A (012) jobs through DormeDorHost against the simulator.</summary>
+    public class FunctionGeneratorTests
+    {
+        private static string RunHost(string model, string plugin, params string[] calls)
+        {
+            ScpiSimulator simulator = Simulated.Start(model);
+            try
+            {
+                string output, error;
+                string[] arguments = new string[calls.Length + 2];
+                arguments[0] = "--address";
+                arguments[1] = Simulated.Address(simulator);
+                calls.CopyTo(arguments, 2);
+                int exitCode = Simulated.Host(out output, out error, plugin, arguments);
+                Assert.Equal("", error);
+                Assert.Equal(0, exitCode);
+                return output;
+            }
+            finally
+            {
+                simulator.Stop();
+            }
+        }
+
+        [Fact]
+        public void HostRunsThe33250AJob()
+        {
+            string output = RunHost("33250A", "VFVisaInstrument.dll", "SetFunction(Square)", "GetFunction()", "SetFrequency(2000000)",
+                "GetFrequency()", "SetAmplitude(0.001)", "GetAmplitude()", "SetOffset(0.25)", "GetOffset()", "SetBurstMode(GATed)",
+                "EnableBurstState(true)", "EnableFm(true)", "SetFmDeviation(500)", "QueryString(\"BURS:MODE?\")", "QueryString(\"FM:STAT?\")");
+
+            Assert.Contains("Model 33250A", output);
+            Assert.Contains("GetFunction() = Square", output);
+            Assert.Contains("GetFrequency() = 2000000", output);
+            Assert.Contains("GetAmplitude() = 0.01", output);
+            Assert.Contains("GetOffset() = 0.25", output);
+            Assert.Contains("QueryString(\"BURS:MODE?\") = GATed", output);
+            Assert.Contains("QueryString(\"FM:STAT?\") = 1", output);
+        }
+
+        [Fact]
+        public void HostRunsThe81150AJobPerChannelAndPattern()
+        {
+            string output = RunHost("81150A", "VFAg81150A.dll", "GetChannel(0).SetFunction(Square)", "GetChannel(0).GetFunction()",
+                "GetChannel(1).SetFrequency(10000000)", "GetChannel(1).GetFrequency()", "GetChannel(1).SetLevels(1.5, -0.5)",
+                "GetChannel(1).GetAmplitude()", "GetChannel(1).GetOffset()", "GetChannel(0).SetTrailingEdgeAutoMode(ON)",
+                "QueryString(\":PULS:TRAN1:TRA:AUTO?\")", "GetChannel(0).PatternGenerator.SetBitShapeMode(User)",
+                "GetChannel(0).PatternGenerator.GetBitShapeMode()", "GetChannel(0).PatternGenerator.SetUpdateMode(Once)",
+                "GetChannel(0).PatternGenerator.GetUpdateMode()");
+
+            Assert.Contains("GetChannel(0).GetFunction() = Square", output);
+            Assert.Contains("GetChannel(1).GetFrequency() = 10000000", output);
+            Assert.Contains("GetChannel(1).GetAmplitude() = 1.5", output);
+            Assert.Contains("GetChannel(1).GetOffset() = -0.5", output);
+            Assert.Contains("QueryString(\":PULS:TRAN1:TRA:AUTO?\") = ON", output);
+            Assert.Contains("GetBitShapeMode() = User", output);
+            Assert.Contains("GetUpdateMode() = Once", output);
+        }
+
+        [Fact]
+        public void OfflineDriversAnswerTheirDefaults()
+        {
+            VFAg81150A pulse = new VFAg81150A();
+            Assert.Equal(0.05, pulse.GetMinAmplitude());
+            Assert.Equal(4.975, pulse.GetMaxOffset());
+            Assert.Equal(2, pulse.GetNumberOfChannels());
+
+            VFAg33250A generator = new VFAg33250A();
+            generator.SetAmplitude(0.001);
+            Assert.Equal(1e6, generator.GetFrequency());
+            Assert.Equal(0.01, generator.GetMinAmplitude());
+            Assert.False(generator.GetOutput());
+
+            VFAgM8190A awg = new VFAgM8190A();
+            Assert.Equal(AwgSequenceRunE.UNKNOWN, ((VFAgM8190AChannel)awg.GetChannel(1)).GetSequenceState().State);
+            Assert.Equal(0, awg.GetChannel(1).GetDelay());
+            Assert.Null(awg.GetChannel(2));
+            Assert.Equal(1e6, new VFAgM8195A().GetChannel(3).GetFrequency());
+            Assert.False(new VFAgM8197A().GetConfigMode());
+        }
+    }
+}
