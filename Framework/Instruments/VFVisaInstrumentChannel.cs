@@ -96,7 +96,7 @@ namespace TelbeRen.DormeDor.Instruments
             m_Parent.Connect(address, timeOut, queryIdentity, performReset);
         }
 
-        public void Disconnect()
+        public virtual void Disconnect()
         {
             m_Parent.Disconnect();
         }
