@@ -10,23 +10,6 @@ namespace DormeDor.Tests
     /// <summary>The M8190A (018), M8195A (019) and M8197A (020) jobs against the simulator, and the rules they rest on.</summary>
     public class AwgTests
     {
-        private static string RunHost(string model, string plugin, params string[] calls)
-        {
-            ScpiSimulator simulator = Simulated.Start(model);
-            try
-            {
-                string output, error;
-                int exitCode = Simulated.Host(out output, out error, plugin, new[] { "--address", Simulated.Address(simulator) }.Concat(calls).ToArray());
-                Assert.Equal("", error);
-                Assert.Equal(0, exitCode);
-                return output;
-            }
-            finally
-            {
-                simulator.Stop();
-            }
-        }
-
         private static T Connected<T>(ScpiSimulator simulator, string plugin) where T : VFVisaInstrument
         {
             T instrument = (T)TelbeRen.DormeDor.Host.Program.CreateComponent(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, plugin));
@@ -38,7 +21,7 @@ namespace DormeDor.Tests
         [Fact]
         public void HostRunsTheM8190AJob()
         {
-            string output = RunHost("M8190A", "VFAgM8190A.dll", "GetChannel(1).SetLevels(0.6, 0.1)", "GetChannel(1).GetAmplitude()",
+            string output = Simulated.RunHost("M8190A", "VFAgM8190A.dll", "GetChannel(1).SetLevels(0.6, 0.1)", "GetChannel(1).GetAmplitude()",
                 "GetChannel(1).GetOffset()", "GetChannel(1).SetOutput(true)", "GetChannel(1).GetOutput()",
                 "GetChannel(1).SetSJitterByWaveform(0.2, 100000000, 0.1, 3)", "QueryString(\":TRAC2:DEF?\")", "GetChannel(1).GetFrequency()");
 
@@ -80,7 +63,7 @@ namespace DormeDor.Tests
         [Fact]
         public void HostRunsTheM8195AJob()
         {
-            string output = RunHost("M8195A", "VFAgM8195A.dll", "GetChannelMode()", "GetNumberOfChannels()", "GetChannel(0).SetAmplitude(0.6)",
+            string output = Simulated.RunHost("M8195A", "VFAgM8195A.dll", "GetChannelMode()", "GetNumberOfChannels()", "GetChannel(0).SetAmplitude(0.6)",
                 "GetChannel(0).GetAmplitude()", "GetChannel(0).SetDelay(1e-10)", "QueryString(\":ARM:SDEL1?\")", "QueryString(\":NON:ARM:SVD1?\")",
                 "GetChannel(1).SetSJitterByWaveform(0.2, 100000000, 0.1, 3)", "QueryString(\":TRAC2:DEF?\")");
 
@@ -144,7 +127,7 @@ namespace DormeDor.Tests
         [Fact]
         public void HostRunsTheM8197AJob()
         {
-            string output = RunHost("M8197A", "VFAgM8197A.dll", "SetSlave(\"TCPIP0::localhost::hislip2::INSTR\")", "GetSlaves()",
+            string output = Simulated.RunHost("M8197A", "VFAgM8197A.dll", "SetSlave(\"TCPIP0::localhost::hislip2::INSTR\")", "GetSlaves()",
                 "SetFrequency(64000000000.5)", "GetFrequency()", "SetFrequency(60000000000)", "GetFrequency()", "Start()", "Stop()");
 
             Assert.Contains("GetSlaves() = \"TCPIP0::localhost::hislip1::INSTR\"", output);

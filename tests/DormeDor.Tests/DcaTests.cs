@@ -12,30 +12,19 @@ namespace DormeDor.Tests
         [Fact]
         public void HostRunsTheDcaJobOnTheSimulator()
         {
-            ScpiSimulator simulator = Simulated.Start("DCAJ");
-            try
-            {
-                string output, error;
-                int exitCode = Simulated.Host(out output, out error, "VF.Instruments.dll", "--address", Simulated.Address(simulator),
-                    "SetTimeBaseRange(1E-10)", "QueryDouble(\"Range\", \":TIMebase:RANGe?\")", "SetNoAverages(16)", "GetNoAverages()",
-                    "FuntionSet(FUNCtion1, ADD, CHANnel1, CHANnel2)", "FunctionGet(FUNCtion1)",
-                    "GetWaveform(FUNCtion1)", "GetWaveformXAxis(FUNCtion1)");
+            string output = Simulated.RunHost("DCAJ", "VF.Instruments.dll",
+                "SetTimeBaseRange(1E-10)", "QueryDouble(\"Range\", \":TIMebase:RANGe?\")", "SetNoAverages(16)", "GetNoAverages()",
+                "FuntionSet(FUNCtion1, ADD, CHANnel1, CHANnel2)", "FunctionGet(FUNCtion1)",
+                "GetWaveform(FUNCtion1)", "GetWaveformXAxis(FUNCtion1)");
 
-                Assert.Equal("", error);
-                Assert.Equal(0, exitCode);
-                Assert.Contains("QueryDouble(\"Range\", \":TIMebase:RANGe?\") = 1E-10", output);
-                Assert.Contains("GetNoAverages() = 16", output);
-                Assert.Contains("FunctionGet(FUNCtion1) = ADD", output);
-                string[] lines = output.Split('\n');
-                string y = lines.Single(l => l.StartsWith("GetWaveform(")), x = lines.Single(l => l.StartsWith("GetWaveformXAxis("));
-                Assert.Equal(8, y.Split(',').Length);
-                Assert.Equal(8, x.Split(',').Length);
-                Assert.Contains("= 2.4E-08, 2.4001E-08,", x);
-            }
-            finally
-            {
-                simulator.Stop();
-            }
+            Assert.Contains("QueryDouble(\"Range\", \":TIMebase:RANGe?\") = 1E-10", output);
+            Assert.Contains("GetNoAverages() = 16", output);
+            Assert.Contains("FunctionGet(FUNCtion1) = ADD", output);
+            string[] lines = output.Split('\n');
+            string y = lines.Single(l => l.StartsWith("GetWaveform(")), x = lines.Single(l => l.StartsWith("GetWaveformXAxis("));
+            Assert.Equal(8, y.Split(',').Length);
+            Assert.Equal(8, x.Split(',').Length);
+            Assert.Contains("= 2.4E-08, 2.4001E-08,", x);
         }
 
         [Fact]

@@ -7,31 +7,10 @@ namespace DormeDor.Tests
     /// <summary>The 33250A (015) and 81150A (012) jobs through DormeDorHost against the simulator.</summary>
     public class FunctionGeneratorTests
     {
-        private static string RunHost(string model, string plugin, params string[] calls)
-        {
-            ScpiSimulator simulator = Simulated.Start(model);
-            try
-            {
-                string output, error;
-                string[] arguments = new string[calls.Length + 2];
-                arguments[0] = "--address";
-                arguments[1] = Simulated.Address(simulator);
-                calls.CopyTo(arguments, 2);
-                int exitCode = Simulated.Host(out output, out error, plugin, arguments);
-                Assert.Equal("", error);
-                Assert.Equal(0, exitCode);
-                return output;
-            }
-            finally
-            {
-                simulator.Stop();
-            }
-        }
-
         [Fact]
         public void HostRunsThe33250AJob()
         {
-            string output = RunHost("33250A", "VFVisaInstrument.dll", "SetFunction(Square)", "GetFunction()", "SetFrequency(2000000)",
+            string output = Simulated.RunHost("33250A", "VFVisaInstrument.dll", "SetFunction(Square)", "GetFunction()", "SetFrequency(2000000)",
                 "GetFrequency()", "SetAmplitude(0.001)", "GetAmplitude()", "SetOffset(0.25)", "GetOffset()", "SetBurstMode(GATed)",
                 "EnableBurstState(true)", "EnableFm(true)", "SetFmDeviation(500)", "QueryString(\"BURS:MODE?\")", "QueryString(\"FM:STAT?\")");
 
@@ -47,7 +26,7 @@ namespace DormeDor.Tests
         [Fact]
         public void HostRunsThe81150AJobPerChannelAndPattern()
         {
-            string output = RunHost("81150A", "VFAg81150A.dll", "GetChannel(0).SetFunction(Square)", "GetChannel(0).GetFunction()",
+            string output = Simulated.RunHost("81150A", "VFAg81150A.dll", "GetChannel(0).SetFunction(Square)", "GetChannel(0).GetFunction()",
                 "GetChannel(1).SetFrequency(10000000)", "GetChannel(1).GetFrequency()", "GetChannel(1).SetLevels(1.5, -0.5)",
                 "GetChannel(1).GetAmplitude()", "GetChannel(1).GetOffset()", "GetChannel(0).SetTrailingEdgeAutoMode(ON)",
                 "QueryString(\":PULS:TRAN1:TRA:AUTO?\")", "GetChannel(0).PatternGenerator.SetBitShapeMode(User)",

@@ -12,28 +12,17 @@ namespace DormeDor.Tests
         [Fact]
         public void HostRunsTheE363xAJobOnTheSimulator()
         {
-            ScpiSimulator simulator = Simulated.Start("E363xA");
-            try
-            {
-                string output, error;
-                int exitCode = Simulated.Host(out output, out error, Plugin, "--address", Simulated.Address(simulator),
-                    "GetNumberOfChannels()", "GetChannel(1).SetVoltage(3.3)", "GetChannel(1).GetVoltage()",
-                    "GetChannel(1).SetCurrentLimit(0.5)", "GetChannel(1).GetCurrentLimit()", "GetChannel(1).GetMaxVoltage()",
-                    "SetState(true)", "GetChannel(2)");
+            string output = Simulated.RunHost("E363xA", Plugin,
+                "GetNumberOfChannels()", "GetChannel(1).SetVoltage(3.3)", "GetChannel(1).GetVoltage()",
+                "GetChannel(1).SetCurrentLimit(0.5)", "GetChannel(1).GetCurrentLimit()", "GetChannel(1).GetMaxVoltage()",
+                "SetState(true)", "GetChannel(2)");
 
-                Assert.Equal("", error);
-                Assert.Equal(0, exitCode);
-                Assert.Contains("Model E3631A, Company Keysight Technologies", output);
-                Assert.Contains("GetNumberOfChannels() = 1", output);
-                Assert.Contains("GetChannel(1).GetVoltage() = 3.3", output);
-                Assert.Contains("GetChannel(1).GetCurrentLimit() = 0.5", output);
-                Assert.Contains("GetChannel(1).GetMaxVoltage() = 6.18", output);
-                Assert.Contains("GetChannel(2) = null", output);
-            }
-            finally
-            {
-                simulator.Stop();
-            }
+            Assert.Contains("Model E3631A, Company Keysight Technologies", output);
+            Assert.Contains("GetNumberOfChannels() = 1", output);
+            Assert.Contains("GetChannel(1).GetVoltage() = 3.3", output);
+            Assert.Contains("GetChannel(1).GetCurrentLimit() = 0.5", output);
+            Assert.Contains("GetChannel(1).GetMaxVoltage() = 6.18", output);
+            Assert.Contains("GetChannel(2) = null", output);
         }
 
         [Fact]

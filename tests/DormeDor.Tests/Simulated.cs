@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using InstrumentSimulator;
+using Xunit;
 
 namespace DormeDor.Tests
 {
@@ -17,6 +19,24 @@ namespace DormeDor.Tests
         public static string Address(ScpiSimulator simulator)
         {
             return "TCPIP0::127.0.0.1::" + simulator.Port + "::SOCKET";
+        }
+
+        /// <summary>Runs DormeDorHost with a plug-in against a simulated instrument of the model; it must succeed. Returns the output.</summary>
+        public static string RunHost(string model, string plugin, params string[] calls)
+        {
+            ScpiSimulator simulator = Start(model);
+            try
+            {
+                string output, error;
+                int exitCode = Host(out output, out error, plugin, new[] { "--address", Address(simulator) }.Concat(calls).ToArray());
+                Assert.Equal("", error);
+                Assert.Equal(0, exitCode);
+                return output;
+            }
+            finally
+            {
+                simulator.Stop();
+            }
         }
 
         /// <summary>Runs DormeDorHost with a plug-in of the test's folder; returns the exit code, the output and the errors.</summary>
