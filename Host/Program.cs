@@ -129,9 +129,9 @@ namespace TelbeRen.DormeDor.Host
                     continue;
                 }
                 MethodInfo method;
-                object[] values = Bind(result.GetType(), member, arguments ?? new List<string>(), out method);
+                object[] values = Bind(result, member, arguments ?? new List<string>(), out method);
                 isVoid = method.ReturnType == typeof(void);
-                result = method.Invoke(result, values);
+                result = method.Invoke(method.IsStatic ? null : result, values);
             }
             return isVoid;
         }
@@ -166,24 +166,58 @@ namespace TelbeRen.DormeDor.Host
             throw new FormatException("Missing ')' in '" + call + "'");
         }
 
-        private static object[] Bind(Type type, string name, List<string> arguments, out MethodInfo method)
+        /// <summary>Finds the target's method, or an extension method of a loaded assembly as a C# caller would, that takes the literals.</summary>
+        private static object[] Bind(object target, string name, List<string> arguments, out MethodInfo method)
         {
-            foreach (MethodInfo candidate in type.GetMethods().Where(m => m.Name == name && m.GetParameters().Length == arguments.Count))
+            Type type = target.GetType();
+            foreach (MethodInfo candidate in type.GetMethods().Where(m => m.Name == name && m.GetParameters().Length == arguments.Count)
+                .Concat(ExtensionMethods(type, name, arguments.Count + 1)))
             {
                 ParameterInfo[] parameters = candidate.GetParameters();
-                object[] values = new object[arguments.Count];
+                int first = candidate.IsStatic ? 1 : 0;
+                object[] values = new object[parameters.Length];
+                if (candidate.IsStatic)
+                {
+                    values[0] = target;
+                }
                 int i = 0;
-                while (i < values.Length && TryConvert(arguments[i], parameters[i].ParameterType, out values[i]))
+                while (i < arguments.Count && TryConvert(arguments[i], parameters[i + first].ParameterType, out values[i + first]))
                 {
                     i++;
                 }
-                if (i == values.Length)
+                if (i == arguments.Count)
                 {
                     method = candidate;
                     return values;
                 }
             }
             throw new MissingMethodException(type.Name + " has no member " + name + " taking (" + string.Join(", ", arguments) + ")");
+        }
+
+        private static IEnumerable<MethodInfo> ExtensionMethods(Type type, string name, int parameterCount)
+        {
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                Type[] types;
+                try
+                {
+                    types = assembly.GetTypes();
+                }
+                catch (ReflectionTypeLoadException e)
+                {
+                    types = e.Types.Where(t => t != null).ToArray();
+                }
+                foreach (MethodInfo method in types.Where(t => t.IsAbstract && t.IsSealed)
+                    .SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.Static))
+                    .Where(m => m.Name == name && m.IsDefined(typeof(System.Runtime.CompilerServices.ExtensionAttribute), false)))
+                {
+                    ParameterInfo[] parameters = method.GetParameters();
+                    if (parameters.Length == parameterCount && parameters[0].ParameterType.IsAssignableFrom(type))
+                    {
+                        yield return method;
+                    }
+                }
+            }
         }
 
         private static bool TryConvert(string literal, Type type, out object value)

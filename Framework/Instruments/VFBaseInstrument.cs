@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using TelbeRen.DormeDor.Base;
 
 namespace TelbeRen.DormeDor.Instruments
@@ -48,5 +50,14 @@ namespace TelbeRen.DormeDor.Instruments
         public abstract void Connect(string address, TimeSpan timeOut, bool queryIdentity, bool performReset);
 
         public abstract void Disconnect();
+
+        /// <summary>The revisions this driver was tested with, read from the [Revision] attributes of its revision enum.</summary>
+        public IEnumerable<string> SupportedRevisions { get; private set; } = new string[0];
+
+        public void SetSupportedRevisions(params Enum[] revisions)
+        {
+            SupportedRevisions = revisions.Select(r => ((RevisionAttribute)Attribute.GetCustomAttribute(
+                r.GetType().GetField(r.ToString()), typeof(RevisionAttribute))).Revision).ToList();
+        }
     }
 }
