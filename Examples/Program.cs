@@ -27,6 +27,9 @@ namespace TelbeRen.DormeDor.Examples
                         return 0;
                     case "hp81200":
                         return Hp81200Examples.Run(output);
+                    case "bit3000-usb":
+                        Bit3000UsbExample.Run(output);
+                        return 0;
                     default:
                         error.WriteLine("usage: DormeDorExamples <example> [args]");
                         return 2;

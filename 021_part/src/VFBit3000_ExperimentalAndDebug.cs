@@ -55,7 +55,7 @@ namespace TelbeRen.DormeDor.Instruments.Bit3000.ExperimentalAndDebugFeatures
 		public static string DumpDelayData(this VFBit3000Generator generator)
 		{
 			return generator.Parent.QueryString(
-				string.Format(":DEB:SOL{0}:DEL:DUMP?", generator.ChannelIndex)
+				string.Format(":DEB:GEN{0}:DEL:DUMP?", generator.ChannelIndex)
 			);
 		}
 	}

@@ -34,7 +34,7 @@ namespace InstrumentSimulator
                     continue;
                 }
                 string query = line.Substring(0, equal).Trim();
-                m_Profile[QueryKey(Header(query), Arguments(query))] = line.Substring(equal + 1).Trim();
+                m_Profile[QueryKey(Header(query), Arguments(query))] = line.Substring(equal + 1).Trim().Replace("\\n", "\n");
             }
             Reset();
         }
@@ -67,6 +67,7 @@ namespace InstrumentSimulator
         private void Reset()
         {
             m_State.Clear();
+            m_Sent.Clear();
             foreach (KeyValuePair<string, string> entry in m_Profile)
             {
                 m_State[entry.Key] = entry.Value;
@@ -229,7 +230,8 @@ namespace InstrumentSimulator
                 if (header.EndsWith("?"))
                 {
                     string value;
-                    if (m_State.TryGetValue(QueryKey(header, arguments), out value))
+                    if (m_State.TryGetValue(QueryKey(header, arguments), out value)
+                        && (!value.StartsWith("@") || m_Sent.TryGetValue(Header(value.Substring(1)), out value)))
                     {
                         return value;
                     }
@@ -237,6 +239,7 @@ namespace InstrumentSimulator
                     return "";
                 }
                 string identifier = Identifier(arguments);
+                m_Sent[header] = arguments;
                 m_State[QueryKey(header + "?", identifier)] = arguments.Substring(identifier.Length).TrimStart(' ', ',');
                 return null;
             }
@@ -327,5 +330,9 @@ namespace InstrumentSimulator
         }
 
         private readonly Dictionary<string, Queue<string>> m_SubsystemErrors = new Dictionary<string, Queue<string>>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>The arguments last sent with each command header: a profile reply "@&lt;header&gt;" answers with them
+        /// (a device whose query reads what another command wrote).</summary>
+        private readonly Dictionary<string, string> m_Sent = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
     }
 }
