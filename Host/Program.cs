@@ -44,6 +44,10 @@ namespace TelbeRen.DormeDor.Host
                 object component = CreateComponent(args[0]);
                 PropertyInfo name = component.GetType().GetProperty("Name");
                 output.WriteLine("Created " + component.GetType().FullName + (name == null ? "" : ": " + name.GetValue(component)));
+                if (calls.Contains("--table"))
+                {
+                    return ViewerHost.Run((IVFComponentClass)component, calls, output);
+                }
 
                 instrument = component as IVFInstrument;
                 if (instrument != null && address != null)
@@ -83,6 +87,8 @@ namespace TelbeRen.DormeDor.Host
         public static IVFComponentClass CreateComponent(string pluginPath)
         {
             Assembly plugin = Assembly.LoadFrom(Path.GetFullPath(pluginPath));
+            // DormeDor's folders (templates, temp files) are those of the installation, which holds the plug-ins
+            VFDirectories.Root = Path.GetDirectoryName(Path.GetFullPath(pluginPath));
             Type creatorType = plugin.GetTypes().FirstOrDefault(t => t.Name == "VFInstanceCreator" && typeof(VFComponent).IsAssignableFrom(t));
             if (creatorType == null)
             {

@@ -15,5 +15,17 @@ namespace TelbeRen.DormeDor.Base
         }
 
         public int Value { get; }
+
+        /// <summary>A plain number, without unit.</summary>
+        public static readonly UnitType Number = new UnitType(0);
+
+        /// <summary>No unit given: a value of unknown unit fits any column or plot.</summary>
+        public static readonly UnitType Unknown = new UnitType(-1);
+
+        /// <summary>Units compare, shift and add as their numbers.</summary>
+        public static implicit operator int(UnitType unit)
+        {
+            return unit.Value;
+        }
     }
 }

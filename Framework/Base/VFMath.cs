@@ -66,5 +66,38 @@ namespace TelbeRen.DormeDor.Base
             }
             return a;
         }
+
+        /// <summary>
+        /// Rounds to the number of decimals, down or up.
+        /// </summary>
+        public static double Round(double value, int decimals, RoundingDirectionE direction)
+        {
+            double factor = Math.Pow(10.0, decimals);
+            double scaled = value * factor;
+            double nearest = Math.Round(scaled);
+            if (Math.Abs(scaled - nearest) < 1e-9 * Math.Max(1.0, Math.Abs(scaled)))
+            {
+                return nearest / factor;
+            }
+            return (direction == RoundingDirectionE.Down ? Math.Floor(scaled) : Math.Ceiling(scaled)) / factor;
+        }
+
+        public static double Clamp(double value, double min, double max)
+        {
+            return Math.Max(min, Math.Min(max, value));
+        }
+
+        /// <summary>
+        /// The exponent, a multiple of 3 from -24 to 24, of the metric prefix that suits the value (1500 gives 3); 0 for 0.
+        /// </summary>
+        public static int GetMetricPrefixExponent(double value)
+        {
+            if (value == 0.0 || double.IsNaN(value) || double.IsInfinity(value))
+            {
+                return 0;
+            }
+            int exponent = (int)Math.Floor(Math.Floor(Math.Log10(Math.Abs(value)) + 1e-9) / 3.0) * 3;
+            return Math.Max(-24, Math.Min(24, exponent));
+        }
     }
 }

@@ -39,5 +39,20 @@ namespace TelbeRen.DormeDor.Logging
                 Writer.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + level + ": " + message);
             }
         }
+
+        public void Critical(Exception exception)
+        {
+            Write("Critical", exception.ToString());
+        }
+
+        public void Critical(string message, Exception exception)
+        {
+            Write("Critical", message + " " + exception);
+        }
+
+        public void Internal(string message)
+        {
+            Write("Internal", message);
+        }
     }
 }

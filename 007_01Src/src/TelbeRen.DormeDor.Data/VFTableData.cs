@@ -714,7 +714,7 @@ namespace TelbeRen.DormeDor.Data
 				Log.Critical ("Column " + column.Name + " is not a number column");
 				return false;
 			}
-			if ((entry.Unit != column.Unit) && (entry.Unit != VFUnit.none))
+			if ((entry.Unit != column.Unit) && (entry.Unit != UnitType.Unknown))
 			{
 				Log.Critical ("Column unit differs from new entry unit");
 				return false;

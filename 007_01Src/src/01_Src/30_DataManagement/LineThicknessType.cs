@@ -4,7 +4,8 @@ namespace TelbeRen.DormeDor.Data{
         Hairline = 2,
         Thin = 0,
         Medium = 3,
-        Thick = 1
+        Thick = 1,
+        VeryThick = 4
        
     }
 }

@@ -7,7 +7,8 @@ namespace TelbeRen.DormeDor.Data{
         Triangle,
         Square,  
         Circle,  
-        Dot = 10
+        Dot = 10,
+        Dash
        
     }
 }

@@ -35,6 +35,7 @@ namespace TelbeRen.DormeDor.Data
         public VFAxisData(string name, UnitType unit): base(name)
         {
             m_unit = unit;
+            m_start.Unit = m_end.Unit = m_minStart.Unit = m_maxEnd.Unit = unit;
             m_start.Name = "Axis Start";
             m_end.Name = "Axis End";
             m_minStart.Name = "Axis Min Start";

@@ -806,7 +806,7 @@ namespace TelbeRen.DormeDor.Data {
       /// </summary>
       /// <param name="name">The name of the axis</param>
       private VFObject CreateAxis(string name) {
-         return new VFAxisData(name, UnitType.None);
+         return new VFAxisData(name, UnitType.Unknown);
       }
 
       /// <summary>

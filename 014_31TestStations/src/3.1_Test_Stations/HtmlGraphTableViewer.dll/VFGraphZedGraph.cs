@@ -202,10 +202,10 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
         {
             switch (scaleType)
             {
-                case ScaleType.TypeLinear:
+                case ScaleType.Linear:
                     return AxisType.Linear;
 
-                case ScaleType.TypeLogarithmic:
+                case ScaleType.Logarithmic:
                     return AxisType.Log;
 
                 default:
@@ -218,25 +218,25 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
         {
             switch (markerSymbol)
             {
-                case MarkerType.TypeCircle:
+                case MarkerType.Circle:
                     return SymbolType.Circle;
 
-                case MarkerType.TypeX:
+                case MarkerType.Cross:
                     return SymbolType.XCross;
 
-                case MarkerType.TypeDash:
+                case MarkerType.Dash:
                     return SymbolType.HDash;
 
-                case MarkerType.TypeNone:
+                case MarkerType.NoMarker:
                     return SymbolType.None;
 
-                case MarkerType.TypeCross:
+                case MarkerType.Plus:
                     return SymbolType.Plus;
 
-                case MarkerType.TypeRectangle:
+                case MarkerType.Square:
                     return SymbolType.Square;
 
-                case MarkerType.TypeTriangle:
+                case MarkerType.Triangle:
                     return SymbolType.Triangle;
 
                 default:
@@ -249,20 +249,20 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
         {
             switch (lineStyle)
             {
-                case LineStyleType.StyleSolid:
+                case LineStyleType.Continuous:
                     return System.Drawing.Drawing2D.DashStyle.Solid;
 
-                case LineStyleType.StyleDashDotDot:
+                case LineStyleType.DashDotted:
                     return System.Drawing.Drawing2D.DashStyle.DashDotDot;
 
-                case LineStyleType.StyleDash:
+                case LineStyleType.Dashed:
                     return System.Drawing.Drawing2D.DashStyle.Dash;
 
-                case LineStyleType.TypeDot:
+                case LineStyleType.Dotted:
                     return System.Drawing.Drawing2D.DashStyle.Dot;
 
                 default:
-                case LineStyleType.TypeNone:
+                case LineStyleType.NoLine:
                     return System.Drawing.Drawing2D.DashStyle.Solid;
             }
         }
@@ -271,14 +271,14 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
         {
             switch (thickness)
             {
-                case LineThicknessType.ThicknessThin:
+                case LineThicknessType.Thin:
                     return 1.0f;
                 default:
-                case LineThicknessType.ThicknessYes:
+                case LineThicknessType.Medium:
                     return 2.0f;
-                case LineThicknessType.ThicknessThick:
+                case LineThicknessType.Thick:
                     return 3.0f;
-                case LineThicknessType.ThicknessVeryThick:
+                case LineThicknessType.VeryThick:
                     return 4.0f;
             }
         }
@@ -436,7 +436,7 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
 
             for (int i = 0; i < plotItem.XColumn.EntryList.Count; i++)
             {
-                if (plotItem.XColumn.EntryType == ColumnEntryType.EntryDouble)
+                if (plotItem.XColumn.EntryType == ColumnEntryType.Number)
                 {
                     xAchsisValues[i] = (double)plotItem.XColumn.EntryList[i] * m_GraphData.XAxis.Multiplier;
                 }

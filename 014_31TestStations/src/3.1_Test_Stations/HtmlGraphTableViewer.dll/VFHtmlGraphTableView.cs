@@ -33,7 +33,7 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
             set { m_windowPosition = value; }
         }
 
-        private DataTransferModeType m_dataTransferMode = DataTransferModeType.TransferAsData;
+        private DataTransferModeType m_dataTransferMode = DataTransferModeType.Instantaneous;
         public DataTransferModeType DataTransferMode
         {
             get { return m_dataTransferMode; }

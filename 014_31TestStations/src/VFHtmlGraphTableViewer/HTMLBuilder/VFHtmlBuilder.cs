@@ -55,7 +55,7 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
             m_TableData = tableData;
             m_FileLock = fileLock;
 
-            m_TempFileName = m_TableData.NameWithoutSpecialCharacters;
+            m_TempFileName = m_TableData.NameForExportWithoutSpecialChars;
             m_TempFileName += "_" + DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss");
             m_TempFileName += "_" + Thread.CurrentThread.ManagedThreadId;
 
@@ -93,7 +93,6 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
             if (!File.Exists(htmlStyleFileLocation))
             {
                 Log.Warning("Is not possible to load the HTML style! Formating the results is not possible.");
-                return false;
             }
 
             string copyStyleFilePath = Path.Combine(VFDirectories.Temp, StyleSheetName);
@@ -102,7 +101,7 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
             {
                 lock (m_FileLock)
                 {
-                    if (!File.Exists(copyStyleFilePath))
+                    if (File.Exists(htmlStyleFileLocation) && !File.Exists(copyStyleFilePath))
                     {
                         File.Copy(htmlStyleFileLocation, copyStyleFilePath, true);
                     }
@@ -197,7 +196,8 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
 
             try
             {
-                File.Copy(originalStyleFilePath, copyStyleFilePath, true);
+                if (File.Exists(originalStyleFilePath))
+                    File.Copy(originalStyleFilePath, copyStyleFilePath, true);
             }
             catch (Exception e)
             {
@@ -230,11 +230,11 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
                 return "";
             }
 
-            int position = filePathName.LastIndexOf("\\");
+            int position = filePathName.LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar });
 
             if (position == -1)
             {
-                return filePathName;
+                return ".";
             }
 
             return filePathName.Remove(position);
@@ -247,7 +247,7 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
                 return "";
             }
 
-            int position = filePathName.LastIndexOf("\\");
+            int position = filePathName.LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar });
 
             if (position == -1)
             {

@@ -42,9 +42,9 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
 
             m_TableDataList = tableDataList;
 
-            int separatorPosition = workbook.LastIndexOf("\\");
+            int separatorPosition = workbook.LastIndexOfAny(new[] { '\\', Path.DirectorySeparatorChar });
 
-            m_WorkBookPath = workbook.Remove(separatorPosition, (workbook.Length - separatorPosition));
+            m_WorkBookPath = separatorPosition < 0 ? "." : workbook.Remove(separatorPosition, (workbook.Length - separatorPosition));
             m_WorkBookName = workbook.Substring((separatorPosition + 1), (workbook.Length - (separatorPosition + 1)));
 
             if (m_WorkBookName.EndsWith(".html"))

@@ -327,7 +327,7 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
                                 writer.AddStyleAttribute(HtmlTextWriterStyle.BackgroundColor, colorHex);
                                 writer.RenderBeginTag(HtmlTextWriterTag.Td);  // <td
 
-                                if (columnData.EntryType == ColumnEntryType.STRING)
+                                if (columnData.EntryType == ColumnEntryType.String)
                                 {
                                     string entry = (string)columnData.EntryList[rowCounter];
 
@@ -347,7 +347,7 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
                                         writer.Write(entry);
                                     }
                                 }
-                                else if (columnData.EntryType == ColumnEntryType.VALUE)
+                                else if (columnData.EntryType == ColumnEntryType.Number)
                                 {
                                     double multiplier = columnData.Multiplier;
                                     double precision = columnData.DisplayedPrecision;
@@ -370,7 +370,7 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
                                         writer.WriteEncodedText(result.ToString("F" + precision.ToString()));
                                     }
                                 }
-                                else if (columnData.EntryType == ColumnEntryType.COLOUR)
+                                else if (columnData.EntryType == ColumnEntryType.Colour)
                                 {
                                     string strResult = (string)columnData.EntryList[rowCounter];
                                     writer.Write(strResult);

@@ -5,6 +5,7 @@ namespace TelbeRen.DormeDor.Data{
     {
         String, 
         Number, 
-        Link  
+        Link,
+        Colour
     }
 }

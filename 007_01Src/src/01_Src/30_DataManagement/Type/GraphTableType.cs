@@ -1,5 +1,6 @@
 namespace TelbeRen.DormeDor.Data {
     public enum GraphTableType {
+        Unassigned,
         NoPlots,
         OneXMultipleY,
         XYPairs

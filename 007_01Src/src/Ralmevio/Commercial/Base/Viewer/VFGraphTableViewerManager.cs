@@ -44,6 +44,7 @@ namespace TelbeRen.DormeDor.Data
 			m_ViewerThread = new Thread(Run);
 			VFCulture.SetCultureEnglish(m_ViewerThread);
 			m_ViewerThread.Name = string.Format("Graph Table Viewer");
+			Running = true; // before the thread starts, so that a Close right after waits for it
 			m_ViewerThread.Start();
 			return true;
         }
@@ -134,7 +135,12 @@ namespace TelbeRen.DormeDor.Data
                                         IVFGraphTableView view = ((VFGraphTableViewManager)ViewManagerList[(int)viewerCommand.ParameterList[0]]).View;
                                         if (view != null)
                                         {
-                                            if (viewerCommand.ParameterList[2].GetType() == typeof(string))
+                                            if (viewerCommand.ParameterList.Length == 6)
+                                            {
+                                                if (view.AddEntry((long)viewerCommand.ParameterList[1], (string)viewerCommand.ParameterList[2], (int)viewerCommand.ParameterList[3], (int)viewerCommand.ParameterList[4], (int)viewerCommand.ParameterList[5]) == false)
+                                                    Log.Critical(@"Could not add coloured string entry to graph table view");
+                                            }
+                                            else if (viewerCommand.ParameterList[2].GetType() == typeof(string))
                                             {
                                                 if (view.AddEntry((long)viewerCommand.ParameterList[1], (string)viewerCommand.ParameterList[2]) == false)
                                                     Log.Critical(@"Could not add string entry to graph table view");

@@ -1,0 +1,11 @@
+namespace TelbeRen.DormeDor.Base
+{
+    /// <summary>
+    /// The reports a parameter is shown in.
+    /// </summary>
+    public enum AccessRightE
+    {
+        AllReports,
+        NonCompliantReport
+    }
+}

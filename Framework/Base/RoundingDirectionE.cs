@@ -1,0 +1,8 @@
+namespace TelbeRen.DormeDor.Base
+{
+    public enum RoundingDirectionE
+    {
+        Down,
+        Up
+    }
+}
