@@ -57,7 +57,7 @@ namespace TelbeRen.DormeDor.Host
             {
                 throw new InvalidOperationException("The factory created no viewer");
             }
-            DateTime start = DateTime.Now.AddSeconds(-1);
+            DateTime start = DateTime.Now;
             try
             {
                 foreach (string file in tableFiles)
@@ -134,7 +134,7 @@ namespace TelbeRen.DormeDor.Host
                     }
                     VFColumnData column = new VFColumnData(columnName, unit);
                     column.Exponent = (int)Math.Round(Math.Log10(scale));
-                    column.DisplayedPrecision = rows.Max(r => Decimals(r[c]));
+                    column.DisplayedPrecision = rows.Select(r => Decimals(r[c])).DefaultIfEmpty(0).Max();
                     columns.Add(column);
                 }
                 else if (c == 0)

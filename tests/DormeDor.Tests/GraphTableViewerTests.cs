@@ -105,7 +105,7 @@ namespace DormeDor.Tests
         }
 
         [Fact]
-        public void HostShowsThePageInTheHtmlFormUntilItIsClosed()
+        public async Task HostShowsThePageInTheHtmlFormUntilItIsClosed()
         {
             string folder = NewFolder(), sweep = Sweep(folder), output = null, error = null;
             Task<int> host = Task.Run(() => Simulated.Host(out output, out error, Plugin, "--table", sweep, "--show"));
@@ -133,8 +133,8 @@ namespace DormeDor.Tests
                 form.Close();
             }));
 
-            Assert.True(host.Wait(TimeSpan.FromSeconds(30)));
-            Assert.Equal(0, host.Result);
+            Assert.Same(host, await Task.WhenAny(host, Task.Delay(TimeSpan.FromSeconds(30))));
+            Assert.Equal(0, await host);
             Assert.Contains("Shown until the window was closed", output);
             Assert.Contains("sweep", text);
             Assert.Matches("Frequency \\[MHz\\] +Amplitude A \\[mV\\] +Amplitude B \\[mV\\]", text);
