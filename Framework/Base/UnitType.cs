@@ -15,5 +15,7 @@ namespace TelbeRen.DormeDor.Base
         }
 
         public int Value { get; }
+
+        public static readonly UnitType Time = new UnitType(4);
     }
 }

@@ -3,13 +3,10 @@ namespace TelbeRen.DormeDor.Base
     /// <summary>
     /// A named boolean setting.
     /// </summary>
-    public class VFBoolean : VFObject
+    public class VFBoolean : VFParameter<bool>
     {
-        public VFBoolean(string name, bool value) : base(name)
+        public VFBoolean(string name, bool value) : base(name, value)
         {
-            Value = value;
         }
-
-        public bool Value { get; set; }
     }
 }

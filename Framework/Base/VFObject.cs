@@ -22,5 +22,7 @@ namespace TelbeRen.DormeDor.Base
         {
             get { return VFLogger.Instance; }
         }
+
+        public string Category { get; set; }
     }
 }

@@ -3,13 +3,10 @@ namespace TelbeRen.DormeDor.Base
     /// <summary>
     /// A named string setting.
     /// </summary>
-    public class VFString : VFObject
+    public class VFString : VFParameter<string>
     {
-        public VFString(string name, string value) : base(name)
+        public VFString(string name, string value) : base(name, value)
         {
-            Value = value;
         }
-
-        public string Value { get; set; }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -14,6 +15,14 @@ namespace TelbeRen.DormeDor.Base
         public static bool IsNullOrEmpty<T>(IEnumerable<T> collection)
         {
             return collection == null || !collection.Any();
+        }
+
+        /// <summary>
+        /// The member of TEnum named by the text.
+        /// </summary>
+        public static TEnum ParseEnum<TEnum>(string value) where TEnum : struct, IConvertible
+        {
+            return (TEnum)Enum.Parse(typeof(TEnum), value);
         }
     }
 }

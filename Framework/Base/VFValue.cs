@@ -3,11 +3,10 @@ namespace TelbeRen.DormeDor.Base
     /// <summary>
     /// A named number with its unit.
     /// </summary>
-    public class VFValue : VFObject
+    public class VFValue : VFParameter<double>
     {
-        public VFValue(string name, double value, UnitType unit) : base(name)
+        public VFValue(string name, double value, UnitType unit) : base(name, value)
         {
-            Value = value;
             Unit = unit;
         }
 
@@ -15,8 +14,16 @@ namespace TelbeRen.DormeDor.Base
         {
         }
 
-        public double Value { get; }
-
         public UnitType Unit { get; }
+
+        public VFValue(string name, double value, double min, double max, UnitType unit) : this(name, value, unit)
+        {
+            MinLimit = min;
+            MaxLimit = max;
+        }
+
+        public double MinLimit { get; } = double.MinValue;
+
+        public double MaxLimit { get; } = double.MaxValue;
     }
 }

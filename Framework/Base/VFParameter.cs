@@ -1,0 +1,36 @@
+using System;
+using System.Collections.Generic;
+
+namespace TelbeRen.DormeDor.Base
+{
+    /// <summary>
+    /// A named setting of type T; ValueChanged is raised when a new value is set.
+    /// </summary>
+    public class VFParameter<T> : VFObject, IVFParameter
+    {
+        private T m_Value;
+
+        public VFParameter(string name, T value) : base(name)
+        {
+            m_Value = value;
+        }
+
+        public T Value
+        {
+            get { return m_Value; }
+            set
+            {
+                if (EqualityComparer<T>.Default.Equals(m_Value, value))
+                {
+                    return;
+                }
+                m_Value = value;
+                ValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        public VFAccessRights AccessRights { get; } = new VFAccessRights();
+
+        public event EventHandler ValueChanged;
+    }
+}
