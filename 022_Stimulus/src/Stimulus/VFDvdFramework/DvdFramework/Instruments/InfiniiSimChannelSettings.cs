@@ -105,7 +105,7 @@ namespace TelbeRen.DormeDor.Instruments
             m_BandwidthLimitEnabled.AccessRights.SetValues(m_OffVisibility);
             m_BandwidthLimitEnabled.ValueChanged += ValueChanged;
 
-            m_BandwidthLimit = new VFValue($"InfiniiSim Channel {channelNumber + 1} Bandwidth Limit", 1.2e10, 3.6623e7, 26250000000, UnitType.Frequency);
+            m_BandwidthLimit = new VFValue($"InfiniiSim Channel {channelNumber + 1} Bandwidth Limit", 1.2e10, 3.6623e7, 26250000000, UnitType.Hz);
             m_BandwidthLimit.Category = category;
             m_BandwidthLimit.AccessRights.SetValues(m_OffVisibility);
             m_BandwidthLimit.ValueChanged += ValueChanged;
@@ -253,11 +253,11 @@ namespace TelbeRen.DormeDor.Instruments
 
             InfiniiSimOptions options = new InfiniiSimOptions
             {
-                State = State.Value
+                State = ToInfiniiSimState(State.Value)
             };
             if (State.Value == StateE._4_Port_1_Channel)
             {
-                options.PortExtraction = PortExtraction.Value;
+                options.PortExtraction = ToInfiniiSimPortExtraction(PortExtraction.Value);
             }
             options.BandwidthLimitEnabled = BandwidthLimitEnabled.Value;
             if (BandwidthLimitEnabled.Value)
@@ -270,6 +270,30 @@ namespace TelbeRen.DormeDor.Instruments
             options.ResponseCorrection = ResponseCorrectionPercentage.Value;
 
             m_DvdFramework.SetInfiniiSimSettings(m_ChannelNumber + 1, options);
+        }
+
+        private static InfiniiSimOptions.InfiniiSimState ToInfiniiSimState(StateE state)
+        {
+            switch (state)
+            {
+                case StateE._2_Port: return InfiniiSimOptions.InfiniiSimState.TwoPort;
+                case StateE._4_Port: return InfiniiSimOptions.InfiniiSimState.FourPort;
+                case StateE._4_Port_1_Channel: return InfiniiSimOptions.InfiniiSimState.FourPortOneChannel;
+                default: return InfiniiSimOptions.InfiniiSimState.Off;
+            }
+        }
+
+        private static InfiniiSimOptions.InfiniiSimPortExtraction ToInfiniiSimPortExtraction(PortExtractionE portExtraction)
+        {
+            switch (portExtraction)
+            {
+                case PortExtractionE.Common_Mode: return InfiniiSimOptions.InfiniiSimPortExtraction.CommonMode;
+                case PortExtractionE.Ports_1_2: return InfiniiSimOptions.InfiniiSimPortExtraction.Ports12;
+                case PortExtractionE.Ports_1_4: return InfiniiSimOptions.InfiniiSimPortExtraction.Ports14;
+                case PortExtractionE.Ports_3_2: return InfiniiSimOptions.InfiniiSimPortExtraction.Ports32;
+                case PortExtractionE.Ports_3_4: return InfiniiSimOptions.InfiniiSimPortExtraction.Ports34;
+                default: return InfiniiSimOptions.InfiniiSimPortExtraction.Differential;
+            }
         }
     }
 }
