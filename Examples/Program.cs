@@ -27,6 +27,12 @@ namespace TelbeRen.DormeDor.Examples
                         return 0;
                     case "hp81200":
                         return Hp81200Examples.Run(output);
+                    case "dvd-config":
+                        DvdConfigExample.Run(args[1], output);
+                        return 0;
+                    case "measurement-stats":
+                        MeasurementStatsExample.Run(output);
+                        return 0;
                     default:
                         error.WriteLine("usage: DormeDorExamples <example> [args]");
                         return 2;
