@@ -30,6 +30,12 @@ namespace TelbeRen.DormeDor.Examples
                     case "bit3000-usb":
                         Bit3000UsbExample.Run(output);
                         return 0;
+                    case "dvd-config":
+                        DvdConfigExample.Run(args[1], output);
+                        return 0;
+                    case "measurement-stats":
+                        MeasurementStatsExample.Run(output);
+                        return 0;
                     default:
                         error.WriteLine("usage: DormeDorExamples <example> [args]");
                         return 2;

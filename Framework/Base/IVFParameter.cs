@@ -1,13 +1,13 @@
 namespace TelbeRen.DormeDor.Base
 {
     /// <summary>
-    /// A named setting of a procedure or instrument that reports show under its category.
+    /// A setting that DormeDor lists, shows and edits: its name, its category and who may see and change it.
     /// </summary>
     public interface IVFParameter
     {
         string Name { get; }
 
-        string Category { get; }
+        string Category { get; set; }
 
         VFAccessRights AccessRights { get; }
     }

@@ -27,5 +27,8 @@ namespace TelbeRen.DormeDor.Base
         {
             return unit.Value;
         }
+
+        /// <summary>A time in seconds.</summary>
+        public static readonly UnitType Time = new UnitType(4);
     }
 }

@@ -1,21 +1,38 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 
 namespace TelbeRen.DormeDor.Base
 {
     /// <summary>
-    /// A named setting holding a value of type T.
+    /// A named setting of type T; ValueChanged is raised when a new value is set.
     /// </summary>
     public class VFParameter<T> : VFObject, IVFParameter
     {
+        private T m_Value;
+
         public VFParameter(string name, T value) : base(name)
         {
-            Value = value;
+            m_Value = value;
         }
 
-        public T Value { get; set; }
+        public T Value
+        {
+            get { return m_Value; }
+            set
+            {
+                if (EqualityComparer<T>.Default.Equals(m_Value, value))
+                {
+                    return;
+                }
+                m_Value = value;
+                ValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
 
         public VFAccessRights AccessRights { get; } = new VFAccessRights();
+
+        public event EventHandler ValueChanged;
 
         public override void CopyTo(VFObject obj)
         {

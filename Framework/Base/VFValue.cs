@@ -138,5 +138,16 @@ namespace TelbeRen.DormeDor.Base
             }
             return false;
         }
+
+        public VFValue(string name, double value, double min, double max, UnitType unit) : this(name, value, unit)
+        {
+            MinLimit = min;
+            MaxLimit = max;
+        }
+
+        /// <summary>
+        /// The smallest value the parameter may take; none by default.
+        /// </summary>
+        public double MinLimit { get; set; } = double.NegativeInfinity;
     }
 }
