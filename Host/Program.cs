@@ -41,6 +41,7 @@ namespace TelbeRen.DormeDor.Host
                     calls.RemoveRange(option, 2);
                 }
 
+                Services.UserInteraction = new UserInteraction(output);
                 object component = CreateComponent(args[0]);
                 PropertyInfo name = component.GetType().GetProperty("Name");
                 output.WriteLine("Created " + component.GetType().FullName + (name == null ? "" : ": " + name.GetValue(component)));

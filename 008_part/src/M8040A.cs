@@ -1,6 +1,4 @@
 using TelbeRen.DormeDor.Base;
-using TelbeRen.DormeDor.InstrumentAttribute;
-using TelbeRen.DormeDor.Instruments.Keysight;
 using System;
 using System.Collections.Generic;
 

@@ -1,8 +1,5 @@
 using System;
 using TelbeRen.DormeDor;
-using TelbeRen.DormeDor.Instruments.Adapters;
-using TelbeRen.DormeDor.Instruments.Data;
-using TelbeRen.DormeDor.InstrumentDrivers;
 using System.Windows.Forms;
 using System.Timers;
 

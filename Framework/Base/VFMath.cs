@@ -66,5 +66,26 @@ namespace TelbeRen.DormeDor.Base
             }
             return a;
         }
+
+        /// <summary>
+        /// The lowest bitCount bits of the value in reverse order (the first bit last).
+        /// </summary>
+        public static uint Revert(uint value, int bitCount)
+        {
+            uint reverted = 0;
+            for (int i = 0; i < bitCount; i++)
+            {
+                reverted = (reverted << 1) | ((value >> i) & 1);
+            }
+            return reverted;
+        }
+
+        /// <summary>
+        /// True when a and b differ by no more than a billionth of the larger magnitude.
+        /// </summary>
+        public static bool AlmostEqual(double a, double b)
+        {
+            return AlmostEqual(a, b, 1e-9, 0);
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace TelbeRen.DormeDor.Instruments
@@ -20,5 +21,14 @@ namespace TelbeRen.DormeDor.Instruments
             int start = Array.FindIndex(Sequence, step => step is PatternSequenceStep && ((PatternSequenceStep)step).Sync);
             return Sequence.Skip(start >= 0 ? start : Math.Max(0, Sequence.Length - 1)).ToArray();
         }
+
+        /// <summary>The seed of the scrambler, when the coding has one.</summary>
+        public uint? ScramblerSeed { get; set; }
+
+        public PatternEncodingE GeneratorBlocksEncoding { get; set; }
+
+        public PatternEncodingE AnalyzerBlocksEncoding { get; set; }
+
+        public List<PatternSequenceEvent> Events { get; } = new List<PatternSequenceEvent>();
     }
 }

@@ -14,5 +14,7 @@ namespace TelbeRen.DormeDor.Instruments
         public bool Sync { get; set; }
 
         public bool TriggerOut { get; set; }
+
+        public SequenceBlockControlTargetE BlockControlTarget { get; set; }
     }
 }

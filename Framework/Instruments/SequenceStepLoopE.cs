@@ -8,6 +8,7 @@ namespace TelbeRen.DormeDor.Instruments
         FixedCount,
         Infinite,
         ExternalTrigger,
-        WaitForTrigger
+        WaitForTrigger,
+        Conditional
     }
 }

@@ -59,5 +59,13 @@ namespace TelbeRen.DormeDor.Instruments
             SupportedRevisions = revisions.Select(r => ((RevisionAttribute)Attribute.GetCustomAttribute(
                 r.GetType().GetField(r.ToString()), typeof(RevisionAttribute))).Revision).ToList();
         }
+
+        /// <summary>The instrument's options as it reports them.</summary>
+        protected string m_Options;
+
+        /// <summary>Device clear: what waits to be sent to the instrument is dropped.</summary>
+        public virtual void Clear()
+        {
+        }
     }
 }

@@ -76,6 +76,11 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SendCommand(string command)
         {
+            if (IsTransactionActive())
+            {
+                m_Transaction.Add(command);
+                return;
+            }
             SendCommandWithoutErrorQuery(command);
             if (Connected)
             {
@@ -210,6 +215,74 @@ namespace TelbeRen.DormeDor.Instruments
         {
             string length = data.Length.ToString(CultureInfo.InvariantCulture);
             SendCommand(command + "#" + length.Length + length + System.Text.Encoding.GetEncoding(28591).GetString(data));
+        }
+
+        private TimeSpan m_TimeOut = TimeSpan.FromSeconds(5);
+        private List<string> m_Transaction = new List<string>();
+        private int m_TransactionDepth;
+
+        /// <summary>How long a reply may take.</summary>
+        public TimeSpan TimeOut
+        {
+            get { return m_Visa != null ? m_Visa.GetTimeout() : m_TimeOut; }
+            set
+            {
+                m_TimeOut = value;
+                if (m_Visa != null)
+                {
+                    m_Visa.SetTimeout(value);
+                }
+            }
+        }
+
+        /// <summary>Empties the instrument's error queue (*CLS).</summary>
+        public void ClearErrorQueue()
+        {
+            SendCommandWithoutErrorQuery("*CLS");
+        }
+
+        /// <summary>The header of an IEEE 488.2 definite-length block holding the data: #&lt;digits&gt;&lt;length&gt;.</summary>
+        public string CreateIEEEBlockHeader(string data)
+        {
+            string length = data.Length.ToString(CultureInfo.InvariantCulture);
+            return "#" + length.Length + length;
+        }
+
+        /// <summary>
+        /// From here on commands are collected instead of sent, until the matching ExecuteTransaction; transactions
+        /// nest, the outermost sends.
+        /// </summary>
+        public void BeginTransaction()
+        {
+            m_TransactionDepth++;
+        }
+
+        /// <summary>Ends a transaction; the outermost sends the collected commands as one message (joined by ';').</summary>
+        public void ExecuteTransaction()
+        {
+            if (m_TransactionDepth > 0 && --m_TransactionDepth == 0 && m_Transaction.Count > 0)
+            {
+                string commands = string.Join(";", m_Transaction);
+                m_Transaction.Clear();
+                SendCommand(commands);
+            }
+        }
+
+        public bool IsTransactionActive()
+        {
+            return m_TransactionDepth > 0;
+        }
+
+        /// <summary>Ends all transactions; the collected commands are dropped.</summary>
+        public void ClearTransaction()
+        {
+            m_TransactionDepth = 0;
+            m_Transaction.Clear();
+        }
+
+        public override void Clear()
+        {
+            ClearTransaction();
         }
     }
 }

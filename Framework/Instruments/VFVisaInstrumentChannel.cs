@@ -100,5 +100,27 @@ namespace TelbeRen.DormeDor.Instruments
         {
             m_Parent.Disconnect();
         }
+
+        // A channel's transaction is its instrument's.
+
+        public bool IsTransactionActive()
+        {
+            return m_Parent.IsTransactionActive();
+        }
+
+        public void BeginTransaction()
+        {
+            m_Parent.BeginTransaction();
+        }
+
+        public void ExecuteTransaction()
+        {
+            m_Parent.ExecuteTransaction();
+        }
+
+        public void ClearTransaction()
+        {
+            m_Parent.ClearTransaction();
+        }
     }
 }

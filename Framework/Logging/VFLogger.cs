@@ -39,5 +39,10 @@ namespace TelbeRen.DormeDor.Logging
                 Writer.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + level + ": " + message);
             }
         }
+
+        public void Internal(string message)
+        {
+            Write("Internal", message);
+        }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using TelbeRen.DormeDor.Base;
-using TelbeRen.DormeDor.Base.Datatypes;
-using TelbeRen.DormeDor.Instruments.Interfaces;
 
 namespace TelbeRen.DormeDor.Instruments
 {

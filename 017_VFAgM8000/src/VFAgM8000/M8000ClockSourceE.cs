@@ -20,6 +20,10 @@ namespace TelbeRen.DormeDor.Instruments
 		/// <summary>
 		/// Clock multiplier.
 		/// </summary>
-		CMULtiplier
+		CMULtiplier,
+		/// <summary>
+		/// Clock from the data (M8062A at the data module's rate).
+		/// </summary>
+		Data
 	}
 }

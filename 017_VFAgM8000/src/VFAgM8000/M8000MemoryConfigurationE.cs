@@ -9,6 +9,7 @@ namespace TelbeRen.DormeDor.Instruments
 		DUAL,
 		FOUR,
 		IFO,
-		INT
+		INT,
+		NONE
 	} // M8000MemoryConfigurationE
 }

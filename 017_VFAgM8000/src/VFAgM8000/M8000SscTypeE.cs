@@ -12,10 +12,18 @@ namespace TelbeRen.DormeDor.Instruments
 		/// <summary>
 		/// Specifies downspread/upspread type of SSC modulation.
 		/// </summary>
-		DOWN,
+		DOWNspread,
 		/// <summary>
 		/// Specifies centerspread type of SSC modulation.
 		/// </summary>
-		CENTer
+		CENTerspread,
+		/// <summary>
+		/// Specifies asymmetric SSC modulation (explicit up and down deviation).
+		/// </summary>
+		ASYMmetric,
+		/// <summary>
+		/// Specifies upspread type of SSC modulation.
+		/// </summary>
+		UPspread
 	}
 }

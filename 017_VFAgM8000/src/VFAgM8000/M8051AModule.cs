@@ -39,7 +39,7 @@ namespace TelbeRen.DormeDor.Instruments
                 else if (channelId.Equals("System") || channelId.Equals("ClkGen") || channelId.Equals("RefClkOut") ||
                          channelId.Equals("ClkOut") || channelId.Equals("ClnClkOut") || channelId.Equals("TrigOut") ||
                          channelId.StartsWith("SysOut") || channelId.StartsWith("SysIn") || channelId.Equals("ElectIdleIn"))
-                    throw new Exception(string.Format("Channel type '{0}' is not supported by module type '{1}'", identifier, ModuleType));
+                    throw new Exception(string.Format("Channel type '{0}' is not supported by module type '{1}'", identifier, Name));
                 else
                     throw new Exception(string.Format("Unknown channel type '{0}'", identifier));
             }

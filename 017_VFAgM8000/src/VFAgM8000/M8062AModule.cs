@@ -51,7 +51,7 @@ namespace TelbeRen.DormeDor.Instruments
                          channelId.Equals("TrigOut") || channelId.StartsWith("SysOut") ||
                          channelId.StartsWith("CtrlOut") || channelId.StartsWith("SysIn") ||
                          channelId.StartsWith("CtrlIn"))
-                    throw new Exception(string.Format("Channel type '{0}' is not supported by module type '{1}'", identifier, ModuleType));
+                    throw new Exception(string.Format("Channel type '{0}' is not supported by module type '{1}'", identifier, Name));
                 else
                     throw new Exception(string.Format("Unknown channel type '{0}'", identifier));                
             }

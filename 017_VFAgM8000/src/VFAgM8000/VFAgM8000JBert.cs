@@ -390,6 +390,15 @@ namespace TelbeRen.DormeDor.Instruments
             return GetDeEmphasisValuePercent(m_DefaultDeEmphasisChannel);
         }
 
+        public double GetDeEmphasisValuePercent(JBertDeemphasisOutputE output)
+        {
+            JBertDeModeE orgValue = GetDeEmphasisMode(output);
+            this.SetDeEmphasisMode(JBertDeModeE.PERCENT, output);
+            double value = -(output == JBertDeemphasisOutputE.OUTPUT1 ? m_DataOut1 : m_DataOut2).GetDeEmphasisPostCursor(m_PostCursor1);
+            this.SetDeEmphasisMode(orgValue, output);
+            return 100 * (1 - 100 / value);  // the inverse of SetDeEmphasisValuePercent
+        }
+
         public void SetDeEmphasis2Value(double value)
         {
             SetDeEmphasis2Value(value, m_DefaultDeEmphasisChannel);
@@ -1519,7 +1528,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetSSCDeviationType(JBertSscTypeE deviationType)
         {
-            m_ClkGen.SetSscType(deviationType);
+            m_ClkGen.SetSscType(deviationType == JBertSscTypeE.DOWN ? M8000SscTypeE.DOWNspread : deviationType == JBertSscTypeE.CENTER ? M8000SscTypeE.CENTerspread : M8000SscTypeE.UPspread);
             WaitForRunning(this.RunningStateTimeOut);
         }
 
@@ -2495,12 +2504,12 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetPattern(string pattern, string patternName)
         {
-            SetPattern(pattern, patternName, PatternFormatE.HEX);
+            SetPattern(pattern, patternName, PatternFormatE.Hex);
         }
 
         public void SetPattern(string pattern, string patternName, PatternFormatE format)
         {
-            int numIntervals = (format == PatternFormatE.BIN) ? pattern.Length : pattern.Length * 4;
+            int numIntervals = (format == PatternFormatE.Bin) ? pattern.Length : pattern.Length * 4;
             if (numIntervals < (int)Granularity)
                 numIntervals = (int)Granularity;
 
@@ -2523,7 +2532,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public static void GetPatternDataFromFile(string filePath, out string pattern, out PatternFormatE format)
         {
-            format = PatternFormatE.HEX;
+            format = PatternFormatE.Hex;
             bool formatFound = false;
 
             using (StringReader reader = new StringReader(Encoding.GetEncoding(1252).GetString(File.ReadAllBytes(filePath))))
@@ -2537,12 +2546,12 @@ namespace TelbeRen.DormeDor.Instruments
                         if (line.Contains("dual"))
                         {
                             formatFound = true;
-                            format = PatternFormatE.BIN;
+                            format = PatternFormatE.Bin;
                         }
                         else if (line.Contains("hex") || line.Contains("text"))
                         {
                             formatFound = true;
-                            format = PatternFormatE.HEX;
+                            format = PatternFormatE.Hex;
                         }
                         else if (line.Contains("bin") || line.Contains("symbol"))
                         {
@@ -2696,7 +2705,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void StartAlign(AlignType alignType)
         {
-            m_DataIn1.StartAlign(alignType);
+            m_DataIn1.StartAlign(alignType == AlignType.TimeCenter ? M8000AlignTypeE.Time : alignType == AlignType.VoltageCenter ? M8000AlignTypeE.Voltage : M8000AlignTypeE.Full);
         }
 
         public void StopAlign(AlignType alignType)
@@ -2754,7 +2763,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetAnalyzerPattern(string pattern, string patternName, PatternFormatE format)
         {
-            int numIntervals = (format == PatternFormatE.BIN) ? pattern.Length : pattern.Length * 4;
+            int numIntervals = (format == PatternFormatE.Bin) ? pattern.Length : pattern.Length * 4;
             if (numIntervals < (int)Granularity)
                 numIntervals = (int)Granularity;
 

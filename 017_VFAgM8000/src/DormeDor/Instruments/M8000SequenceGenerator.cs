@@ -86,7 +86,7 @@ namespace TelbeRen.DormeDor.Instruments
       m_ChannelIdentifiers = new List<string> { "M1.DataOut1" };  // default: M1.DataOut1
       m_TriggerInputChannelIdentifier = "SysInA"; // default: system input A
       m_BlockLengthGranularity = 64;  // default: 64 bit granularity for data generator sequences
-      m_TriggerType = TriggerTypeE.Positive;
+      m_TriggerType = TriggerTypeE.Rising;
     }
 
 
@@ -261,7 +261,7 @@ namespace TelbeRen.DormeDor.Instruments
     public long GenerateBlockData(BinaryWriter output, PatternBlock block, PatternEncodingE encoding, int channel, int sequenceBlockCount, out PatternFormatE format)
     {
       long dataWritten = 0;
-      format = PatternFormatE.Hexadecimal;
+      format = PatternFormatE.Hex;
       if (block.Descriptions.Count != 1)
         throw new Exception("Invalid block definition for \"" + block.Name + "\"");
 
@@ -703,7 +703,7 @@ namespace TelbeRen.DormeDor.Instruments
         oStream.BaseStream.Position = 0;
         do
         {
-          if (format == PatternFormatE.Hexadecimal)
+          if (format == PatternFormatE.Hex)
           {
             output.Append(oStream.BaseStream.ReadByte().ToString("X2"));
           }
@@ -1049,7 +1049,7 @@ namespace TelbeRen.DormeDor.Instruments
       XmlComment loopComment;
       XmlElement loopNode = xmlDocument.CreateElement("loop", xmlDocument.DocumentElement.NamespaceURI);
       string loopCount = "";
-      if (loop.LoopType == SequenceStepLoopE.Count)
+      if (loop.LoopType == SequenceStepLoopE.FixedCount)
       {
         loopComment = xmlDocument.CreateComment("counted sequence loop " + loop.LoopCount + "x");
         loopCount = loop.LoopCount.ToString();
@@ -1059,12 +1059,12 @@ namespace TelbeRen.DormeDor.Instruments
         loopComment = xmlDocument.CreateComment("infinite sequence loop");
         // "count" isn't valid for this type
       }
-      else if (loop.LoopType == SequenceStepLoopE.Manual)
+      else if (loop.LoopType == SequenceStepLoopE.WaitForTrigger)
       {
         loopComment = xmlDocument.CreateComment("sequence loop until software trigger");
         loopCount = "manual";
       }
-      else if (loop.LoopType == SequenceStepLoopE.Trigger)
+      else if (loop.LoopType == SequenceStepLoopE.ExternalTrigger)
       {
         loopComment = xmlDocument.CreateComment("sequence loop until external trigger");
         loopCount = "trigger";
@@ -1078,7 +1078,7 @@ namespace TelbeRen.DormeDor.Instruments
         throw new NotImplementedException();
 
       // infinite loops don't have a counter:
-      if (!(loop.LoopType == SequenceStepLoopE.Infinite || loop.LoopType == SequenceStepLoopE.Manual))
+      if (!(loop.LoopType == SequenceStepLoopE.Infinite || loop.LoopType == SequenceStepLoopE.WaitForTrigger))
         loopNode.SetAttribute("count", loopCount);
 
       // add loop and sub-sequence
@@ -1103,11 +1103,11 @@ namespace TelbeRen.DormeDor.Instruments
       // - loop count is not 1, or
       // - until trigger or until command used
       XmlElement loopNode = xmlDocument.CreateElement("loop", xmlDocument.DocumentElement.NamespaceURI);
-      var useLoopNode = patternStep.LoopType != SequenceStepLoopE.Count
+      var useLoopNode = patternStep.LoopType != SequenceStepLoopE.FixedCount
                         || patternStep.LoopCount != 1
-                        || patternStep.LoopType == SequenceStepLoopE.Manual
+                        || patternStep.LoopType == SequenceStepLoopE.WaitForTrigger
                         || patternStep.LoopType == SequenceStepLoopE.Infinite
-                        || patternStep.LoopType == SequenceStepLoopE.Trigger;
+                        || patternStep.LoopType == SequenceStepLoopE.ExternalTrigger;
       if (useLoopNode)
       {
         if (loopLevel < 1)
@@ -1118,7 +1118,7 @@ namespace TelbeRen.DormeDor.Instruments
           sequenceNode.AppendChild(loopComment);
         }
 
-        if (patternStep.LoopType == SequenceStepLoopE.Count)
+        if (patternStep.LoopType == SequenceStepLoopE.FixedCount)
         {
           loopNode.SetAttribute("count", patternStep.LoopCount.ToString());
         }
@@ -1233,20 +1233,20 @@ namespace TelbeRen.DormeDor.Instruments
           }
         }
 
-        // add block loop trigger: done for SequenceStepLoopE.Trigger
-        if (patternStep.LoopType == SequenceStepLoopE.Manual)
+        // add block loop trigger: done for SequenceStepLoopE.ExternalTrigger
+        if (patternStep.LoopType == SequenceStepLoopE.WaitForTrigger)
         {
           XmlElement triggerNode = xmlDocument.CreateElement("if", xmlDocument.DocumentElement.NamespaceURI);
           triggerNode.SetAttribute("source", "Break");
           blockNode.AppendChild(triggerNode);
         }
-        if (patternStep.LoopType == SequenceStepLoopE.Trigger)
+        if (patternStep.LoopType == SequenceStepLoopE.ExternalTrigger)
         {
           var triggerNode = xmlDocument.CreateElement("if", xmlDocument.DocumentElement.NamespaceURI);
           string triggerEvent;
-          if (m_TriggerType == TriggerTypeE.Positive)
+          if (m_TriggerType == TriggerTypeE.Rising)
             triggerEvent = "positiveEdge";
-          else if (m_TriggerType == TriggerTypeE.Negative)
+          else if (m_TriggerType == TriggerTypeE.Falling)
             triggerEvent = "negativeEdge";
           else if (m_TriggerType == TriggerTypeE.High)
             triggerEvent = "high";

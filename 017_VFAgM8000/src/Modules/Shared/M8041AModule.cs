@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TelbeRen.DormeDor.Exceptions;
 using TelbeRen.DormeDor.Logging;
 
 namespace TelbeRen.DormeDor.Instruments

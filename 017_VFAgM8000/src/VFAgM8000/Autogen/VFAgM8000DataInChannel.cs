@@ -336,7 +336,7 @@ namespace TelbeRen.DormeDor.Instruments
             if (!Connected)
                 return false;
 
-            byte status = ScpiChannel.StatusByte.Get();
+            byte status = (byte)ScpiChannel.StatusByte.Get();
             if ((status & 0x20) == 32)
             {
                 autoAlignDone = (ScpiChannel.EventStatusRegister.Get() & 1) == 1;
@@ -359,7 +359,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetCaptureMode(CaptureModeE mode)
         {
-            CaptureScpiChannel.AcquisitionSource.Set(mode);
+            CaptureScpiChannel.AcquisitionSource.Set((M8000CaptureModeE)mode);
         }
 
         public void SetCaptureTriggerPattern(string pattern)

@@ -1,7 +1,4 @@
 using System;
-using TelbeRen.DormeDor.ScpiCommand;
-using TelbeRen.DormeDor.ScpiVisa;
-using TelbeRen.DormeDor.ScpiVisa.WithRange;
 
 namespace TelbeRen.DormeDor.Instruments
 {

@@ -34,6 +34,12 @@ namespace TelbeRen.DormeDor.Instruments
         public IInstrumentParameter<bool> OutputState => 
             new ScpiParameterWithIdentifier<bool>(System, Identifier, ":OUTP:STAT", false);
 
+        public IInstrumentParameter<M8000CouplingE> OutputCoupling => new ScpiParameterWithIdentifier<M8000CouplingE>(System, Identifier, ":OUTP:COUP", M8000CouplingE.DC);
+
+        public IInstrumentParameter<M8000PolarityE> OutputPolarity => new ScpiParameterWithIdentifier<M8000PolarityE>(System, Identifier, ":OUTP:POL", M8000PolarityE.NORMal);
+
+        public IInstrumentParameter<M8000TerminationModelE> TerminationModel => new ScpiParameterWithIdentifier<M8000TerminationModelE>(System, Identifier, ":OUTP:TCON", M8000TerminationModelE.BALanced);
+
         public IInstrumentParameterWithRange<double> TerminationVoltage => 
             new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":OUTP:TVOL", 0, 0, 0);
 
@@ -141,6 +147,12 @@ namespace TelbeRen.DormeDor.Instruments
         //Source output
         public IInstrumentParameter<bool> OutputState => 
             new ScpiParameterWithIdentifier<bool>(System, Identifier, ":OUTP:STAT", false);
+
+        public IInstrumentParameter<M8000CouplingE> OutputCoupling => new ScpiParameterWithIdentifier<M8000CouplingE>(System, Identifier, ":OUTP:COUP", M8000CouplingE.DC);
+
+        public IInstrumentParameter<M8000PolarityE> OutputPolarity => new ScpiParameterWithIdentifier<M8000PolarityE>(System, Identifier, ":OUTP:POL", M8000PolarityE.NORMal);
+
+        public IInstrumentParameter<M8000TerminationModelE> TerminationModel => new ScpiParameterWithIdentifier<M8000TerminationModelE>(System, Identifier, ":OUTP:TCON", M8000TerminationModelE.BALanced);
 
         public IInstrumentParameterWithRange<double> TerminationVoltage => 
             new ScpiParameterWithRangeAndIdentifier<double>(System, Identifier, ":OUTP:TVOL", 0, 0, 0);

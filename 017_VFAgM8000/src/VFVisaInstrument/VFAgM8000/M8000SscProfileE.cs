@@ -25,5 +25,9 @@ namespace TelbeRen.DormeDor.Instruments
 		/// Hershey kiss profile.
 		/// </summary>
 		HKISs,
+		/// <summary>
+		/// Arbitrary profile from a shape file.
+		/// </summary>
+		ARBitrary,
 	}
 }

@@ -867,7 +867,7 @@ namespace TelbeRen.DormeDor.Instruments
                         SendCommand(":DATA:PATT:PACK 1");
                     }
                     break;
-                case PatternFormatE.Hexadecimal:
+                case PatternFormatE.Hex:
                     {
                         SendCommand(":DATA:PATT:PACK 4");
                     }
@@ -878,7 +878,7 @@ namespace TelbeRen.DormeDor.Instruments
 
             var IEEEBlockHeader = CreateIEEEBlockHeader(patternString);
             long patternLength = patternString.Length;
-            if (format == PatternFormatE.Hexadecimal)
+            if (format == PatternFormatE.Hex)
             {
                 // in hex mode, the value is automatically extended to 4 symbols
                 patternLength = patternString.Length * 4;

@@ -1,4 +1,3 @@
-using TelbeRen.DormeDor.Mathematics;
 
 namespace TelbeRen.DormeDor.Instruments
 {

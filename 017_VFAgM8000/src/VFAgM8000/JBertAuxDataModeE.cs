@@ -1,0 +1,12 @@
+namespace TelbeRen.DormeDor.Instruments
+{
+	/// <summary>
+	/// What the auxiliary data output sends.
+	/// </summary>
+	public enum JBertAuxDataModeE
+	{
+		DATA,
+		SEQUENCE,
+		SUBRATE_CLOCK
+	}
+}

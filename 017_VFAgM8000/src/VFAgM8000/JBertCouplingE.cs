@@ -1,0 +1,11 @@
+namespace TelbeRen.DormeDor.Instruments
+{
+	/// <summary>
+	/// Output coupling of the J-BERT facade.
+	/// </summary>
+	public enum JBertCouplingE
+	{
+		AC,
+		DC
+	}
+}

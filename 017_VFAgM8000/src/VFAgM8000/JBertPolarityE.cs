@@ -1,0 +1,11 @@
+namespace TelbeRen.DormeDor.Instruments
+{
+	/// <summary>
+	/// Output polarity of the J-BERT facade.
+	/// </summary>
+	public enum JBertPolarityE
+	{
+		NORMAL,
+		INVERTED
+	}
+}

@@ -1,0 +1,10 @@
+namespace TelbeRen.DormeDor.Instruments
+{
+	/// <summary>
+	/// Sequence events of the J-BERT facade.
+	/// </summary>
+	public enum JBertSequenceEventE
+	{
+		RESTART
+	}
+}

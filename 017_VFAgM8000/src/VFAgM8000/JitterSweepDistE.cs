@@ -1,0 +1,11 @@
+namespace TelbeRen.DormeDor.Instruments
+{
+	/// <summary>
+	/// Step distance of a jitter sweep.
+	/// </summary>
+	public enum JitterSweepDistE
+	{
+		EQUIDISTANT,
+		AUTOMATIC
+	}
+}

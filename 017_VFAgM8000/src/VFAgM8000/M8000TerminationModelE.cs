@@ -1,0 +1,11 @@
+namespace TelbeRen.DormeDor.Instruments
+{
+	/// <summary>
+	/// Termination model of an output or input.
+	/// </summary>
+	public enum M8000TerminationModelE
+	{
+		BALanced,
+		UNBalanced
+	}
+}

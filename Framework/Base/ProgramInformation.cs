@@ -1,0 +1,10 @@
+namespace TelbeRen.DormeDor.Base
+{
+    /// <summary>
+    /// What the running program is; the drivers name their files on an instrument after its product group.
+    /// </summary>
+    public static class ProgramInformation
+    {
+        public static string ProductGroup { get; set; } = "DormeDor";
+    }
+}
