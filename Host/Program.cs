@@ -171,7 +171,7 @@ namespace TelbeRen.DormeDor.Host
         private static object[] Bind(object target, string name, List<string> arguments, out MethodInfo method)
         {
             Type type = target.GetType();
-            foreach (MethodInfo candidate in type.GetMethods().Where(m => m.Name == name && m.GetParameters().Length == arguments.Count)
+            foreach (MethodInfo candidate in type.GetMethods().Where(m => m.Name == name && Takes(m.GetParameters(), arguments.Count))
                 .Concat(ExtensionMethods(type, name, arguments.Count + 1)))
             {
                 ParameterInfo[] parameters = candidate.GetParameters();
@@ -188,6 +188,10 @@ namespace TelbeRen.DormeDor.Host
                 }
                 if (i == arguments.Count)
                 {
+                    for (i += first; i < parameters.Length; i++)
+                    {
+                        values[i] = parameters[i].DefaultValue;
+                    }
                     method = candidate;
                     return values;
                 }
@@ -213,12 +217,18 @@ namespace TelbeRen.DormeDor.Host
                     .Where(m => m.Name == name && m.IsDefined(typeof(System.Runtime.CompilerServices.ExtensionAttribute), false)))
                 {
                     ParameterInfo[] parameters = method.GetParameters();
-                    if (parameters.Length == parameterCount && parameters[0].ParameterType.IsAssignableFrom(type))
+                    if (parameters.Length > 0 && Takes(parameters.Skip(1).ToArray(), parameterCount - 1) && parameters[0].ParameterType.IsAssignableFrom(type))
                     {
                         yield return method;
                     }
                 }
             }
+        }
+
+        /// <summary>True when the parameters take that many arguments: the ones left out are optional.</summary>
+        private static bool Takes(ParameterInfo[] parameters, int count)
+        {
+            return parameters.Length >= count && parameters.Skip(count).All(p => p.IsOptional);
         }
 
         private static bool TryConvert(string literal, Type type, out object value)
@@ -227,7 +237,14 @@ namespace TelbeRen.DormeDor.Host
             if (literal.Length >= 2 && literal[0] == '"' && literal[literal.Length - 1] == '"')
             {
                 value = literal.Substring(1, literal.Length - 2);
-                return type == typeof(string) || type == typeof(object);
+                if (type == typeof(string) || type == typeof(object))
+                {
+                    return true;
+                }
+                // a "string" is also a value of a type that parses strings (M8000IsiChannel.Parse("5GHz:-3dB,..."))
+                MethodInfo parse = type.IsPrimitive ? null : type.GetMethod("Parse", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(string) }, null);
+                value = parse != null && type.IsAssignableFrom(parse.ReturnType) ? parse.Invoke(null, new[] { value }) : null;
+                return value != null;
             }
             if (type.IsEnum)
             {

@@ -238,6 +238,7 @@ namespace InstrumentSimulator
                 }
                 string identifier = Identifier(arguments);
                 m_State[QueryKey(header + "?", identifier)] = arguments.Substring(identifier.Length).TrimStart(' ', ',');
+                StoreUnderLeadingArguments(header, arguments);
                 return null;
             }
         }
@@ -327,5 +328,30 @@ namespace InstrumentSimulator
         }
 
         private readonly Dictionary<string, Queue<string>> m_SubsystemErrors = new Dictionary<string, Queue<string>>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// A setting kept per key (a register 'M1.DataOut1',3): each run of leading arguments is a key of the rest, so
+        /// that the query naming them ("HEADER? 'M1.DataOut1',3") returns what was set for them.
+        /// </summary>
+        private void StoreUnderLeadingArguments(string header, string arguments)
+        {
+            char quote = '\0';
+            for (int i = 0; i < arguments.Length; i++)
+            {
+                char c = arguments[i];
+                if (c == '"' || c == '\'')
+                {
+                    quote = quote == '\0' ? c : quote == c ? '\0' : quote;
+                }
+                else if (c == '#' && quote == '\0')
+                {
+                    return;
+                }
+                else if (c == ',' && quote == '\0')
+                {
+                    m_State[QueryKey(header + "?", arguments.Substring(0, i).Trim())] = arguments.Substring(i + 1).Trim();
+                }
+            }
+        }
     }
 }

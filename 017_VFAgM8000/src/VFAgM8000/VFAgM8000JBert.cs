@@ -1097,7 +1097,7 @@ namespace TelbeRen.DormeDor.Instruments
             if (Connected)
                 return M8000JitterOutChannelExtensionMethods.GetHighFrequencyPeriodicJitter2FrequencyMin(this.m_DataOut1);
 
-            return 1E9;
+            return 0;
         }
 
         public double GetMaxPeriodicJitter2Frequency()

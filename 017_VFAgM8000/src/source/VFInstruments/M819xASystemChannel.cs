@@ -26,9 +26,9 @@ namespace TelbeRen.DormeDor.Instruments
             m_ScpiChannel.Apply();
         }
 
-        public void IsApplyPending()
+        public bool IsApplyPending()
         {
-            m_ScpiChannel.IsApplyPending();
+            return m_ScpiChannel.IsApplyPending();
         }
     }
 }

@@ -250,7 +250,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetDeEmphasisPreCursorSign(int preCursor, M8000DeEmphasisSignE sign)
         {
-            if (preCursor < 1 && preCursor > 2)
+            if (preCursor < 1 || preCursor > 2)
             {
                 throw new Exception("SetDeEmphasisPreCursorSign, pretCurser " + preCursor + " out of range. Valid range is 1 - 2.");
             }
@@ -315,7 +315,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         private void SetDeEmphasisPostCursorSign(int postCursor, M8000DeEmphasisSignE sign)
         {
-            if (postCursor < 1 && postCursor > 5)
+            if (postCursor < 1 || postCursor > 5)
             {
                 throw new Exception("SetDeEmphasisPostCursorSign, postCurser of " + postCursor + "out of range. Valid range is 1 - 5.");
             }
