@@ -241,6 +241,7 @@ namespace InstrumentSimulator
                 string identifier = Identifier(arguments);
                 m_Sent[header] = arguments;
                 m_State[QueryKey(header + "?", identifier)] = arguments.Substring(identifier.Length).TrimStart(' ', ',');
+                StoreUnderLeadingArguments(header, arguments);
                 return null;
             }
         }
@@ -334,5 +335,30 @@ namespace InstrumentSimulator
         /// <summary>The arguments last sent with each command header: a profile reply "@&lt;header&gt;" answers with them
         /// (a device whose query reads what another command wrote).</summary>
         private readonly Dictionary<string, string> m_Sent = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// A setting kept per key (a register 'M1.DataOut1',3): each run of leading arguments is a key of the rest, so
+        /// that the query naming them ("HEADER? 'M1.DataOut1',3") returns what was set for them.
+        /// </summary>
+        private void StoreUnderLeadingArguments(string header, string arguments)
+        {
+            char quote = '\0';
+            for (int i = 0; i < arguments.Length; i++)
+            {
+                char c = arguments[i];
+                if (c == '"' || c == '\'')
+                {
+                    quote = quote == '\0' ? c : quote == c ? '\0' : quote;
+                }
+                else if (c == '#' && quote == '\0')
+                {
+                    return;
+                }
+                else if (c == ',' && quote == '\0')
+                {
+                    m_State[QueryKey(header + "?", arguments.Substring(0, i).Trim())] = arguments.Substring(i + 1).Trim();
+                }
+            }
+        }
     }
 }
