@@ -36,6 +36,12 @@ namespace TelbeRen.DormeDor.Examples
                     case "measurement-stats":
                         MeasurementStatsExample.Run(output);
                         return 0;
+                    case "audio-stream":
+                        AudioStreamExample.Run(output);
+                        return 0;
+                    case "audio-capture":
+                        AudioStreamExample.WriteCapture(args[1], int.Parse(args[2]), args.Length > 3 && args[3] == "corrupt", output);
+                        return 0;
                     default:
                         error.WriteLine("usage: DormeDorExamples <example> [args]");
                         return 2;

@@ -6,5 +6,8 @@ namespace TelbeRen.DormeDor.Base
     public static class ProgramInformation
     {
         public static string ProductGroup { get; set; } = "DormeDor";
+
+        /// <summary>The standard the program tests to (the host sets it); its procedures' images are kept under its name.</summary>
+        public static string Standard { get; set; } = "";
     }
 }

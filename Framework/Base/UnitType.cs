@@ -30,5 +30,8 @@ namespace TelbeRen.DormeDor.Base
 
         /// <summary>A time in seconds.</summary>
         public static readonly UnitType Time = new UnitType(4);
+
+        /// <summary>A bit rate in bits per second.</summary>
+        public static readonly UnitType Bitrate = new UnitType(5);
     }
 }

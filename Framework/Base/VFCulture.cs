@@ -22,5 +22,10 @@ namespace TelbeRen.DormeDor.Base
         {
             thread.CurrentCulture = CultureInfo.InvariantCulture;
         }
+
+        public static void SetCultureInvariantOnCurrentThread()
+        {
+            SetCultureInvariant(Thread.CurrentThread);
+        }
     }
 }

@@ -26,5 +26,13 @@ namespace TelbeRen.DormeDor.Base
         {
             get { return Path.Combine(Root, "Results", "Html"); }
         }
+
+        /// <summary>
+        /// The images of a standard's procedures (connection diagrams and their parts).
+        /// </summary>
+        public static string Images(string standard)
+        {
+            return Path.Combine(Root, "Images", standard);
+        }
     }
 }

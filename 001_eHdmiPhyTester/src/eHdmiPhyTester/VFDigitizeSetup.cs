@@ -11,10 +11,10 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester
         //
         // Digitizer parameters
         //
-        private VFValue m_SampleRate = new VFValue("Sample Rate", 20e9, UnitType.Frequency);
+        private VFValue m_SampleRate = new VFValue("Sample Rate", 20e9, UnitType.Hz);
         private VFValue m_DataRate = new VFValue("Data Rate", 2.5e9, UnitType.Bitrate);
-        private VFValue m_LowerThreshold = new VFValue("Lower Threshold", 0, UnitType.Voltage);
-        private VFValue m_UpperThreshold = new VFValue("Upper Threshold", 0, UnitType.Voltage);
+        private VFValue m_LowerThreshold = new VFValue("Lower Threshold", 0, UnitType.V);
+        private VFValue m_UpperThreshold = new VFValue("Upper Threshold", 0, UnitType.V);
         private VFInteger m_NumberOfLevels = new VFInteger("Number of logical levels", 2);
 
         public int NrOfLevels { get { return m_NumberOfLevels.Value; } set { m_NumberOfLevels.Value = value; } }

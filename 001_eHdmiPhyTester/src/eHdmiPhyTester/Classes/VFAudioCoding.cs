@@ -1212,6 +1212,10 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester
                 case 8:
                     builder.Append("11001000");
                     break;
+
+                default:
+                    builder.Append("00000000");
+                    break;
             }
 
             // from 152-191

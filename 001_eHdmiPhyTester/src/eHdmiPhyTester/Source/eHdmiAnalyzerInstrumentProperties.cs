@@ -15,8 +15,8 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester
 
         public double SampleRate = 5e9;
         public int NumberOfSamples = 30000000;
-        public ScopeSourceE HeacPlusChannel = ScopeSourceE.CHAN1;
-        public ScopeSourceE HeacMinusChannel = ScopeSourceE.CHAN2;
+        public ScopeSourceE HeacPlusChannel = ScopeSourceE.Channel1;
+        public ScopeSourceE HeacMinusChannel = ScopeSourceE.Channel2;
         public int Repetitions = 5;
 
         public double AnalyzerThresholdTx = 50e-3;
@@ -28,8 +28,8 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester
         public VFSampleFreqeuncyE AudioSampleFrequency = VFSampleFreqeuncyE.F48kHz;
         public double AudioSampleRate = 100e6;
         public int AudioNumberOfSamples = 30000000;
-        public ScopeSourceE AudioHeacPlusChannel = ScopeSourceE.CHAN1;
-        public ScopeSourceE AudioHeacMinusChannel = ScopeSourceE.CHAN2;
+        public ScopeSourceE AudioHeacPlusChannel = ScopeSourceE.Channel1;
+        public ScopeSourceE AudioHeacMinusChannel = ScopeSourceE.Channel2;
     }
     //
     // ---- End of Analyzer Section ----
@@ -40,7 +40,7 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester
     //
     public class VFAdvancedAnalyzerProperties
     {
-        public VFBitRecoveryE BitRecvoveryMethod = VFBitRecoveryE.Mode1;
+        public VFBitRecoveryE BitRecvoveryMethod = VFBitRecoveryE.MaxOccurrence;
         public bool UseLowPassFilter = false;
         public double LowPassFilterCutOffFrequency = 500e6;
 

@@ -16,12 +16,12 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester
         //
         // Oscilloscope parameters
         //
-        private VFValue m_SampleRate = new VFValue("Sample Rate", 20e9, UnitType.Frequency);
+        private VFValue m_SampleRate = new VFValue("Sample Rate", 20e9, UnitType.Hz);
         private VFInteger m_NrOfSamples = new VFInteger("Number of Samples", 4096);
         private VFValue m_TriggerOffset = new VFValue("Trigger Offset", 0, UnitType.Time);
-        private VFString m_Source = new VFString("Source", "CHAN1");
-        private VFString m_TriggerSource = new VFString("Trigger Source", "CHAN4");
-        private VFValue m_TriggerLevel = new VFValue("Trigger Level", 0, UnitType.Voltage);
+        private VFString m_Source = new VFString("Source", "Channel1");
+        private VFString m_TriggerSource = new VFString("Trigger Source", "Channel4");
+        private VFValue m_TriggerLevel = new VFValue("Trigger Level", 0, UnitType.V);
 
         // 
         // Waveform Parameters used for digitizer.

@@ -9,13 +9,10 @@ using IOFile = System.IO.File;
 
 using TelbeRen.DormeDor.Base;
 using TelbeRen.DormeDor.Logging;
-using TelbeRen.DormeDor.Utilities;
 using TelbeRen.DormeDor.Base.Drawing;
 using System.IO;
 using TelbeRen.DormeDor.Instruments;
-using TelbeRen.DormeDor.Base.Services;
 using System.Reflection;
-using DormeDor.Instrument.VFAg81150A;
 
 
 namespace TelbeRen.DormeDor.eHdmiPhyTester
@@ -1026,7 +1023,7 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester
                  */
                 int minDistInSamples = FindMinMeanByHistogram(collector.ToArray());
                 setup.DataRate = setup.SampleRate / minDistInSamples;
-                VFLogger.Instance.Internal("Auto Data Rate detection used, detected data rate is: " + new VFValue(setup.DataRate, UnitType.Frequency));
+                VFLogger.Instance.Internal("Auto Data Rate detection used, detected data rate is: " + new VFValue(setup.DataRate, UnitType.Hz));
             }            
 
             List<int> collectorTmp = new List<int>();
@@ -1071,7 +1068,7 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester
 
                     sb.Append(GetWeightedBitValue(subArray));
                 }
-                else if(AdvancedProperties.BitRecvoveryMethod == VFBitRecoveryE.MidSample)
+                else if(AdvancedProperties.BitRecvoveryMethod == VFBitRecoveryE.CenterValue)
                 {                                       
                     sb.Append(logBinary[mid].ToString());
                 }

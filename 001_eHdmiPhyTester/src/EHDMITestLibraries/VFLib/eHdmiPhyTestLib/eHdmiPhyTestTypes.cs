@@ -39,7 +39,8 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester
         AudioProtocolTesting,
         AudioProtocolTestingSing,
         AudioPhyTesting,
-        AudioPhyTestingSing
+        AudioPhyTestingSing,
+        Undefined
     }
 
     public enum VFAudioChannelsE

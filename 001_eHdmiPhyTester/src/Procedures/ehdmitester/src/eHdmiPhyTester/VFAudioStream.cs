@@ -3,15 +3,13 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester {
 
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.Text;
 
-    using VFBit3000.Procedures;
 
     using TelbeRen.DormeDor.Base;
-    using TelbeRen.DormeDor.Exception;
     using TelbeRen.DormeDor.Logging;
 
-    using VFBit3000;
 
     #endregion
 
@@ -97,10 +95,10 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester {
          for (int j = 0; j < sampLength; j++) {
             for (int i = 0; i < Channels / 2; i++) {
 
-               int I2 = (j * 2) % Channels;
+               int I2 = (i * 2) % Channels;
                int[] smpl = m_AllChannelSamples[I2];
                sb.Append(CreateAudioSubFrame(((j * Channels / 2) + i) % 192, smpl[j % (smpl.Length)], sampleSize, m_SampleFrequency, clockAccuracy, true));
-               I2 = ((j * 2) + 1) % Channels;
+               I2 = ((i * 2) + 1) % Channels;
                smpl = m_AllChannelSamples[I2];
                sb.Append(CreateAudioSubFrame(((j * Channels / 2) + i) % 192, smpl[j % (smpl.Length)], sampleSize, m_SampleFrequency, clockAccuracy, false));
 
@@ -158,6 +156,7 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester {
 
          for (int i = 0; i < subFrames.Length; i++) {
             if (VFAudioCoding.VerifyEvenParity(subFrames[i]) == false) parityErrors++;
+            bits.Add(VFAudioCoding.UnTwosComplement(new string(subFrames[i].Substring(0, 24).Reverse().ToArray()))); // LSB first
 
             if (i % 2 == 0) {
                csbBits0.Append(subFrames[i][26]);
@@ -185,13 +184,14 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester {
          if (Zf2 == false) csbBit1Is0 = false;
 
 
+         int shift = m_SampleSize == VFSampleSizeE.S16Bit ? 8 : m_SampleSize == VFSampleSizeE.S24Bit ? 0 : 4; // 24-bit words
          List<int> csbCh1_Samples = new List<int>();
          List<int> csbCh2_Samples = new List<int>();
          for (int i = 0; i < bits.Count; i++) {
             if (i % 2 == 0) {
-               csbCh1_Samples.Add(bits[i]);
+               csbCh1_Samples.Add(bits[i] >> shift);
             } else {
-               csbCh2_Samples.Add(bits[i]);
+               csbCh2_Samples.Add(bits[i] >> shift);
             }
 
          }
