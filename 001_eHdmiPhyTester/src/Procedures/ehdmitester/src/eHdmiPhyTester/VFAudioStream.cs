@@ -6,10 +6,8 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester {
     using System.Linq;
     using System.Text;
 
-
     using TelbeRen.DormeDor.Base;
     using TelbeRen.DormeDor.Logging;
-
 
     #endregion
 
