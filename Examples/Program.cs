@@ -30,6 +30,12 @@ namespace TelbeRen.DormeDor.Examples
                     case "bit3000-usb":
                         Bit3000UsbExample.Run(output);
                         return 0;
+                    case "excel-live":
+                        ExcelViewerExample.RunLive(args[1], output);
+                        return 0;
+                    case "excel-info":
+                        ExcelViewerExample.RunInfo(output);
+                        return 0;
                     default:
                         error.WriteLine("usage: DormeDorExamples <example> [args]");
                         return 2;

@@ -27,5 +27,8 @@ namespace TelbeRen.DormeDor.Base
         {
             return unit.Value;
         }
+
+        /// <summary>Decibels (a ratio on a log scale).</summary>
+        public static readonly UnitType dBunits = new UnitType(4);
     }
 }

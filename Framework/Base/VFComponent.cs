@@ -1,3 +1,5 @@
+using TelbeRen.DormeDor.Logging;
+
 namespace TelbeRen.DormeDor.Base
 {
     /// <summary>
@@ -6,5 +8,19 @@ namespace TelbeRen.DormeDor.Base
     public abstract class VFComponent
     {
         public abstract IVFComponentClass CreateInstance();
+
+        public VFLogger Log
+        {
+            get { return VFLogger.Instance; }
+        }
+
+        /// <summary>
+        /// The key that the plug-in's settings are stored under (the plug-in assembly's name): its creator and the
+        /// components it creates share it.
+        /// </summary>
+        public string RegistryParentKey
+        {
+            get { return GetType().Assembly.GetName().Name; }
+        }
     }
 }

@@ -13,5 +13,13 @@ namespace TelbeRen.DormeDor.Base
         {
             return true;
         }
+
+        /// <summary>
+        /// The key that the plug-in's settings are stored under (the plug-in assembly's name, as its creator's).
+        /// </summary>
+        public string RegistryParentKey
+        {
+            get { return GetType().Assembly.GetName().Name; }
+        }
     }
 }

@@ -26,5 +26,13 @@ namespace TelbeRen.DormeDor.Base
         {
             get { return Path.Combine(Root, "Results", "Html"); }
         }
+
+        /// <summary>
+        /// The Excel report template.
+        /// </summary>
+        public static string ResultsExcel
+        {
+            get { return Path.Combine(Root, "Results", "Excel"); }
+        }
     }
 }

@@ -99,5 +99,13 @@ namespace TelbeRen.DormeDor.Base
             int exponent = (int)Math.Floor(Math.Floor(Math.Log10(Math.Abs(value)) + 1e-9) / 3.0) * 3;
             return Math.Max(-24, Math.Min(24, exponent));
         }
+
+        /// <summary>
+        /// Rounds to the number of decimals, midpoints as the mode says.
+        /// </summary>
+        public static double Round(double value, int decimals, MidpointRounding mode)
+        {
+            return Math.Round(value, decimals, mode);
+        }
     }
 }

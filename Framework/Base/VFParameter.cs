@@ -40,5 +40,32 @@ namespace TelbeRen.DormeDor.Base
                 return false;
             }
         }
+
+        /// <summary>
+        /// Whether Save stores the setting.
+        /// </summary>
+        public bool SaveProperty { get; set; }
+
+        /// <summary>
+        /// Reads the setting stored under the key and the name (VFXml2Serializer); false when none is stored.
+        /// </summary>
+        public bool Load(string parentKey)
+        {
+            string text = VFXml2Serializer.Instance.GetSetting(parentKey, Name);
+            return text != null && FromString(text);
+        }
+
+        /// <summary>
+        /// Stores the setting under the key and the name when SaveProperty is set; SaveSettingsFile writes it.
+        /// </summary>
+        public bool Save(string parentKey)
+        {
+            if (!SaveProperty)
+            {
+                return false;
+            }
+            VFXml2Serializer.Instance.SetSetting(parentKey, Name, ToString());
+            return true;
+        }
     }
 }

@@ -54,5 +54,20 @@ namespace TelbeRen.DormeDor.Logging
         {
             Write("Internal", message);
         }
+
+        public void Info(string message)
+        {
+            Write("Info", message);
+        }
+
+        public void Warning(string message, Exception exception)
+        {
+            Write("Warning", message + " " + exception);
+        }
+
+        public void Internal(string message, Exception exception)
+        {
+            Write("Internal", message + " " + exception);
+        }
     }
 }

@@ -548,8 +548,8 @@ namespace TelbeRen.DormeDor.ExcelGraphTableViewer
 
                     if (bLegend)
                     {
-                        // marker style
-                        formatting = Convert.ToInt64(splitParam[tempOffset]);
+                        // marker style (an empty field, a style the view cannot map, leaves Excel's: Val gives 0)
+                        formatting = (long)Conversion.Val(splitParam[tempOffset]);
 
                         if (formatting == -4142)
                         {
@@ -583,10 +583,13 @@ namespace TelbeRen.DormeDor.ExcelGraphTableViewer
                         var tempBorder = tempSeries.Border;
 
                         // line width
-                        tempBorder.Weight = Convert.ToInt64(splitParam[tempOffset + 2]);
+                        if (Strings.Len(splitParam[tempOffset + 2]) > 0)
+                        {
+                            tempBorder.Weight = Convert.ToInt64(splitParam[tempOffset + 2]);
+                        }
 
                         // line style
-                        lineStyle = Convert.ToInt64(splitParam[tempOffset + 1]);
+                        lineStyle = (long)Conversion.Val(splitParam[tempOffset + 1]);
 
                         if (lineStyle == 1)
                         {
@@ -756,5 +759,66 @@ namespace TelbeRen.DormeDor.ExcelGraphTableViewer
             xlSelectedInterior.Color = ColourValue;
         }
 
+        public void SetAxis(Microsoft.Office.Interop.Excel._Chart chart, string param)
+        {
+            // for each axis 13 fields: number format, font, font size, offline mode, reverse order, gridline count,
+            // log scale, minimum, maximum, gridline colour, title font size, title, title orientation; the x axis, the
+            // y1 axis (if there is one), then, for y2 plots, the number of the first y2 series, their count, the y2 axis
+            string[] splitParam = Strings.Split(param, "|");
+            int fieldCount = Information.UBound(splitParam, 1);
+            int tempOffset = 0;
+
+            SetAxisFields((Microsoft.Office.Interop.Excel.Axis)chart.Axes(XlAxisType.xlCategory, XlAxisGroup.xlPrimary), splitParam, tempOffset);
+            tempOffset = tempOffset + 13;
+
+            // a y1 axis is there when 13 fields (y1 alone) or 28 fields (y1 and y2) are left
+            if (fieldCount - tempOffset == 13 | fieldCount - tempOffset == 28)
+            {
+                SetAxisFields((Microsoft.Office.Interop.Excel.Axis)chart.Axes(XlAxisType.xlValue, XlAxisGroup.xlPrimary), splitParam, tempOffset);
+                tempOffset = tempOffset + 13;
+            }
+
+            // the y2 plots' series go onto the secondary axis
+            if (fieldCount - tempOffset == 15)
+            {
+                int y2Start = Convert.ToInt32(splitParam[tempOffset]);
+                int y2Count = Convert.ToInt32(splitParam[tempOffset + 1]);
+
+                for (int seriesIndex = y2Start; seriesIndex < y2Start + y2Count; seriesIndex++)
+                {
+                    ((Microsoft.Office.Interop.Excel.Series)chart.SeriesCollection(seriesIndex)).AxisGroup = XlAxisGroup.xlSecondary;
+                }
+
+                SetAxisFields((Microsoft.Office.Interop.Excel.Axis)chart.Axes(XlAxisType.xlValue, XlAxisGroup.xlSecondary), splitParam, tempOffset + 2);
+            }
+        }
+
+        private void SetAxisFields(Microsoft.Office.Interop.Excel.Axis axis, string[] splitParam, int tempOffset)
+        {
+            bool reverseOrder = Convert.ToBoolean(splitParam[tempOffset + 4]);
+            double gridLines = Conversion.Val(splitParam[tempOffset + 5]);
+            bool log10 = Convert.ToBoolean(splitParam[tempOffset + 6]);
+            double minimum = Convert.ToDouble(splitParam[tempOffset + 7], System.Globalization.CultureInfo.InvariantCulture);
+            double maximum = Convert.ToDouble(splitParam[tempOffset + 8], System.Globalization.CultureInfo.InvariantCulture);
+
+            // scaling: the major unit divides the range into gridline count + 1 parts (linear axes only)
+            axis.ScaleType = log10 ? XlScaleType.xlScaleLogarithmic : XlScaleType.xlScaleLinear;
+            axis.MinimumScale = minimum;
+            axis.MaximumScale = maximum;
+            if (!log10 & maximum != minimum)
+            {
+                axis.MajorUnit = Math.Abs(maximum - minimum) / (gridLines + 1.0);
+                axis.MinorUnit = axis.MajorUnit / 5.0;
+            }
+            axis.ReversePlotOrder = reverseOrder;
+
+            // gridlines in the axis colour
+            axis.HasMajorGridlines = true;
+            axis.MajorGridlines.Border.Color = Convert.ToInt32(splitParam[tempOffset + 9]);
+
+            // title
+            axis.HasTitle = true;
+            axis.AxisTitle.Text = splitParam[tempOffset + 11];
+        }
     }
 }

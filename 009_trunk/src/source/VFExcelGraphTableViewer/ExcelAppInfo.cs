@@ -17,7 +17,18 @@ namespace TelbeRen.DormeDor
         //
         public static Boolean IsExcelAvailable()
         {
-            if (Type.GetTypeFromProgID("Excel.Application") == null)
+            Type excelType;
+            try
+            {
+                excelType = Type.GetTypeFromProgID("Excel.Application");
+            }
+            catch (NotImplementedException)
+            {
+                // no COM activation (Mono): no Excel can be started
+                excelType = null;
+            }
+
+            if (excelType == null)
             {
                 return false;
             }

@@ -29,7 +29,7 @@ public class VFGraphTableView :
 	private Window							m_oWindow = null;
 	private Range							m_oRange = null;
 	private VFExcelMacros					m_ExcelMacros = null;
-	DataTransferModeType					m_dataTransferMode = DataTransferModeType.TransferGraphSingle;
+	DataTransferModeType					m_dataTransferMode = DataTransferModeType.WaitForRowCompletion;
 	readonly int							m_nWindowHashCode;
 	readonly int							m_nWindowIndex;
 	readonly int							m_nWorksheetHashCode;
@@ -74,7 +74,7 @@ public class VFGraphTableView :
 	string									m_endRange;
 
 	string									m_sTemp;
-	static VFValue							m_tmpValue = new VFValue(0.0, UnitType.unitless);
+	static VFValue							m_tmpValue = new VFValue(0.0, UnitType.Number);
 	VFColor									m_colour;
 	string									m_cellColourise ;
 	string									m_startRangeColourise ;
@@ -294,7 +294,7 @@ public class VFGraphTableView :
 				}
 
 			if (commonXIDno == false) {
-				DataTransferMode = DataTransferModeType.TransferGraph;
+				DataTransferMode = DataTransferModeType.Instantaneous;
 				}
 			}
 
@@ -322,28 +322,28 @@ public class VFGraphTableView :
 		m_oRange = null;
 		for (int a = 0; a < m_oExcelAxis.Length; a++) {
 			if (m_oExcelAxis[a] != null) {
-				Marshal.ReleaseComObject(m_oExcelAxis[a]);
+				if (Marshal.IsComObject(m_oExcelAxis[a])) Marshal.ReleaseComObject(m_oExcelAxis[a]); // the Excel stand-in is not COM
 				m_oExcelAxis[a] = null;
 				}
 			}
 
 		if (m_oChart != null) {
-			Marshal.ReleaseComObject(m_oChart);
+			if (Marshal.IsComObject(m_oChart)) Marshal.ReleaseComObject(m_oChart); // the Excel stand-in is not COM
 			m_oChart = null;
 			}
 
 		if (m_oChartObject != null) {
-			Marshal.ReleaseComObject(m_oChartObject);
+			if (Marshal.IsComObject(m_oChartObject)) Marshal.ReleaseComObject(m_oChartObject); // the Excel stand-in is not COM
 			m_oChartObject = null;
 			}
 
 		if (m_oWorksheet != null) {
-			Marshal.ReleaseComObject(m_oWorksheet);
+			if (Marshal.IsComObject(m_oWorksheet)) Marshal.ReleaseComObject(m_oWorksheet); // the Excel stand-in is not COM
 			m_oWorksheet = null;
 			}
 
 		if (m_oWindow != null) {
-			Marshal.ReleaseComObject(m_oWindow);
+			if (Marshal.IsComObject(m_oWindow)) Marshal.ReleaseComObject(m_oWindow); // the Excel stand-in is not COM
 			m_oWindow = null;
 			}
 
@@ -502,7 +502,7 @@ public class VFGraphTableView :
 			return false;
 			}
 
-		if (DataTransferMode != DataTransferModeType.TransferGraphSingle) {
+		if (DataTransferMode != DataTransferModeType.WaitForRowCompletion) {
 			if(!AdjustScalesImmediate(x.Value, 0, true)) {
 				Log.Warning("SetX: AdjustScalesImmediate failed");
 				return false;
@@ -526,7 +526,7 @@ public class VFGraphTableView :
 			Log.Warning("AddY:SetCellValue failed");
 			return false;
 			}
-		if (DataTransferMode != DataTransferModeType.TransferGraphSingle) {
+		if (DataTransferMode != DataTransferModeType.WaitForRowCompletion) {
 			if (!AdjustScalesImmediate(y.Value, 0, false)) {
 				Log.Warning("AddY:AdjustScalesImmediate failed");
 				return false;
@@ -551,7 +551,7 @@ public class VFGraphTableView :
 			Log.Warning("AddYdY:SetCellValue failed");
 			return false;
 			}
-		if (DataTransferMode != DataTransferModeType.TransferGraphSingle) {
+		if (DataTransferMode != DataTransferModeType.WaitForRowCompletion) {
 			if(!AdjustScalesImmediate(y.Value, y.Uncertainty, false)) {
 				Log.Warning("AddYdY:AdjustScalesImmediate failed");
 				return false;
@@ -578,7 +578,7 @@ public class VFGraphTableView :
 			return false;
 			}
 
-		if (DataTransferMode != DataTransferModeType.TransferGraphSingle) {
+		if (DataTransferMode != DataTransferModeType.WaitForRowCompletion) {
 			if(!AdjustScalesImmediate(x.Value, 0, true)) {
 				Log.Warning("AddXY:AdjustScalesImmediate failed");
 				return false;
@@ -606,7 +606,7 @@ public class VFGraphTableView :
 			return false;
 			}
 
-		if (DataTransferMode == DataTransferModeType.TransferGraphSingle) {
+		if (DataTransferMode != DataTransferModeType.WaitForRowCompletion) {
 			if(!AdjustScalesImmediate(x.Value, 0, true)) {
 				Log.Warning("AddXYdY:AdjustScalesImmediate failed");
 				return false;
@@ -841,7 +841,7 @@ public class VFGraphTableView :
                 for (m = 0; m < m_tableData.ColumnList.Count; m++)
                 {
                     tmpColumn = (VFColumnData)m_tableData.ColumnList[m];
-                    if (tmpColumn.EntryType == ColumnEntryType.LinkedFilePath)
+                    if (tmpColumn.EntryType == ColumnEntryType.Link)
                     {
                         m_naHyperlinkColumns.Add(m);
                     }
@@ -858,7 +858,7 @@ public class VFGraphTableView :
                     {
                         if (tmpColumn.EntryType == ColumnEntryType.Number)
                         {
-                            VFValue tempValue = new VFValue((double)tmpColumn.EntryList[i], UnitType.unitless);
+                            VFValue tempValue = new VFValue((double)tmpColumn.EntryList[i], UnitType.Number);
                             if (tempValue.Value.Equals(VFNumber.NotApplicable) ||
                                 tempValue.Value.Equals(VFNumber.Invalid) ||
                                 tempValue.Value.Equals(VFNumber.EmptyString))
@@ -870,7 +870,7 @@ public class VFGraphTableView :
                         {
                             sbData.Append(tmpColumn.EntryList[i]);
                         }
-                        else if (tmpColumn.EntryType == ColumnEntryType.LinkedFilePath)
+                        else if (tmpColumn.EntryType == ColumnEntryType.Link)
                         {
                             sbData.Append(FormatHyperlink((string)tmpColumn.EntryList[i]));
                         }
@@ -910,11 +910,11 @@ public class VFGraphTableView :
                                 break;
                             }
                             m_colour = (VFColor)m_tableData.ColourList[index];
-                            if (m_colour.Value == Color.Transparent)
-                                continue;
                             // Set Cell Color CellRef = Color
                             int i = m_nDisplayRowStart + m_rowCount[m];
                             ++m_rowCount[m];
+                            if (m_colour.Value == Color.Transparent)
+                                continue;
                             m_cellColourise = string.Format("{0}{1}", GetColumnString("A", m), i);
 
                             m_sbMacroBuffer.Remove(0, m_sbMacroBuffer.Length);
@@ -987,7 +987,7 @@ public class VFGraphTableView :
 		else if (ColumnData.EntryType == ColumnEntryType.String) {
 			format = "";
 			}
-		else if (ColumnData.EntryType == ColumnEntryType.LinkedFilePath) {
+		else if (ColumnData.EntryType == ColumnEntryType.Link) {
 			format = "$";
 			}
 		if (format == "0"+VFGraphTableViewerFactory.DecimalSeparator)
@@ -1522,13 +1522,13 @@ public class VFGraphTableView :
 		bool result = true;
 		try {
 			// set symbol (Marker)
-			if (plot.Marker == MarkerType.Small_Diamond) {
+			if (plot.Marker == MarkerType.Dot) {
 				oSeries.MarkerStyle = XlMarkerStyle.xlMarkerStyleCircle;
 				} // Seemed to be only way to get small symbols
 			else if (plot.Marker == MarkerType.Cross) {
 				oSeries.MarkerStyle = XlMarkerStyle.xlMarkerStyleX;
 				}
-			else if (plot.Marker == MarkerType.None) {
+			else if (plot.Marker == MarkerType.NoMarker) {
 				oSeries.MarkerStyle = XlMarkerStyle.xlMarkerStyleNone;
 				}
 			else if (plot.Marker == MarkerType.Plus) {
@@ -1549,7 +1549,7 @@ public class VFGraphTableView :
 			if (plot.LineStyle == LineStyleType.Continuous) {
 				oSeries.Border.LineStyle = XlLineStyle.xlContinuous;
 				}
-			else if (plot.LineStyle == LineStyleType.DashedDotted) {
+			else if (plot.LineStyle == LineStyleType.DashDotted) {
 				oSeries.Border.LineStyle = XlLineStyle.xlDashDot;
 				}
 			else if (plot.LineStyle == LineStyleType.Dashed) {
@@ -1558,7 +1558,7 @@ public class VFGraphTableView :
 			else if (plot.LineStyle == LineStyleType.Dotted) {
 				oSeries.Border.LineStyle = XlLineStyle.xlDot;
 				}
-			else if (plot.LineStyle == LineStyleType.None) {
+			else if (plot.LineStyle == LineStyleType.NoLine) {
 				oSeries.Border.LineStyle = XlLineStyle.xlLineStyleNone;
 				}
 			else {
@@ -1598,7 +1598,7 @@ public class VFGraphTableView :
 		bool result = true;
 		string itemToAdd;
 		// set symbol (Marker)
-		if (plot.Marker == MarkerType.Small_Diamond) {
+		if (plot.Marker == MarkerType.Dot) {
 			itemToAdd = string.Format("{0}", (int)XlMarkerStyle.xlMarkerStyleCircle);
 			} // Seemed to be only way to get small symbols
 		else if (plot.Marker == MarkerType.Circle) {
@@ -1607,7 +1607,7 @@ public class VFGraphTableView :
 		else if (plot.Marker == MarkerType.Cross) {
 			itemToAdd = string.Format("{0}", (int)XlMarkerStyle.xlMarkerStyleX);
 			}
-		else if (plot.Marker == MarkerType.None) {
+		else if (plot.Marker == MarkerType.NoMarker) {
 			itemToAdd = string.Format("{0}", (int)XlMarkerStyle.xlMarkerStyleNone);
 			}
 		else if (plot.Marker == MarkerType.Plus) {
@@ -1630,7 +1630,7 @@ public class VFGraphTableView :
 		if (plot.LineStyle == LineStyleType.Continuous) {
 			itemToAdd = string.Format("{0}", (int)XlLineStyle.xlContinuous);
 			}
-		else if (plot.LineStyle == LineStyleType.DashedDotted) {
+		else if (plot.LineStyle == LineStyleType.DashDotted) {
 			itemToAdd = string.Format("{0}", (int)XlLineStyle.xlDashDot);
 			}
 		else if (plot.LineStyle == LineStyleType.Dashed) {
@@ -1639,7 +1639,7 @@ public class VFGraphTableView :
 		else if (plot.LineStyle == LineStyleType.Dotted) {
 			itemToAdd = string.Format("{0}", (int)XlLineStyle.xlDot);
 			}
-		else if (plot.LineStyle == LineStyleType.None) {
+		else if (plot.LineStyle == LineStyleType.NoLine) {
 			itemToAdd = string.Format("{0}", (int)XlLineStyle.xlLineStyleNone);
 			}
 		else {
@@ -1696,7 +1696,7 @@ public class VFGraphTableView :
 	// ** Adjust graphs on the fly
 	private bool AdjustScalesImmediate(double newValue, double uncertainty, bool bXAxis) {
 
-		if (DataTransferMode == DataTransferModeType.TransferGraphSingle ||
+		if (DataTransferMode == DataTransferModeType.WaitForRowCompletion ||
 			!m_bUseGraph)
 			return true;
 
@@ -2108,7 +2108,7 @@ public class VFGraphTableView :
 				currentColumn = (VFColumnData)m_tableData.ColumnList[nOffsetIndex];
 
 				if (columnID == currentColumn.ColumnID) {
-					if (m_dataTransferMode == DataTransferModeType.TransferGraphSingle &&
+					if (m_dataTransferMode == DataTransferModeType.WaitForRowCompletion &&
 						CheckRowDone(nOffsetIndex, out m_bRowDone) == false)
 						return false;
 
@@ -2123,14 +2123,14 @@ public class VFGraphTableView :
 							&& !nValue.Value.Equals(VFNumber.Invalid)
 							&& !nValue.Value.Equals(VFNumber.EmptyString)) {
 							double value = nValue.Value * currentColumn.Multiplier;
-							if (m_dataTransferMode == DataTransferModeType.TransferGraphSingle) {
+							if (m_dataTransferMode == DataTransferModeType.WaitForRowCompletion) {
 								m_rowBuffer[0, nOffsetIndex] = value;
 								}
 							else {
 								m_oWorksheet.Cells[rowNum, nOffsetIndex + 1] = value;
 								}
 							}
-						else if (m_dataTransferMode == DataTransferModeType.TransferGraphSingle) {
+						else if (m_dataTransferMode == DataTransferModeType.WaitForRowCompletion) {
 							m_rowBuffer[0, nOffsetIndex] = nValue.ToString();
 							}
 						else {
@@ -2140,15 +2140,15 @@ public class VFGraphTableView :
 					else {
 						// *** Text
 						//
-						if (m_dataTransferMode == DataTransferModeType.TransferGraphSingle) {
-							if (currentColumn.EntryType == ColumnEntryType.LinkedFilePath) {
+						if (m_dataTransferMode == DataTransferModeType.WaitForRowCompletion) {
+							if (currentColumn.EntryType == ColumnEntryType.Link) {
 								m_rowBuffer[0, nOffsetIndex] = FormatHyperlink(sValue);
 								}
 							else {
 								m_rowBuffer[0, nOffsetIndex] = sValue;
 								}
 							}
-						else if (currentColumn.EntryType == ColumnEntryType.LinkedFilePath) {
+						else if (currentColumn.EntryType == ColumnEntryType.Link) {
 							SetHyperlink(sValue, rowNum, nOffsetIndex + 1);
 							}
 						else {
@@ -2158,7 +2158,7 @@ public class VFGraphTableView :
 
 					// Enter rows one-by-one
 					//
-					if (m_dataTransferMode == DataTransferModeType.TransferGraphSingle &&
+					if (m_dataTransferMode == DataTransferModeType.WaitForRowCompletion &&
 						m_bRowDone) {
 						m_startRange = string.Format("{0}{1}", m_sColumnStart, rowNum);
 						m_endRange = string.Format("{0}{1}", GetColumnString(m_sColumnStart, m_tableData.ColumnList.Count - 1), rowNum);
@@ -2222,7 +2222,7 @@ public class VFGraphTableView :
 				currentColumn = (VFColumnData)m_tableData.ColumnList[nOffsetIndex];
 
 				if (columnID == currentColumn.ColumnID) {
-					if (m_dataTransferMode == DataTransferModeType.TransferGraphSingle &&
+					if (m_dataTransferMode == DataTransferModeType.WaitForRowCompletion &&
 						CheckRowDone(nOffsetIndex, out m_bRowDone) == false)
 						return false;
 
@@ -2237,14 +2237,14 @@ public class VFGraphTableView :
 							&& !nValue.Value.Equals(VFNumber.Invalid)
 							&& !nValue.Value.Equals(VFNumber.EmptyString)) {
 							double value = nValue.Value * currentColumn.Multiplier;
-							if (m_dataTransferMode == DataTransferModeType.TransferGraphSingle) {
+							if (m_dataTransferMode == DataTransferModeType.WaitForRowCompletion) {
 								m_rowBuffer[0, nOffsetIndex] = value;
 								}
 							else {
 								m_oWorksheet.Cells[rowNum, nOffsetIndex + 1] = value;
 								}
 							}
-						else if (m_dataTransferMode == DataTransferModeType.TransferGraphSingle) {
+						else if (m_dataTransferMode == DataTransferModeType.WaitForRowCompletion) {
 							m_rowBuffer[0, nOffsetIndex] = nValue.ToString();
 							}
 						else {
@@ -2254,8 +2254,8 @@ public class VFGraphTableView :
 					else {
 						// *** Text
 						//
-						if (m_dataTransferMode == DataTransferModeType.TransferGraphSingle) {
-							if (currentColumn.EntryType == ColumnEntryType.LinkedFilePath) {
+						if (m_dataTransferMode == DataTransferModeType.WaitForRowCompletion) {
+							if (currentColumn.EntryType == ColumnEntryType.Link) {
 								m_rowBuffer[0, nOffsetIndex] = FormatHyperlink(sValue);
 								}
 							else {
@@ -2263,7 +2263,7 @@ public class VFGraphTableView :
 								m_rgbBuffer[nOffsetIndex] = RGB(Red, Green, Blue);
 								}
 							}
-						else if (currentColumn.EntryType == ColumnEntryType.LinkedFilePath) {
+						else if (currentColumn.EntryType == ColumnEntryType.Link) {
 							SetHyperlink(sValue, rowNum, nOffsetIndex + 1);
 							}
 						else {
@@ -2273,7 +2273,7 @@ public class VFGraphTableView :
 
 					// Enter rows one-by-one
 					//
-					if (m_dataTransferMode == DataTransferModeType.TransferGraphSingle &&
+					if (m_dataTransferMode == DataTransferModeType.WaitForRowCompletion &&
 						m_bRowDone) {
 
 						m_startRange = string.Format("{0}{1}", m_sColumnStart, rowNum);

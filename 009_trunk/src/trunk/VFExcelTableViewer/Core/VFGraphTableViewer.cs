@@ -259,12 +259,12 @@ namespace TelbeRen.DormeDor.ExcelGraphTableViewer
 
 			if ( m_oSheets != null )
 			{
-				Marshal.ReleaseComObject( m_oSheets );
+				if (Marshal.IsComObject( m_oSheets )) Marshal.ReleaseComObject( m_oSheets ); // the Excel stand-in is not COM
 			}
 
 			if ( m_oWorkbook != null )
 			{
-				Marshal.ReleaseComObject( m_oWorkbook );
+				if (Marshal.IsComObject( m_oWorkbook )) Marshal.ReleaseComObject( m_oWorkbook ); // the Excel stand-in is not COM
 			}
 
 			m_oSheets = null;
@@ -601,7 +601,7 @@ namespace TelbeRen.DormeDor.ExcelGraphTableViewer
 					}
 					else
 					{
-						this.Log.Warning(  "SetZoomAndScrollPosition failed for \"" + viewCurrent.Name + "\"" );
+						this.Log.Warning(  "SetZoomAndScrollPosition failed for view " + l );
 						return false;
 					}
 				}

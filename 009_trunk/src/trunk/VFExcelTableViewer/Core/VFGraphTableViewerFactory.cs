@@ -261,7 +261,7 @@ namespace TelbeRen.DormeDor.ExcelGraphTableViewer
 
 			if ( m_oWorkbooks != null )
 			{
-				Marshal.ReleaseComObject( m_oWorkbooks );
+				if (Marshal.IsComObject( m_oWorkbooks )) Marshal.ReleaseComObject( m_oWorkbooks ); // the Excel stand-in is not COM
 				m_oWorkbooks = null;
 			}
 
@@ -269,7 +269,7 @@ namespace TelbeRen.DormeDor.ExcelGraphTableViewer
 			{
 				if ( m_oExcel != null )
 				{
-					Marshal.ReleaseComObject( m_oExcel );
+					if (Marshal.IsComObject( m_oExcel )) Marshal.ReleaseComObject( m_oExcel ); // the Excel stand-in is not COM
 					m_oExcel = null;
 				}
 
@@ -388,8 +388,8 @@ namespace TelbeRen.DormeDor.ExcelGraphTableViewer
 			// Start excel process
 			try
 			{
-				Type type = Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"));
-				m_oExcel = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance( type );
+				// the Excel application class (CLSID 00024500-0000-0000-C000-000000000046)
+				m_oExcel = new Microsoft.Office.Interop.Excel.Application();
 			}
 			catch ( System.Exception ex )
 			{
