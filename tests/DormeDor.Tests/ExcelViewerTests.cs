@@ -114,5 +114,139 @@ namespace DormeDor.Tests
 
             Assert.Equal("ExcelAppInfo.IsExcelAvailable() = False", output.ToString().Trim());
         }
+            [Fact]
+        public void ColumnLettersAndTheRowsOfATableWithoutGraph()
+        {
+            VFExcelMacros macros = new VFExcelMacros(null);
+            Assert.Equal(new[] { "A", "C", "Z", "AA", "AZ", "BA" }, new[] { 0, 2, 25, 26, 51, 52 }.Select(n => macros.GetColumn("A", n)));
+
+            string folder = NewFolder(), output, error;
+            string levels = Csv(folder, "levels", "Level [V],Verdict", "0.5,pass", "1.0,fail");
+            Assert.Equal(0, Simulated.Host(out output, out error, Plugin, "--table", levels, "--save", Path.Combine(folder, "levels.xlsx")));
+
+            // no chart: title, subtitle and a free row from row 3, then the parameters, a free row, the header, the columns
+            ISheet sheet = ReadSheet(Path.Combine(folder, "levels.xlsx"));
+            Assert.Equal(new[] { "levels", " over Level", "Source|levels.csv", "Rows|2[General]", "Level [V]|Verdict", "0.5[0.0]|pass", "1[0.0]|fail" },
+                new[] { 3, 4, 6, 7, 9, 10, 11 }.Select(r => Row(sheet, r)));
+            Assert.Null(sheet.GetRow(4));
+            Assert.Null(sheet.GetRow(7));
+        }
+
+        [Fact]
+        public void LiveSeriesGrowInStepsOf100Rows()
+        {
+            VFTableData table = ViewerHost.ReadTable(Csv(NewFolder(), "ramp", "Step [V],Level [V]"));
+            VFGraphTableViewerFactory factory = Factory();
+            IVFGraphTableViewer viewer = factory.CreateViewer();
+            IVFGraphTableView view;
+            Assert.True(table.AttachViewer(viewer, false, out view));
+            Series series = (Series)TheChart(factory).SeriesCollection(1);
+            Assert.Equal(100, ((Range)series.Values).Count);
+
+            for (int i = 0; i < 101; i++)
+            {
+                table.AddEntry("Step", new VFValue(i, UnitType.V));
+                table.AddEntry("Level", new VFValue(i * 0.5, UnitType.V));
+            }
+
+            Range values = (Range)series.Values;
+            Assert.Equal(200, values.Count);
+            Assert.Equal(50.0, values.Worksheet.Cells[values.Row + 100, 2].Value);
+            viewer.Close();
+            factory.Close();
+        }
+
+        private static VFAxisData Axis(string name, double start, double end)
+        {
+            VFAxisData axis = new VFAxisData(name, UnitType.Number);
+            axis.Start = axis.MinStart = new VFValue(start, UnitType.Number);
+            axis.End = axis.MaxEnd = new VFValue(end, UnitType.Number);
+            return axis;
+        }
+
+        [Fact]
+        public void SetAxisScalesEachAxisAndPutsY2PlotsOnTheSecondaryAxis()
+        {
+            VFTableData table = new VFTableData("Axes", true, true);
+            VFColumnData time = new VFColumnData("Time", UnitType.Number), a = new VFColumnData("A", UnitType.Number), b = new VFColumnData("B", UnitType.Number);
+            new[] { time, a, b }.ToList().ForEach(c => table.AddColumn(c));
+            VFGraphData graph = new VFGraphData("Graph");
+            table.AddGraph(graph);
+            graph.SetXAxis(Axis("Time", 500, 100));
+            graph.SetY1Axis(Axis("A", 1, 1000));
+            graph.Y1Axis.Scale = ScaleType.Logarithmic;
+            graph.AddY2Axis(Axis("B", -2, 2));
+            foreach (VFColumnData column in new[] { a, b })
+            {
+                VFPlotData plot = new VFPlotData(column.Name);
+                plot.SetXColumn(time.ColumnID);
+                plot.SetYColumn(column.ColumnID);
+                if (column == a)
+                {
+                    graph.AddPlotOnY1Axis(plot);
+                }
+                else
+                {
+                    // a marker and a thickness the view cannot map
+                    plot.Marker = MarkerType.Dash;
+                    plot.LineThickness = LineThicknessType.Medium;
+                    graph.AddPlotOnY2Axis(plot);
+                }
+            }
+            VFGraphTableViewerFactory factory = Factory();
+            IVFGraphTableViewer viewer = factory.CreateViewer();
+            IVFGraphTableView view;
+
+            Assert.True(table.AttachViewer(viewer, false, out view));
+
+            Assert.True(((VFGraphTableViewer)viewer).WorkbookAlive);
+            Chart chart = TheChart(factory);
+            Axis x = chart.Axes(XlAxisType.xlCategory), y1 = chart.Axes(XlAxisType.xlValue), y2 = chart.Axes(XlAxisType.xlValue, XlAxisGroup.xlSecondary);
+            Assert.Equal(new[] { 100.0, 500.0, 80.0, 1.0, 1000.0, -2.0, 2.0, 0.4 },
+                new[] { x.MinimumScale, x.MaximumScale, x.MajorUnit, y1.MinimumScale, y1.MaximumScale, y2.MinimumScale, y2.MaximumScale, y2.MajorUnit });
+            Assert.Equal(new[] { true, false, false }, new[] { x, y1, y2 }.Select(axis => axis.ReversePlotOrder));
+            Assert.Equal(new[] { XlScaleType.xlScaleLinear, XlScaleType.xlScaleLogarithmic }, new[] { x.ScaleType, y1.ScaleType });
+            Assert.Equal(new[] { "Time", "A", "B" }, new[] { x, y1, y2 }.Select(axis => axis.AxisTitle.Text));
+            Assert.Equal(220 + (220 << 8) + (220 << 16), x.MajorGridlines.Border.Color);
+            Series seriesA = (Series)chart.SeriesCollection(1), seriesB = (Series)chart.SeriesCollection(2);
+            Assert.Equal(new[] { "A", "B" }, new[] { seriesA.Name, seriesB.Name });
+            Assert.Equal(new[] { XlAxisGroup.xlPrimary, XlAxisGroup.xlSecondary }, new[] { seriesA.AxisGroup, seriesB.AxisGroup });
+            viewer.Close();
+            factory.Close();
+        }
+
+        [Fact]
+        public void ImportedColoursGoToTheirCellsAfterUncolouredOnes()
+        {
+            VFTableData table = new VFTableData("Verdicts", false, true);
+            table.AddColumn(new VFColumnData("Lane", UnitType.Number));
+            table.AddColumn(new VFColumnData("Verdict", false));
+            string[] verdicts = { "pass", "fail", "fail" };
+            for (int i = 0; i < verdicts.Length; i++)
+            {
+                table.AddEntry("Lane", new VFValue(i, UnitType.Number));
+                if (verdicts[i] == "pass")
+                {
+                    table.AddEntry("Verdict", verdicts[i]);
+                }
+                else
+                {
+                    table.AddEntry("Verdict", verdicts[i], 255, 0, 0);
+                }
+            }
+            VFGraphTableViewerFactory factory = Factory();
+            IVFGraphTableViewer viewer = factory.CreateViewer();
+            IVFGraphTableView view;
+
+            Assert.True(table.AttachViewer(viewer, true, out view));
+
+            // the table's default title and subtitle in rows 3 and 4, the header in row 7, the entries from row 8;
+            // Excel's colours are 0xBBGGRR, no fill reads as white
+            Worksheet sheet = (Worksheet)factory.ExcelApplication.ActiveSheet;
+            Assert.Equal(new object[] { "Verdict", "pass", "fail", "fail" }, new[] { 7, 8, 9, 10 }.Select(r => (object)sheet.Cells[r, 2].Value));
+            Assert.Equal(new object[] { 0xFFFFFF, 0xFF, 0xFF }, new[] { 8, 9, 10 }.Select(r => (object)sheet.Cells[r, 2].Interior.Color));
+            viewer.Close();
+            factory.Close();
+        }
     }
 }

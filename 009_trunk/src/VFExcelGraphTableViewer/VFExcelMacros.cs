@@ -589,7 +589,7 @@ namespace TelbeRen.DormeDor.ExcelGraphTableViewer
                         }
 
                         // line style
-                        lineStyle = (long)Conversion.Val(splitParam[tempOffset + 1]);
+                        lineStyle = Convert.ToInt64(splitParam[tempOffset + 1]);
 
                         if (lineStyle == 1)
                         {

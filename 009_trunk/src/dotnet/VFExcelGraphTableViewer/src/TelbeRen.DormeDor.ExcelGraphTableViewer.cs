@@ -1264,10 +1264,9 @@ public class VFGraphTableView :
 		if (!SetSeriesToString(plotData, nLength, bInitial))
 			return false;
 
-		// Set the series legend
+		// Set the series legend (a style it cannot map is logged and left as Excel has it)
 		if (bInitial) {
-			if (!SetSeriesLegendPropertiesToString(plotData))
-				return false;
+			SetSeriesLegendPropertiesToString(plotData);
 			}
 		return true;
 		}
@@ -2171,7 +2170,7 @@ public class VFGraphTableView :
 						AdjustPlotsCrossingBoundaries(m_rowCount[nOffsetIndex] - 1);
 						}
 
-						if (m_bUseGraph && (m_nCurrentRowsInSeries < (rowNum - m_nDisplayRowStart))) {
+						if (m_bUseGraph && (m_nCurrentRowsInSeries <= (rowNum - m_nDisplayRowStart))) {
 
 							if (initialEntriesPass) {
 								SwitchExcelActive(false);
@@ -2297,7 +2296,7 @@ public class VFGraphTableView :
 
 						AdjustPlotsCrossingBoundaries(m_rowCount[nOffsetIndex] - 1);
 						}
-					if (m_bUseGraph && (m_nCurrentRowsInSeries < (rowNum - m_nDisplayRowStart))) {
+					if (m_bUseGraph && (m_nCurrentRowsInSeries <= (rowNum - m_nDisplayRowStart))) {
 
 						if (initialEntriesPass) {
 							SwitchExcelActive(false);
