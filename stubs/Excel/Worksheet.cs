@@ -416,6 +416,13 @@ namespace Microsoft.Office.Interop.Excel
             {
                 m_sheet.m_cells.Remove(key);
             }
+            if (WholeColumns)
+            {
+                foreach (int column in ColumnNumbers())
+                {
+                    m_sheet.m_columnFormats.Remove(column);
+                }
+            }
         }
 
         public void Select()
