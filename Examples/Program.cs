@@ -42,6 +42,12 @@ namespace TelbeRen.DormeDor.Examples
                     case "audio-capture":
                         AudioStreamExample.WriteCapture(args[1], int.Parse(args[2]), args.Length > 3 && args[3] == "corrupt", output);
                         return 0;
+                    case "excel-live":
+                        ExcelViewerExample.RunLive(args[1], output);
+                        return 0;
+                    case "excel-info":
+                        ExcelViewerExample.RunInfo(output);
+                        return 0;
                     default:
                         error.WriteLine("usage: DormeDorExamples <example> [args]");
                         return 2;

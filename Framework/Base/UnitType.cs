@@ -33,5 +33,8 @@ namespace TelbeRen.DormeDor.Base
 
         /// <summary>A bit rate in bits per second.</summary>
         public static readonly UnitType Bitrate = new UnitType(5);
+
+        /// <summary>Decibels (a ratio on a log scale).</summary>
+        public static readonly UnitType dBunits = new UnitType(6);
     }
 }

@@ -34,5 +34,13 @@ namespace TelbeRen.DormeDor.Base
         {
             return Path.Combine(Root, "Images", standard);
         }
+
+        /// <summary>
+        /// The Excel report template.
+        /// </summary>
+        public static string ResultsExcel
+        {
+            get { return Path.Combine(Root, "Results", "Excel"); }
+        }
     }
 }

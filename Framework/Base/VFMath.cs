@@ -120,5 +120,13 @@ namespace TelbeRen.DormeDor.Base
         {
             return AlmostEqual(a, b, 1e-9, 0);
         }
+
+        /// <summary>
+        /// Rounds to the number of decimals, midpoints as the mode says.
+        /// </summary>
+        public static double Round(double value, int decimals, MidpointRounding mode)
+        {
+            return Math.Round(value, decimals, mode);
+        }
     }
 }
