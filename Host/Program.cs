@@ -139,6 +139,12 @@ namespace TelbeRen.DormeDor.Host
                 object[] values = Bind(result, member, arguments ?? new List<string>(), out method);
                 isVoid = method.ReturnType == typeof(void);
                 result = method.Invoke(method.IsStatic ? null : result, values);
+                if (isVoid && method.GetParameters().Any(p => p.IsOut))
+                {
+                    // a method that answers through out parameters: their values are its result
+                    result = method.GetParameters().Where(p => p.IsOut).Select(p => values[p.Position]).ToArray();
+                    isVoid = false;
+                }
             }
             return isVoid;
         }
@@ -196,7 +202,7 @@ namespace TelbeRen.DormeDor.Host
                 {
                     for (i += first; i < parameters.Length; i++)
                     {
-                        values[i] = parameters[i].DefaultValue;
+                        values[i] = parameters[i].IsOut ? null : parameters[i].DefaultValue;
                     }
                     method = candidate;
                     return values;
@@ -231,10 +237,10 @@ namespace TelbeRen.DormeDor.Host
             }
         }
 
-        /// <summary>True when the parameters take that many arguments: the ones left out are optional.</summary>
+        /// <summary>True when the parameters take that many arguments: the ones left out are optional or out parameters.</summary>
         private static bool Takes(ParameterInfo[] parameters, int count)
         {
-            return parameters.Length >= count && parameters.Skip(count).All(p => p.IsOptional);
+            return parameters.Length >= count && parameters.Skip(count).All(p => p.IsOptional || p.IsOut);
         }
 
         private static bool TryConvert(string literal, Type type, out object value)

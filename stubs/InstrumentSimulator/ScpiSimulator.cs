@@ -34,7 +34,13 @@ namespace InstrumentSimulator
                     continue;
                 }
                 string query = line.Substring(0, equal).Trim();
-                m_Profile[QueryKey(Header(query), Arguments(query))] = line.Substring(equal + 1).Trim().Replace("\\n", "\n");
+                string key = QueryKey(Header(query), Arguments(query)), reply = line.Substring(equal + 1).Trim().Replace("\\n", "\n");
+                if (m_Profile.ContainsKey(key))
+                {
+                    AddLaterReply(key, reply);
+                    continue;
+                }
+                m_Profile[key] = reply;
             }
             Reset();
         }
@@ -71,6 +77,11 @@ namespace InstrumentSimulator
             foreach (KeyValuePair<string, string> entry in m_Profile)
             {
                 m_State[entry.Key] = entry.Value;
+            }
+            m_NextReplies.Clear();
+            foreach (KeyValuePair<string, List<string>> replies in m_LaterReplies)
+            {
+                m_NextReplies[replies.Key] = new Queue<string>(replies.Value);
             }
         }
 
@@ -233,6 +244,7 @@ namespace InstrumentSimulator
                     if (m_State.TryGetValue(QueryKey(header, arguments), out value)
                         && (!value.StartsWith("@") || m_Sent.TryGetValue(Header(value.Substring(1)), out value)))
                     {
+                        NextReply(QueryKey(header, arguments));
                         return value;
                     }
                     m_Errors.Enqueue("-113,\"Undefined header;" + command + "\"");
@@ -358,6 +370,30 @@ namespace InstrumentSimulator
                 {
                     m_State[QueryKey(header + "?", arguments.Substring(0, i).Trim())] = arguments.Substring(i + 1).Trim();
                 }
+            }
+        }
+
+        /// <summary>A query that the profile names on several lines (a device whose counters run, a status that changes):
+        /// it answers them in turn, the last one from then on.</summary>
+        private readonly Dictionary<string, List<string>> m_LaterReplies = new Dictionary<string, List<string>>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, Queue<string>> m_NextReplies = new Dictionary<string, Queue<string>>(StringComparer.OrdinalIgnoreCase);
+
+        private void AddLaterReply(string key, string reply)
+        {
+            List<string> replies;
+            if (!m_LaterReplies.TryGetValue(key, out replies))
+            {
+                m_LaterReplies[key] = replies = new List<string>();
+            }
+            replies.Add(reply);
+        }
+
+        private void NextReply(string key)
+        {
+            Queue<string> replies;
+            if (m_NextReplies.TryGetValue(key, out replies) && replies.Count > 0)
+            {
+                m_State[key] = replies.Dequeue();
             }
         }
     }

@@ -411,13 +411,13 @@ namespace TelbeRen.DormeDor.Instruments
                 for (int i = 0; i < dataBytes.Length; i++)
                 {
                     byte mask = 0x80;
-                    for (int j = 0; j < 8; j += 2)
+                    for (int j = 0; j < 8; j++)
                     {
                         if ((dataBytes[i] & mask) == 0)
                             sb.Append("0");
                         else
                             sb.Append("1");
-                        mask >>= 2;
+                        mask >>= 1;
                     }
                 }
                 return sb.ToString();

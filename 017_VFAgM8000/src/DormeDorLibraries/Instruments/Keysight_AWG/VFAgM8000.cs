@@ -981,7 +981,7 @@ namespace TelbeRen.DormeDor.Instruments
         public string GetSequence(string sequenceName)
         {
             if (!Connected) return "";
-            return QueryString(string.Format(":DATA:SEQ:VAL? '{0}'", sequenceName));
+            return System.Text.Encoding.GetEncoding(28591).GetString(QueryUInt8Array("GetSequence", string.Format(":DATA:SEQ:VAL? '{0}'", sequenceName)));
         }
 
         public void RestartSequence()

@@ -131,7 +131,7 @@ namespace TelbeRen.DormeDor.Instruments
     {
       string emptyList = "\"\"";
       string measurements = m_CaptureScpiChannel.List.Get();
-      if (measurements != emptyList)
+      if (measurements != emptyList && measurements.Length > 0)
       {
         foreach (string measurement in measurements.Split(','))
         {
