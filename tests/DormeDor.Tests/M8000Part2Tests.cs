@@ -302,7 +302,8 @@ namespace DormeDor.Tests
                 Out + "SetCustomMapping(\"00\", \"01\", \"11\", \"10\")", Out + "Pam4Channel.CustomSymbolMapping.Get()", Out + "SetPreCoderState(true)",
                 Out + "Pam4OutChannel.PreCoder.Get()", Out + "SetSymbolLevels(0.8, 0.1, 30, 70)", Out + "GetAmplitude()", Out + "GetOffset()",
                 Out + "Pam4OutChannel.Symbol1Level.Get()", In + "SetSymbolThresholds(-0.2, 0, 0.2)", In + "Pam4InChannel.LowerThreshold.Get()",
-                In + "Pam4InChannel.UpperThreshold.Get()", In + "ResetErrorCounter()", In + "GetSymbolCountersSinceLastReset()");
+                In + "Pam4InChannel.UpperThreshold.Get()", In + "SetInputCdrState(false)", "QueryString(\":CLOC:SOUR? 'M2.DataIn'\")",
+                In + "SetInputCdrState(true)", In + "GetInputCdrState()", In + "ResetErrorCounter()", In + "GetSymbolCountersSinceLastReset()");
 
             Assert.Contains(Out + "Pam4Channel.LineCoding.Get() = PAM4", output);
             Assert.Contains("'M1.DataOut2'\") = PAM4", output);
@@ -314,6 +315,8 @@ namespace DormeDor.Tests
             Assert.Contains("Symbol1Level.Get() = 30", output);
             Assert.Contains("LowerThreshold.Get() = -0.2", output);
             Assert.Contains("UpperThreshold.Get() = 0.2", output);
+            Assert.Contains("SOUR? 'M2.DataIn'\") = CLK", output);   // the M8046A's CDR is its clock source
+            Assert.Contains(In + "GetInputCdrState() = True", output);
             Assert.Contains(In + "GetSymbolCountersSinceLastReset() = 26562500000, 56", output);
         }
 
