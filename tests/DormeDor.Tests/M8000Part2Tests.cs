@@ -73,6 +73,7 @@ namespace DormeDor.Tests
                 DateTime start = DateTime.Now;
                 Assert.Equal(M8000AutoAlignStateE.Aborted, m8020a.GetDataInChannel(0).AutoAlign(TimeSpan.FromSeconds(1), null, M8000AlignTypeE.Voltage));
                 Assert.True(DateTime.Now - start > TimeSpan.FromSeconds(1));
+                Assert.Equal("", m8020a.QueryString(":INP:ALIG:EYE:ACEN? 'M1.DataIn1'"));   // started as a voltage align, stopped
                 Assert.Equal("", m8020a.QueryString(":INP:ALIG:EYE:ABOR? 'M1.DataIn1'"));
                 Assert.Equal(M8000AutoAlignStateE.Failed, idle.GetDataInChannel(0).AutoAlign(TimeSpan.FromSeconds(1)));
                 Assert.Throws<VFInstrumentException>(() => idle.QueryString(":INP:ALIG:EYE:AUTO? 'M1.DataIn1'"));
