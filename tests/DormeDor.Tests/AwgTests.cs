@@ -10,14 +10,6 @@ namespace DormeDor.Tests
     /// <summary>The M8190A (018), M8195A (019) and M8197A (020) jobs against the simulator, and the rules they rest on.</summary>
     public class AwgTests
     {
-        private static T Connected<T>(ScpiSimulator simulator, string plugin) where T : VFVisaInstrument
-        {
-            T instrument = (T)TelbeRen.DormeDor.Host.Program.CreateComponent(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, plugin));
-            instrument.DoNotConnect = false;
-            instrument.Connect(Simulated.Address(simulator), TimeSpan.FromSeconds(5), true, false);
-            return instrument;
-        }
-
         [Fact]
         public void HostRunsTheM8190AJob()
         {
@@ -37,7 +29,7 @@ namespace DormeDor.Tests
         public void M8190ASequenceTableReachesTheInstrumentWhole()
         {
             ScpiSimulator simulator = Simulated.Start("M8190A");
-            VFAgM8190A awg = Connected<VFAgM8190A>(simulator, "VFAgM8190A.dll");
+            VFAgM8190A awg = Simulated.Connected<VFAgM8190A>("VFAgM8190A.dll", simulator);
             try
             {
                 DataSequence sequence = new DataSequence
@@ -79,7 +71,7 @@ namespace DormeDor.Tests
         public void M8195ADelayIsSplitIntoSamplesAndAFirFraction()
         {
             ScpiSimulator simulator = Simulated.Start("M8195A");
-            VFAgM8195A awg = Connected<VFAgM8195A>(simulator, "VFAgM8195A.dll");
+            VFAgM8195A awg = Simulated.Connected<VFAgM8195A>("VFAgM8195A.dll", simulator);
             try
             {
                 VFAgM8195AChannel channel = awg.Channels[0];
@@ -109,7 +101,7 @@ namespace DormeDor.Tests
         public void RepeatedSegmentsFillTheGranularity()
         {
             ScpiSimulator simulator = Simulated.Start("M8195A");
-            VFAgM8195A awg = Connected<VFAgM8195A>(simulator, "VFAgM8195A.dll");
+            VFAgM8195A awg = Simulated.Connected<VFAgM8195A>("VFAgM8195A.dll", simulator);
             try
             {
                 awg.GetChannel(0).SetSegmentRepeated(1, 0, 0, new float[100], 0);

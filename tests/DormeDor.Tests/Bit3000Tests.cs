@@ -12,19 +12,6 @@ namespace DormeDor.Tests
     /// <summary>The Bit3000 (021) jobs against the simulator, and the rules they rest on.</summary>
     public class Bit3000Tests
     {
-        private static VFBit3000 Created()
-        {
-            return (VFBit3000)TelbeRen.DormeDor.Host.Program.CreateComponent(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VFBit3000.dll"));
-        }
-
-        private static VFBit3000 Connected(ScpiSimulator simulator)
-        {
-            VFBit3000 bit3000 = Created();
-            bit3000.DoNotConnect = false;
-            bit3000.Connect(Simulated.Address(simulator), TimeSpan.FromSeconds(5), true, false);
-            return bit3000;
-        }
-
         [Fact]
         public void HostConnectsIdentifiesAndSetsThePll()
         {
@@ -72,7 +59,7 @@ namespace DormeDor.Tests
         public void DsgaTriggerConditionsPatternsAndProgramReachTheBox()
         {
             ScpiSimulator simulator = Simulated.Start("Bit3000");
-            VFBit3000 bit3000 = Connected(simulator);
+            VFBit3000 bit3000 = Simulated.Connected<VFBit3000>("VFBit3000.dll", simulator);
             try
             {
                 VFBit3000Analyzer analyzer = bit3000.GetAnalyzer(0);
@@ -111,7 +98,7 @@ namespace DormeDor.Tests
         public void ModuleCommandsUseTheRightModuleIndex()
         {
             ScpiSimulator simulator = Simulated.Start("Bit3000");
-            VFBit3000 bit3000 = Connected(simulator);
+            VFBit3000 bit3000 = Simulated.Connected<VFBit3000>("VFBit3000.dll", simulator);
             try
             {
                 bit3000.GetRelay(3).SetModuleLedMode(VFBit3000RelayInternal.LedModeE.FEEDback);
@@ -135,7 +122,7 @@ namespace DormeDor.Tests
         {
             Assert.Equal(new DateTime(2024, 3, 5), VFBit3000InternalCalibration.CalDateToDateTime("2024,03,5"));
 
-            VFBit3000 bit3000 = Created();
+            VFBit3000 bit3000 = Simulated.Created<VFBit3000>("VFBit3000.dll");
             Assert.Equal(DateTime.MinValue, bit3000.GetAnalyzer(0).GetCalDate());
             Assert.Equal("BIT-3001B", bit3000.ReadClockModuleProductNumber());
             Assert.Equal("DE000000", bit3000.ReadClockModuleSerial());

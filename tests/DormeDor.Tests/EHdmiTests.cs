@@ -18,20 +18,6 @@ namespace DormeDor.Tests
     {
         private const string Plugin = "VFeHdmiPhyTester.dll";
 
-        private static VFeHdmiTester Created()
-        {
-            return (VFeHdmiTester)TelbeRen.DormeDor.Host.Program.CreateComponent(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Plugin));
-        }
-
-        private static ScpiSimulator StartWithProfile(string profile)
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllText(path, profile);
-            ScpiSimulator simulator = new ScpiSimulator(path);
-            simulator.Start(0);
-            return simulator;
-        }
-
         private static string Profile(string model)
         {
             return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "profiles", model + ".txt"));
@@ -65,7 +51,7 @@ namespace DormeDor.Tests
         {
             string capture = Path.GetTempFileName(), settings = Path.GetTempFileName();
             AudioStreamExample.WriteCapture(capture, 420000, corrupt, TextWriter.Null);
-            ScpiSimulator scope = StartWithProfile(Profile("Infiniium") + File.ReadAllText(capture));
+            ScpiSimulator scope = Simulated.StartWithProfile(Profile("Infiniium") + File.ReadAllText(capture));
             try
             {
                 File.WriteAllText(settings, "<VFAnalyzerInstrumentParameters><UseDso>true</UseDso><DsoAddress>" + Simulated.Address(scope)
@@ -127,7 +113,7 @@ namespace DormeDor.Tests
                 dsga.Stop();
             }
 
-            dsga = StartWithProfile(Profile("Bit3000").Replace("\"EventEarcStop\"=1", "\"EventEarcStop\"=0"));
+            dsga = Simulated.StartWithProfile(Profile("Bit3000").Replace("\"EventEarcStop\"=1", "\"EventEarcStop\"=0"));
             try
             {
                 Assert.Contains("Analyzer.CheckTxDutResponse() = False", AnalyzeEarc(dsga));
@@ -141,7 +127,7 @@ namespace DormeDor.Tests
         [Fact]
         public void SaveSettingsAndLoadSettingsRoundTripTheInstrumentParameters()
         {
-            VFeHdmiTester tester = Created();
+            VFeHdmiTester tester = Simulated.Created<VFeHdmiTester>(Plugin);
             VFAnalyzerInstrumentParameters parameters = tester.Analyzer.InstrumentProperties;
             parameters.DsoAddress = "TCPIP0::127.0.0.1::5032::SOCKET";
             parameters.AudioHeacMinusChannel = ScopeSourceE.Channel3;
@@ -150,7 +136,7 @@ namespace DormeDor.Tests
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "settings.xml");
             tester.Analyzer.SaveSettings(file);
 
-            VFeHdmiTester loaded = Created();
+            VFeHdmiTester loaded = Simulated.Created<VFeHdmiTester>(Plugin);
             loaded.Analyzer.LoadSettings(file);
             Assert.Equal("TCPIP0::127.0.0.1::5032::SOCKET", loaded.Analyzer.InstrumentProperties.DsoAddress);
             Assert.Equal(ScopeSourceE.Channel3, loaded.Analyzer.InstrumentProperties.AudioHeacMinusChannel);
@@ -158,7 +144,7 @@ namespace DormeDor.Tests
             Assert.Equal(VFSampleFreqeuncyE.F96kHz, loaded.Analyzer.InstrumentProperties.AudioSampleFrequency);
 
             // only the connection settings: the audio sample frequency stays
-            loaded = Created();
+            loaded = Simulated.Created<VFeHdmiTester>(Plugin);
             loaded.Analyzer.LoadSettings(file, true);
             Assert.Equal(ScopeSourceE.Channel3, loaded.Analyzer.InstrumentProperties.AudioHeacMinusChannel);
             Assert.Equal(VFSampleFreqeuncyE.F48kHz, loaded.Analyzer.InstrumentProperties.AudioSampleFrequency);
@@ -201,8 +187,7 @@ namespace DormeDor.Tests
             Services.UserInteraction = new CancellingUser();
             try
             {
-                VFeHdmiTester tester = (VFeHdmiTester)TelbeRen.DormeDor.Host.Program.CreateComponent(
-                    Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "VFeHdmiPhyTester.dll"));
+                VFeHdmiTester tester = Simulated.Created<VFeHdmiTester>("VFeHdmiPhyTester.dll");
                 VFAutomationCancelException e = Assert.Throws<VFAutomationCancelException>(() => tester.Analyzer.ShowAudioConnectionDialog());
                 Assert.Equal("Analyze process canceled!", e.Message);
             }

@@ -54,7 +54,7 @@ namespace DormeDor.Tests
         /// <summary>The plug-in's factory, created by the host's loader; used without the manager's thread.</summary>
         private static VFGraphTableViewerFactory Factory()
         {
-            return (VFGraphTableViewerFactory)Program.CreateComponent(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Plugin));
+            return Simulated.Created<VFGraphTableViewerFactory>(Plugin);
         }
 
         private static Chart TheChart(VFGraphTableViewerFactory factory)

@@ -14,23 +14,6 @@ namespace DormeDor.Tests
     {
         private const string In = "GetDataInChannel(0).";
 
-        private static T Connected<T>(string plugin, ScpiSimulator simulator) where T : VFAgM8000
-        {
-            T instrument = (T)TelbeRen.DormeDor.Host.Program.CreateComponent(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, plugin));
-            instrument.DoNotConnect = false;
-            instrument.Connect(Simulated.Address(simulator), TimeSpan.FromSeconds(5), true, false);
-            return instrument;
-        }
-
-        private static ScpiSimulator StartWithProfile(string profile)
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllText(path, profile);
-            ScpiSimulator simulator = new ScpiSimulator(path);
-            simulator.Start(0);
-            return simulator;
-        }
-
         [Fact]
         public void HostDrivesTheAnalyzer()
         {
@@ -65,9 +48,9 @@ namespace DormeDor.Tests
             const string Profile = "*IDN?=Keysight Technologies,M8070B,DE1,7.5.700.8\n*OPT?=(M1-M8041A,G16,C16)\n"
                 + ":SYST:INF:IDEN?=(M1.System,M1.ClkGen,M1.DataIn1,M1.DataOut1)\n:STAT:INST:RUN? 'M1.DataIn1'=1\n:STAT:INST:CLOS? 'M1.DataIn1'=0\n"
                 + ":SOUR:FREQ? 'M1.ClkGen'=8000000000\n*STB?=0\n*ESR?=0\n:FETCH:IBER? 'M1.DataIn1'=1.0,0,0\n";
-            ScpiSimulator running = StartWithProfile(Profile + ":FETCH:BCO? 'M1.DataIn1'=1.0,0,10,10,0,0\n:FETCH:BCO? 'M1.DataIn1'=2.0,0,8000000000,8000000000,0,0\n");
-            ScpiSimulator stopped = StartWithProfile(Profile + ":FETCH:BCO? 'M1.DataIn1'=1.0,0,10,10,0,0\n");
-            M8020A m8020a = Connected<M8020A>("M8020A.dll", running), idle = Connected<M8020A>("M8020A.dll", stopped);
+            ScpiSimulator running = Simulated.StartWithProfile(Profile + ":FETCH:BCO? 'M1.DataIn1'=1.0,0,10,10,0,0\n:FETCH:BCO? 'M1.DataIn1'=2.0,0,8000000000,8000000000,0,0\n");
+            ScpiSimulator stopped = Simulated.StartWithProfile(Profile + ":FETCH:BCO? 'M1.DataIn1'=1.0,0,10,10,0,0\n");
+            M8020A m8020a = Simulated.Connected<M8020A>("M8020A.dll", running), idle = Simulated.Connected<M8020A>("M8020A.dll", stopped);
             try
             {
                 DateTime start = DateTime.Now;
@@ -159,7 +142,7 @@ namespace DormeDor.Tests
                     new LoopSequenceStep { LoopType = SequenceStepLoopE.Infinite, SubSequence = new SequenceStep[] { new PatternSequenceStep { BlockIndex = 1, OriginalStepNumber = 2 } } } }
             };
             ScpiSimulator simulator = Simulated.Start("M8020A");
-            M8020A m8020a = Connected<M8020A>("M8020A.dll", simulator);
+            M8020A m8020a = Simulated.Connected<M8020A>("M8020A.dll", simulator);
             try
             {
                 M8000SequenceGenerator generator = new M8000SequenceGenerator { FilenameFormatString = "current:$N_$C" };
@@ -272,7 +255,7 @@ namespace DormeDor.Tests
             Assert.Contains("PACK?\") = 8", output);
 
             ScpiSimulator simulator = Simulated.Start("M8020A");
-            M8020A m8020a = Connected<M8020A>("M8020A.dll", simulator);
+            M8020A m8020a = Simulated.Connected<M8020A>("M8020A.dll", simulator);
             try
             {
                 m8020a.SetSequence("VFDataInSequenceM1DataIn1", m8020a.DummySequence, "M1.DataIn1");
@@ -325,7 +308,7 @@ namespace DormeDor.Tests
         public void CustomPam4MappingNeedsTheCustomModeAndFourDistinctTwoBitSymbols()
         {
             ScpiSimulator simulator = Simulated.Start("M8040A");
-            M8040A m8040a = Connected<M8040A>("M8040A.dll", simulator);
+            M8040A m8040a = Simulated.Connected<M8040A>("M8040A.dll", simulator);
             try
             {
                 IM8000Pam4OutChannel channel = (IM8000Pam4OutChannel)m8040a.GetDataOutChannel(0);
@@ -415,7 +398,7 @@ namespace DormeDor.Tests
         public void FacadeConvertsPercentsAndMapsSscAndAlignTypes()
         {
             ScpiSimulator simulator = Simulated.Start("M8020A");
-            VFAgM8000JBert jbert = Connected<VFAgM8000JBert>("VFAgM8000.dll", simulator);
+            VFAgM8000JBert jbert = Simulated.Connected<VFAgM8000JBert>("VFAgM8000.dll", simulator);
             try
             {
                 M8041ADataOutChannel dataOut = (M8041ADataOutChannel)jbert.DataOutChannel1;

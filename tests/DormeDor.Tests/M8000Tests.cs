@@ -12,23 +12,6 @@ namespace DormeDor.Tests
     {
         private const string Out = "GetDataOutChannel(0).";
 
-        private static M8020A Connected(ScpiSimulator simulator)
-        {
-            M8020A m8020a = (M8020A)TelbeRen.DormeDor.Host.Program.CreateComponent(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "M8020A.dll"));
-            m8020a.DoNotConnect = false;
-            m8020a.Connect(Simulated.Address(simulator), TimeSpan.FromSeconds(5), true, false);
-            return m8020a;
-        }
-
-        private static ScpiSimulator StartWithProfile(string profile)
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllText(path, profile);
-            ScpiSimulator simulator = new ScpiSimulator(path);
-            simulator.Start(0);
-            return simulator;
-        }
-
         [Fact]
         public void HostPrintsTheOfflineLayoutOfEachPlugin()
         {
@@ -160,7 +143,7 @@ namespace DormeDor.Tests
         [Fact]
         public void ParametersCollectTheirCommandsInATransactionAndAnswerOfflineWithoutTheInstrument()
         {
-            M8020A offline = (M8020A)TelbeRen.DormeDor.Host.Program.CreateComponent(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "M8020A.dll"));
+            M8020A offline = Simulated.Created<M8020A>("M8020A.dll");
             M8041ADataOutChannel offlineOut = (M8041ADataOutChannel)offline.GetDataOutChannel(0);
             offlineOut.SetAmplitude(0.9);
             Assert.Equal(0, offlineOut.GetAmplitude());
@@ -168,7 +151,7 @@ namespace DormeDor.Tests
             Assert.Equal(1e9, offlineOut.GetIsiFrequencyMin());
 
             ScpiSimulator simulator = Simulated.Start("M8020A");
-            M8020A m8020a = Connected(simulator);
+            M8020A m8020a = Simulated.Connected<M8020A>("M8020A.dll", simulator);
             try
             {
                 M8041ADataOutChannel dataOut = (M8041ADataOutChannel)m8020a.GetDataOutChannel(0);
@@ -192,7 +175,7 @@ namespace DormeDor.Tests
         [Fact]
         public void ModulesComeFromTheOptionsAndIdentifiers()
         {
-            ScpiSimulator simulator = StartWithProfile("*IDN?=Keysight Technologies,M8070A,DE1,6.5.550.2\n"
+            ScpiSimulator simulator = Simulated.StartWithProfile("*IDN?=Keysight Technologies,M8070A,DE1,6.5.550.2\n"
                 + "*OPT?=(M1-M8041A,G16,0G2)(M2-M8061A)(M3-M9999A,X)(M4-M8195A,002,004)\n"
                 + ":SYST:INF:IDEN?=(M1.System,M1.ClkGen,M1.DataOut1,M1.DataOut2,M2.DataOut,M3.DataOut,M4.System,M4.DataOut1,M4.DataOut2,M4.DataOut3,M4.DataOut4)\n");
             try
@@ -218,7 +201,7 @@ namespace DormeDor.Tests
         public void DeEmphasisRegistersHoldTheCursorsInTheirOrderAndCoefficientsFollowPreShootAndDeEmphasis()
         {
             ScpiSimulator simulator = Simulated.Start("M8020A");
-            M8020A m8020a = Connected(simulator);
+            M8020A m8020a = Simulated.Connected<M8020A>("M8020A.dll", simulator);
             try
             {
                 M8041ADataOutChannel dataOut = (M8041ADataOutChannel)m8020a.GetDataOutChannel(0);
@@ -233,8 +216,7 @@ namespace DormeDor.Tests
             }
 
             // the slips: a cursor number out of range was let through ("< 1 && > 2")
-            M8041ADataOutChannel offlineOut = (M8041ADataOutChannel)((M8020A)TelbeRen.DormeDor.Host.Program.CreateComponent(
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "M8020A.dll"))).GetDataOutChannel(0);
+            M8041ADataOutChannel offlineOut = (M8041ADataOutChannel)(Simulated.Created<M8020A>("M8020A.dll")).GetDataOutChannel(0);
             Exception outOfRange = Assert.Throws<Exception>(() => offlineOut.SetDeEmphasisPreCursorSign(3, M8000DeEmphasisSignE.neg));
             Assert.Contains("Valid range is 1 - 2", outOfRange.Message);
 

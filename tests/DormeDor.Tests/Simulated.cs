@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using InstrumentSimulator;
+using TelbeRen.DormeDor.Instruments;
 using Xunit;
 
 namespace DormeDor.Tests
@@ -14,6 +15,31 @@ namespace DormeDor.Tests
             ScpiSimulator simulator = new ScpiSimulator(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "profiles", model + ".txt"));
             simulator.Start(0);
             return simulator;
+        }
+
+        /// <summary>A simulated instrument on a free loopback port whose profile is the text given.</summary>
+        public static ScpiSimulator StartWithProfile(string profile)
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, profile);
+            ScpiSimulator simulator = new ScpiSimulator(path);
+            simulator.Start(0);
+            return simulator;
+        }
+
+        /// <summary>The component of a plug-in of the test's folder, created by the host's loader.</summary>
+        public static T Created<T>(string plugin)
+        {
+            return (T)TelbeRen.DormeDor.Host.Program.CreateComponent(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, plugin));
+        }
+
+        /// <summary>An instrument plug-in created by the host's loader and connected to the simulator as the host connects it.</summary>
+        public static T Connected<T>(string plugin, ScpiSimulator simulator) where T : IVFInstrument
+        {
+            T instrument = Created<T>(plugin);
+            instrument.DoNotConnect = false;
+            instrument.Connect(Address(simulator), TimeSpan.FromSeconds(5), true, false);
+            return instrument;
         }
 
         public static string Address(ScpiSimulator simulator)
