@@ -513,7 +513,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetInputEqualization(string preset, double dataRate)
         {
-            (this as IM8000InputEqualizationPresets).SetInputEqualizationPreset((int)VFUtilities.ParseEnum<RegularInputEqualizationE>(preset));
+            (this as IM8000InputEqualizationPresets).SetInputEqualizationPreset((int)VFUtilities.ParseEnum<M8000InputEqualizationE>(preset));
         }
 
         /// <summary>
@@ -565,13 +565,13 @@ namespace TelbeRen.DormeDor.Instruments
             return GetAvailableRegularInputEqualizationPresets().Select(x => x.ToString()).ToList();
         }
 
-        private List<RegularInputEqualizationE> GetAvailableRegularInputEqualizationPresets()
+        private List<M8000InputEqualizationE> GetAvailableRegularInputEqualizationPresets()
         {
-            List<RegularInputEqualizationE> presets = new List<RegularInputEqualizationE>();
+            List<M8000InputEqualizationE> presets = new List<M8000InputEqualizationE>();
             int num = GetNumberOfInputEqualizationPresets();
             for (int i = 0; i <= num; i++)
             {
-                presets.Add((RegularInputEqualizationE)i);
+                presets.Add((M8000InputEqualizationE)i);
             }
             return presets;
         }
