@@ -1,7 +1,11 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using TelbeRen.DormeDor.Base;
 using TelbeRen.DormeDor.Data;
 using TelbeRen.DormeDor.ExcelGraphTableViewer;
+using TelbeRen.DormeDor.Logging;
 
 namespace TelbeRen.DormeDor.Examples
 {
@@ -46,9 +50,18 @@ namespace TelbeRen.DormeDor.Examples
                 table.AddEntry("Verdict", pass ? "pass" : "fail", pass ? 0 : 255, pass ? 176 : 0, pass ? 80 : 0);
                 output.WriteLine("Row " + (i + 1) + ": " + (i + 1) * 100 + " MHz, " + levels[i] * 1000 + " mV, " + (pass ? "pass" : "fail"));
             }
+            List<string> reported = new List<string>();
+            Action<string> report = reported.Add;
+            VFLogger.Instance.CriticalLogged += report;
+            DateTime start = DateTime.Now;
             viewer.SaveTo(Path.GetFullPath(file));
             viewer.Close();
             factoryManager.Close();
+            VFLogger.Instance.CriticalLogged -= report;
+            if (!File.Exists(Path.GetFullPath(file)) || File.GetLastWriteTime(Path.GetFullPath(file)) < start)
+            {
+                throw new IOException(reported.FirstOrDefault() ?? "Nothing was saved to " + Path.GetFullPath(file));
+            }
             output.WriteLine("Saved " + Path.GetFullPath(file));
         }
 

@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using TelbeRen.DormeDor.Base;
 using TelbeRen.DormeDor.Data;
+using TelbeRen.DormeDor.Logging;
 
 namespace TelbeRen.DormeDor.Host
 {
@@ -58,6 +59,9 @@ namespace TelbeRen.DormeDor.Host
                 throw new InvalidOperationException("The factory created no viewer");
             }
             DateTime start = DateTime.Now;
+            List<string> reported = new List<string>();
+            Action<string> report = reported.Add;
+            VFLogger.Instance.CriticalLogged += report;
             try
             {
                 foreach (string file in tableFiles)
@@ -80,9 +84,18 @@ namespace TelbeRen.DormeDor.Host
                 {
                     viewer.SaveTo(saveTo);
                 }
+                // the viewer's thread runs what it was given; one that ended in an exception runs no more
+                while (viewer.CommandList.Count > 0 && viewer.Running)
+                {
+                    Thread.Sleep(50);
+                }
+                if (!viewer.Running)
+                {
+                    throw new InvalidOperationException(reported.FirstOrDefault() ?? "The viewer's thread stopped");
+                }
                 if (show)
                 {
-                    WaitForWindows(viewer);
+                    WaitForWindows();
                     output.WriteLine("Shown until the window was closed");
                 }
             }
@@ -90,11 +103,17 @@ namespace TelbeRen.DormeDor.Host
             {
                 viewer.Close();
                 factoryManager.Close();
+                VFLogger.Instance.CriticalLogged -= report;
             }
             if (saveTo != null)
             {
                 DirectoryInfo folder = new DirectoryInfo(Path.GetDirectoryName(saveTo));
-                foreach (FileSystemInfo saved in folder.GetFileSystemInfos(Path.GetFileName(saveTo) + "*").Where(f => f.LastWriteTime >= start).OrderBy(f => f.Name))
+                FileSystemInfo[] savedFiles = folder.Exists ? folder.GetFileSystemInfos(Path.GetFileName(saveTo) + "*").Where(f => f.LastWriteTime >= start).OrderBy(f => f.Name).ToArray() : new FileSystemInfo[0];
+                if (savedFiles.Length == 0)
+                {
+                    throw new IOException(reported.FirstOrDefault() ?? "Nothing was saved to " + saveTo);
+                }
+                foreach (FileSystemInfo saved in savedFiles)
                 {
                     output.WriteLine("Saved " + saved.FullName + (saved is DirectoryInfo ? Path.DirectorySeparatorChar.ToString() : ""));
                 }
@@ -209,14 +228,10 @@ namespace TelbeRen.DormeDor.Host
         }
 
         /// <summary>
-        /// Waits until the viewer has run what it was given, then while it shows a window (up to 10 s for one to open).
+        /// Waits while the viewer shows a window (up to 10 s for one to open).
         /// </summary>
-        private static void WaitForWindows(VFGraphTableViewerManager viewer)
+        private static void WaitForWindows()
         {
-            while (viewer.CommandList.Count > 0 && viewer.Running)
-            {
-                Thread.Sleep(50);
-            }
             for (int i = 0; i < 200 && Application.OpenForms.Count == 0; i++)
             {
                 Thread.Sleep(50);

@@ -39,7 +39,7 @@ namespace TelbeRen.DormeDor.Base
 
         private static readonly Dictionary<int, string> s_unitTexts = new Dictionary<int, string>
         {
-            { UnitType.Number, "" }, { UnitType.V, "V" }, { UnitType.Hz, "Hz" }, { UnitType.Percent, "%" }
+            { UnitType.Number, "" }, { UnitType.V, "V" }, { UnitType.Hz, "Hz" }, { UnitType.Percent, "%" }, { UnitType.Time, "s" }
         };
 
         public override void CopyTo(VFObject obj)

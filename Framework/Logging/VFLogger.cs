@@ -12,9 +12,16 @@ namespace TelbeRen.DormeDor.Logging
 
         public TextWriter Writer { get; set; } = Console.Error;
 
+        /// <summary>
+        /// Raised with each Critical entry's message (an exception's own message), so that a host can report what a
+        /// plug-in's thread logged when it failed.
+        /// </summary>
+        public event Action<string> CriticalLogged;
+
         public void Critical(string message)
         {
             Write("Critical", message);
+            CriticalLogged?.Invoke(message);
         }
 
         public void Warning(string message)
@@ -43,11 +50,13 @@ namespace TelbeRen.DormeDor.Logging
         public void Critical(Exception exception)
         {
             Write("Critical", exception.ToString());
+            CriticalLogged?.Invoke(exception.Message);
         }
 
         public void Critical(string message, Exception exception)
         {
             Write("Critical", message + " " + exception);
+            CriticalLogged?.Invoke(message + " " + exception.Message);
         }
 
         public void Internal(string message)

@@ -90,7 +90,7 @@ namespace DormeDor.Tests
                 Assert.Contains(Color.Red.ToArgb(), colours);
             }
 
-            string levels = WriteCsv(folder, "levels", "Level [V],Offset [V],Verdict", "0.5,0.1,pass", "1.0,0.2,fail");
+            string levels = WriteCsv(folder, "levels", "Time [ms],Offset [V],Verdict", "0.5,0.1,pass", "1.0,0.2,fail");
             exitCode = Simulated.Host(out output, out error, Plugin, "--table", sweep, "--table", levels, "--save", Path.Combine(folder, "book"));
 
             Assert.Equal(0, exitCode);
@@ -102,6 +102,13 @@ namespace DormeDor.Tests
             Assert.Equal(new[] { "StyleSheet.css", "jscript.js", "logo1.png", "logo2.png" },
                 new[] { "StyleSheet.css", "jscript.js", "logo1.png", "logo2.png" }.Where(f => File.Exists(Path.Combine(folder, "book_files", f))));
             Assert.Equal(2, Directory.GetFiles(Path.Combine(folder, "book_files"), "*_Graph.png").Length);
+            Assert.Contains(">Time [ms]</th>", html);
+
+            exitCode = Simulated.Host(out output, out error, Plugin, "--table", sweep, "--table", sweep, "--table", sweep, "--table", sweep, "--save", Path.Combine(folder, "four"));
+
+            Assert.Equal(1, exitCode);
+            Assert.Equal("Error: The HTML viewer cannot handle more thant three VFTableData!", error.Trim());
+            Assert.Empty(Directory.GetFiles(folder, "four*"));
         }
 
         [Fact]

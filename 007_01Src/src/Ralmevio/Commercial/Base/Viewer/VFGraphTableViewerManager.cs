@@ -257,7 +257,6 @@ namespace TelbeRen.DormeDor.Data
             {
                 Log.Critical(e);
                 Log.Critical(string.Format(@"Exception occurred in a graph table viewer manager thread"));
-                return;
             }
 
             Running = false;
