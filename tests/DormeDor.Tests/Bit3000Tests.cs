@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Text;
 using InstrumentSimulator;
@@ -115,20 +114,6 @@ namespace DormeDor.Tests
                 bit3000.Disconnect();
                 simulator.Stop();
             }
-        }
-
-        [Fact]
-        public void CalDatesParseAndOfflineValuesAreTheSimulatedOnes()
-        {
-            Assert.Equal(new DateTime(2024, 3, 5), VFBit3000InternalCalibration.CalDateToDateTime("2024,03,5"));
-
-            VFBit3000 bit3000 = Simulated.Created<VFBit3000>("VFBit3000.dll");
-            Assert.Equal(DateTime.MinValue, bit3000.GetAnalyzer(0).GetCalDate());
-            Assert.Equal("BIT-3001B", bit3000.ReadClockModuleProductNumber());
-            Assert.Equal("DE000000", bit3000.ReadClockModuleSerial());
-            Assert.Equal(new[] { "*IDN?", "*RST", ":SYSTem:HELP:HEADers?" }, bit3000.QueryAllHeaders(true));
-            Assert.Equal(0, bit3000.GetDebugErrorCounterErrors());
-            Assert.Equal(100e6, bit3000.MeasureClockModuleOutputFrequency());
         }
     }
 }

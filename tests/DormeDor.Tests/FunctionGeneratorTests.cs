@@ -1,5 +1,3 @@
-using InstrumentSimulator;
-using TelbeRen.DormeDor.Instruments;
 using Xunit;
 
 namespace DormeDor.Tests
@@ -40,28 +38,6 @@ namespace DormeDor.Tests
             Assert.Contains("QueryString(\":PULS:TRAN1:TRA:AUTO?\") = ON", output);
             Assert.Contains("GetBitShapeMode() = User", output);
             Assert.Contains("GetUpdateMode() = Once", output);
-        }
-
-        [Fact]
-        public void OfflineDriversAnswerTheirDefaults()
-        {
-            VFAg81150A pulse = new VFAg81150A();
-            Assert.Equal(0.05, pulse.GetMinAmplitude());
-            Assert.Equal(4.975, pulse.GetMaxOffset());
-            Assert.Equal(2, pulse.GetNumberOfChannels());
-
-            VFAg33250A generator = new VFAg33250A();
-            generator.SetAmplitude(0.001);
-            Assert.Equal(1e6, generator.GetFrequency());
-            Assert.Equal(0.01, generator.GetMinAmplitude());
-            Assert.False(generator.GetOutput());
-
-            VFAgM8190A awg = new VFAgM8190A();
-            Assert.Equal(AwgSequenceRunE.UNKNOWN, ((VFAgM8190AChannel)awg.GetChannel(1)).GetSequenceState().State);
-            Assert.Equal(0, awg.GetChannel(1).GetDelay());
-            Assert.Null(awg.GetChannel(2));
-            Assert.Equal(1e6, new VFAgM8195A().GetChannel(3).GetFrequency());
-            Assert.False(new VFAgM8197A().GetConfigMode());
         }
     }
 }

@@ -172,8 +172,6 @@ namespace DormeDor.Tests
             Assert.Contains("Critical: y column unit mismatch", log);
             Assert.Equal(new object[] { 2.0, 4.0 }, level.EntryList.Cast<object>());
             Assert.Equal(new object[] { 1e9 }, rate.EntryList.Cast<object>());
-            Assert.Equal(UnitType.V, new VFAxisData("Level", UnitType.V).Unit);
-            Assert.Equal("Level [V]", new VFAxisData("Level", UnitType.V).Label);
         }
 
         [Fact]

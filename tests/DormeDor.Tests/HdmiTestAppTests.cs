@@ -101,11 +101,11 @@ namespace DormeDor.Tests
             Assert.Contains("GetInfiniiSimChannelSettings(1).MaxTimeSpan.AccessRights.Visible = False", output);
             Assert.Contains("GetInfiniiSimChannelSettings(1).State.AccessRights.Visible = True", output);
             Assert.Equal(new[] { 3 }, app.InfiniiSimSettings.Keys);
-            Assert.StartsWith("State=FourPort, PortExtraction=CommonMode, BandwidthLimitEnabled=False, Bandwidth=0, Span=2E-08,", app.InfiniiSimSettings[3]);
+            Assert.StartsWith("State=_4_Port, PortExtraction=, BandwidthLimitEnabled=False, Bandwidth=0, Span=2E-08,", app.InfiniiSimSettings[3]);
         }
 
         [Fact]
-        public void FourPortOneChannelShowsAndMapsThePortExtractionAndTheBandwidthOnlyWhenEnabled()
+        public void FourPortOneChannelShowsAndSendsThePortExtractionAndTheBandwidthOnlyWhenEnabled()
         {
             TestApplication app = new TestApplication("HDMI Test");
             app.Start(0);
@@ -125,7 +125,7 @@ namespace DormeDor.Tests
                 channel3.BandwidthLimitEnabled.Value = true;
                 Assert.True(channel3.BandwidthLimit.AccessRights.Visible);
                 channel3.Setup();
-                Assert.StartsWith("State=FourPortOneChannel, PortExtraction=Ports14, BandwidthLimitEnabled=True, Bandwidth=12000000000,",
+                Assert.StartsWith("State=_4_Port_1_Channel, PortExtraction=Ports_1_4, BandwidthLimitEnabled=True, Bandwidth=12000000000,",
                     app.InfiniiSimSettings[3]);
             }
             finally

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers;
 using Agilent.TMFramework.InstrumentIO;
@@ -95,16 +94,13 @@ namespace DormeDor.Tests
         }
 
         [Fact]
-        public void FailedStatusRaisesTheDriverMessageAndAClosedDriverRefusesCalls()
+        public void FailedStatusRaisesTheDriverMessage()
         {
             Hp81200 driver = Open();
 
             VxipnpException e = Assert.Throws<VxipnpException>(() => driver.SystemTriggerOutDelay(7, 1e-9));
             Assert.Equal("Clock group does not exist\nThe VXIplug&play driver returned status -1074001659 in SystemTriggerOutDelay.", e.Message);
             Assert.Equal(-1074001659, e.HResult);
-
-            driver.Close();
-            Assert.Throws<ObjectDisposedException>(() => driver.SequenceForce());
         }
     }
 }

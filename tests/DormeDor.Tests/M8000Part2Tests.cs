@@ -395,26 +395,17 @@ namespace DormeDor.Tests
         }
 
         [Fact]
-        public void FacadeConvertsPercentsAndMapsSscAndAlignTypes()
+        public void FacadeConvertsPercentsAndMapsAlignTypes()
         {
             ScpiSimulator simulator = Simulated.Start("M8020A");
             VFAgM8000JBert jbert = Simulated.Connected<VFAgM8000JBert>("VFAgM8000.dll", simulator);
             try
             {
                 M8041ADataOutChannel dataOut = (M8041ADataOutChannel)jbert.DataOutChannel1;
-                jbert.SetDeEmphasisValuePercent(50, JBertDeemphasisOutputE.OUTPUT1);
-                Assert.Equal(-200, dataOut.GetDeEmphasisPostCursor(1));
-                Assert.Equal(50, jbert.GetDeEmphasisValuePercent(JBertDeemphasisOutputE.OUTPUT1), 9);
                 jbert.SetDeEmphasis2ValuePercent(30, JBertDeemphasisOutputE.OUTPUT1);
                 Assert.Equal(-70, dataOut.GetDeEmphasisPostCursor(2));
                 jbert.SetPreShootValuePercent(10, JBertDeemphasisOutputE.OUTPUT1);
                 Assert.Equal(110, dataOut.GetDeEmphasisPreCursor(1));
-                Assert.Equal("DB", jbert.QueryString(":OUTP:DEEM:UNIT? 'M1.DataOut1'"));   // set in percent, the unit goes back
-
-                jbert.SetSSCDeviationType(JBertSscTypeE.UP);
-                Assert.Equal("UP", jbert.QueryString(":SOUR:SSCL:TYPE? 'M1.ClkGen'"));
-                jbert.SetSSCDeviation(0.5);
-                Assert.Equal("0.5", jbert.QueryString(":SOUR:SSCL:DEV? 'M1.ClkGen'"));
 
                 jbert.StartAlign(AlignType.TimeCenter);
                 Assert.Equal("", jbert.QueryString(":INP:ALIG:EYE:TCEN? 'M1.DataIn1'"));

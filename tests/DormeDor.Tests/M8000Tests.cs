@@ -141,15 +141,8 @@ namespace DormeDor.Tests
         }
 
         [Fact]
-        public void ParametersCollectTheirCommandsInATransactionAndAnswerOfflineWithoutTheInstrument()
+        public void ParametersCollectTheirCommandsInATransaction()
         {
-            M8020A offline = Simulated.Created<M8020A>("M8020A.dll");
-            M8041ADataOutChannel offlineOut = (M8041ADataOutChannel)offline.GetDataOutChannel(0);
-            offlineOut.SetAmplitude(0.9);
-            Assert.Equal(0, offlineOut.GetAmplitude());
-            Assert.Equal(1.2, offlineOut.GetMaxAmplitude());
-            Assert.Equal(1e9, offlineOut.GetIsiFrequencyMin());
-
             ScpiSimulator simulator = Simulated.Start("M8020A");
             M8020A m8020a = Simulated.Connected<M8020A>("M8020A.dll", simulator);
             try

@@ -4,32 +4,15 @@ namespace Keysight.DigitalTestApps.Framework.Remote
 {
     public class InfiniiSimOptions
     {
-        public enum InfiniiSimState
-        {
-            Off,
-            TwoPort,
-            FourPort,
-            FourPortOneChannel
-        }
-
-        public enum InfiniiSimPortExtraction
-        {
-            CommonMode,
-            Differential,
-            Ports12,
-            Ports14,
-            Ports32,
-            Ports34
-        }
-
         public enum InfiniiSimDelay
         {
             Zero
         }
 
-        public InfiniiSimState State { get; set; }
+        // the caller's own enum values, sent by their names
+        public System.Enum State { get; set; }
 
-        public InfiniiSimPortExtraction PortExtraction { get; set; }
+        public System.Enum PortExtraction { get; set; }
 
         public bool BandwidthLimitEnabled { get; set; }
 

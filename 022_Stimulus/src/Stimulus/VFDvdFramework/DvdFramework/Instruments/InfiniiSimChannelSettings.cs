@@ -253,11 +253,11 @@ namespace TelbeRen.DormeDor.Instruments
 
             InfiniiSimOptions options = new InfiniiSimOptions
             {
-                State = ToInfiniiSimState(State.Value)
+                State = State.Value
             };
             if (State.Value == StateE._4_Port_1_Channel)
             {
-                options.PortExtraction = ToInfiniiSimPortExtraction(PortExtraction.Value);
+                options.PortExtraction = PortExtraction.Value;
             }
             options.BandwidthLimitEnabled = BandwidthLimitEnabled.Value;
             if (BandwidthLimitEnabled.Value)
@@ -270,30 +270,6 @@ namespace TelbeRen.DormeDor.Instruments
             options.ResponseCorrection = ResponseCorrectionPercentage.Value;
 
             m_DvdFramework.SetInfiniiSimSettings(m_ChannelNumber + 1, options);
-        }
-
-        private static InfiniiSimOptions.InfiniiSimState ToInfiniiSimState(StateE state)
-        {
-            switch (state)
-            {
-                case StateE._2_Port: return InfiniiSimOptions.InfiniiSimState.TwoPort;
-                case StateE._4_Port: return InfiniiSimOptions.InfiniiSimState.FourPort;
-                case StateE._4_Port_1_Channel: return InfiniiSimOptions.InfiniiSimState.FourPortOneChannel;
-                default: return InfiniiSimOptions.InfiniiSimState.Off;
-            }
-        }
-
-        private static InfiniiSimOptions.InfiniiSimPortExtraction ToInfiniiSimPortExtraction(PortExtractionE portExtraction)
-        {
-            switch (portExtraction)
-            {
-                case PortExtractionE.Common_Mode: return InfiniiSimOptions.InfiniiSimPortExtraction.CommonMode;
-                case PortExtractionE.Ports_1_2: return InfiniiSimOptions.InfiniiSimPortExtraction.Ports12;
-                case PortExtractionE.Ports_1_4: return InfiniiSimOptions.InfiniiSimPortExtraction.Ports14;
-                case PortExtractionE.Ports_3_2: return InfiniiSimOptions.InfiniiSimPortExtraction.Ports32;
-                case PortExtractionE.Ports_3_4: return InfiniiSimOptions.InfiniiSimPortExtraction.Ports34;
-                default: return InfiniiSimOptions.InfiniiSimPortExtraction.Differential;
-            }
         }
     }
 }
