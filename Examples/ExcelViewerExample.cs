@@ -50,19 +50,20 @@ namespace TelbeRen.DormeDor.Examples
                 table.AddEntry("Verdict", pass ? "pass" : "fail", pass ? 0 : 255, pass ? 176 : 0, pass ? 80 : 0);
                 output.WriteLine("Row " + (i + 1) + ": " + (i + 1) * 100 + " MHz, " + levels[i] * 1000 + " mV, " + (pass ? "pass" : "fail"));
             }
+            string path = Path.GetFullPath(file);
             List<string> reported = new List<string>();
             Action<string> report = reported.Add;
             VFLogger.Instance.CriticalLogged += report;
             DateTime start = DateTime.Now;
-            viewer.SaveTo(Path.GetFullPath(file));
+            viewer.SaveTo(path);
             viewer.Close();
             factoryManager.Close();
             VFLogger.Instance.CriticalLogged -= report;
-            if (!File.Exists(Path.GetFullPath(file)) || File.GetLastWriteTime(Path.GetFullPath(file)) < start)
+            if (!File.Exists(path) || File.GetLastWriteTime(path) < start)
             {
-                throw new IOException(reported.FirstOrDefault() ?? "Nothing was saved to " + Path.GetFullPath(file));
+                throw new IOException(reported.FirstOrDefault() ?? "Nothing was saved to " + path);
             }
-            output.WriteLine("Saved " + Path.GetFullPath(file));
+            output.WriteLine("Saved " + path);
         }
 
         private static VFAxisData Axis(string name, UnitType unit, int exponent, double start, double end)
