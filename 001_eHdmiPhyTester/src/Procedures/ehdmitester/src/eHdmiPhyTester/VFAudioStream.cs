@@ -76,6 +76,9 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester {
          }
 
          m_AllChannelSamples = new List<int[]>();
+         m_channelStatusString = null;
+         m_chACounter = 0;
+         m_chBCounter = 0;
          int sampLength = 192;
          StringBuilder sb = new StringBuilder();
 
