@@ -68,6 +68,7 @@ namespace DormeDor.Tests
             {
                 Assert.Equal(192, VFAudioCoding.CreateChannelStatusFrequencyString(channels, VFSampleSizeE.S16Bit, VFSampleFreqeuncyE.F48kHz, VFClockAccuracyE.Level2_1000ppm).Length);
             }
+            Assert.Equal("11001000", VFAudioCoding.CreateChannelStatusFrequencyString(8, VFSampleSizeE.S16Bit, VFSampleFreqeuncyE.F48kHz, VFClockAccuracyE.Level2_1000ppm).Substring(144, 8));
             Assert.Throws<VFAutomationException>(() => VFAudioCoding.DecodeChannelStatusBits(status.Substring(1), out size, out frequency, out accuracy, out bit0Is0, out bit1Is0));
         }
 

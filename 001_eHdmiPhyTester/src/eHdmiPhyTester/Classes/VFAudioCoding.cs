@@ -1179,8 +1179,8 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester
                     break;
             }
 
-            // from 56-143
-            builder.Append('0', 88);
+            // from 48-143
+            builder.Append('0', 96);
 
             // from 144-151
             switch (channels)
@@ -1219,7 +1219,7 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester
             }
 
             // from 152-191
-            builder.Append('0', 48);
+            builder.Append('0', 40);
 
             return builder.ToString();
         }
