@@ -381,7 +381,14 @@ namespace TelbeRen.DormeDor.eHdmiPhyTester
                     m_Dso.GetSource(source).SetOffset(i);
                     histMean = m_Dso.GetHistogramMean();
                     i++;
-                } while (histMean > 1e8);
+                } while (histMean > 1e8 && i <= 32);
+
+                if (histMean > 1e8)
+                {
+                    VFInstrumentException ex = new VFInstrumentException("DSO can not detect offset. Histogram value not valid!");
+                    VFLogger.Instance.Critical(ex);
+                    throw ex;
+                }
             }
             Thread.Sleep(500);
             m_Dso.GetSource(source).SetOffset(histMean);
