@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using TelbeRen.DormeDor.Base;
 using TelbeRen.DormeDor.Instruments;
 
@@ -128,7 +129,7 @@ namespace TelbeRen.DormeDor.Instruments
         {
             if (!Connected)
                 return;
-            SendCommand(":CREC:CRAT " + dataRate.ToString());
+            SendCommand(":CREC:CRAT " + dataRate.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -217,7 +218,7 @@ namespace TelbeRen.DormeDor.Instruments
             if (!Connected)
                 return;
 
-            SendCommand(":CREC:RDIV "+rdiv.ToString());
+            SendCommand(":CREC:RDIV "+rdiv.ToString(CultureInfo.InvariantCulture));
 
         }
 
@@ -245,7 +246,7 @@ namespace TelbeRen.DormeDor.Instruments
             if (!Connected)
                 return;
 
-            SendCommand(@":CREC:CLB "+clbw.ToString());
+            SendCommand(@":CREC:CLB "+clbw.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -399,7 +400,8 @@ namespace TelbeRen.DormeDor.Instruments
                 return false;
 
             string sValue = QueryString(@":CREC:AREL:STAT?");
-            if (sValue =="LOCKing")
+            string state = (sValue ?? string.Empty).Trim();
+            if (string.Equals(state, "LOCK", StringComparison.OrdinalIgnoreCase) || string.Equals(state, "LOCKing", StringComparison.OrdinalIgnoreCase))
                 return true;
             else
                 return false;
@@ -463,7 +465,7 @@ namespace TelbeRen.DormeDor.Instruments
 
             try
             {
-                retValue = (N4877A_Input)Enum.Parse(typeof(N4877A_Input), temp);
+                retValue = (N4877A_Input)Enum.Parse(typeof(N4877A_Input), ExpandInputName(temp), true);
             }
             catch
             {
@@ -471,6 +473,20 @@ namespace TelbeRen.DormeDor.Instruments
                 Log.Warning("The Input does not match with any of the defined values");
             }
             return retValue;
+        }
+
+        private static string ExpandInputName(string reply)
+        {
+            string trimmed = reply.Trim();
+            foreach (string name in Enum.GetNames(typeof(N4877A_Input)))
+            {
+                int n = 0;
+                while (n < name.Length && char.IsUpper(name[n]))
+                    n++;
+                if (string.Equals(trimmed, name.Substring(0, n), StringComparison.OrdinalIgnoreCase))
+                    return name;
+            }
+            return trimmed;
         }
 
         /// <summary>
@@ -481,7 +497,7 @@ namespace TelbeRen.DormeDor.Instruments
             if (!Connected)
                 return;
 
-            SendCommand(@":CREC:ODR "+divideRatio.ToString());
+            SendCommand(@":CREC:ODR "+divideRatio.ToString(CultureInfo.InvariantCulture));
 
         }
 
