@@ -36,7 +36,7 @@ namespace DormeDor.Tests
 
             Assert.Equal(5e10, channel.BandwidthThreshold);
             Assert.Equal(UnitType.Hz, channel.MaxFrequency.Unit);
-            Assert.Equal(0.008 * 10 * 2.001, channel.MinAmplitude.Value, 12);
+            Assert.Equal(0.008 * 10 * 1.001, channel.MinAmplitude.Value, 12);
             channel.CurrentChannelBandwidth = VFAgDcaChannel.ChannelBandwidthType.Low;
             Assert.Equal(1, channel.LevelSpecRelativeToOffset.Value);
             channel.CurrentChannelBandwidth = VFAgDcaChannel.ChannelBandwidthType.High;

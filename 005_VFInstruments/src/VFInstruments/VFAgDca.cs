@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using TelbeRen.DormeDor.Base;
 using TelbeRen.DormeDor.VisaInstrument;
@@ -68,7 +69,7 @@ namespace TelbeRen.DormeDor.Instruments
             get
             {
                 double adjustedMinAmplitude = m_minAmplitude.Value * Math.Pow(10, CurrentChannelAttenuation.Value / 20.0);
-                adjustedMinAmplitude *= 2.001;
+                adjustedMinAmplitude *= 1.001;
                 return (new VFValue("min. amplitude", adjustedMinAmplitude, m_minAmplitude.Unit));
             }
         }
@@ -301,11 +302,11 @@ namespace TelbeRen.DormeDor.Instruments
         }
         public void SetTimeBaseRange(double fullScaleRange)
         {
-            SendCommand(":TIMebase:RANGe " + fullScaleRange.ToString());
+            SendCommand(":TIMebase:RANGe " + fullScaleRange.ToString(CultureInfo.InvariantCulture));
         }
         public void SetTimeBasePosition(double position)
         {
-            SendCommand(":TIMebase:POSition " + position.ToString());
+            SendCommand(":TIMebase:POSition " + position.ToString(CultureInfo.InvariantCulture));
         }
 
         public void SetNoAverages(int count)
@@ -406,7 +407,7 @@ namespace TelbeRen.DormeDor.Instruments
         #region Channel
         public void ChannelSkew(DcaChannelE channel, double skew)
         {
-            SendCommand(":CALibrate:SKEW " + channel.ToString() + "," + skew.ToString());
+            SendCommand(":CALibrate:SKEW " + channel.ToString() + "," + skew.ToString(CultureInfo.InvariantCulture));
         }
         public void ChannelDisplay(DcaChannelE channel, bool display)
         {
@@ -485,7 +486,7 @@ namespace TelbeRen.DormeDor.Instruments
 
             for (int i = 0; i < w_data.Length; i++)
             {
-                waveform[i] = double.Parse(w_data[i]);
+                waveform[i] = double.Parse(w_data[i], CultureInfo.InvariantCulture);
             }
 
             return waveform;
@@ -530,9 +531,9 @@ namespace TelbeRen.DormeDor.Instruments
         }
         public void MeasureSetThresholdsVoltage(double upperVoltage, double middleVoltage, double lowerVoltage)
         {
-            SendCommand(":MEASure:DEFine THResholds,UNITs," + upperVoltage.ToString()
-                + "," + middleVoltage.ToString()
-                + "," + lowerVoltage.ToString());
+            SendCommand(":MEASure:DEFine THResholds,UNITs," + upperVoltage.ToString(CultureInfo.InvariantCulture)
+                + "," + middleVoltage.ToString(CultureInfo.InvariantCulture)
+                + "," + lowerVoltage.ToString(CultureInfo.InvariantCulture));
         }
         public void MeasureSetThresholdsPercent(int upperPrecent, int middlePercent, int lowerPercent)
         {
@@ -639,7 +640,7 @@ namespace TelbeRen.DormeDor.Instruments
         }
         public void TdrSetRespRiseTime(DcaResponseE reponse, double riseTime)
         {
-            SendCommand(":TDR:" + reponse.ToString() + ":RISetime " + riseTime.ToString() + " s");
+            SendCommand(":TDR:" + reponse.ToString() + ":RISetime " + riseTime.ToString(CultureInfo.InvariantCulture) + " s");
         }
         public void TdrSetRespType(DcaResponseE reponse, DcaTdrRepTypeE type)
         {
@@ -648,12 +649,12 @@ namespace TelbeRen.DormeDor.Instruments
         public void TdrSetRespOffset(DcaResponseE reponse, double offset)
         {
             SendCommand(":TDR:" + reponse.ToString() + ":VERTical MANual");
-            SendCommand(":TDR:" + reponse.ToString() + ":VERTical:OFFSet " + offset.ToString());
+            SendCommand(":TDR:" + reponse.ToString() + ":VERTical:OFFSet " + offset.ToString(CultureInfo.InvariantCulture));
         }
         public void TdrSetRespRange(DcaResponseE reponse, double range)
         {
             SendCommand(":TDR:" + reponse.ToString() + ":VERTical MANual");
-            SendCommand(":TDR:" + reponse.ToString() + ":VERTical:RANGe " + range.ToString());
+            SendCommand(":TDR:" + reponse.ToString() + ":VERTical:RANGe " + range.ToString(CultureInfo.InvariantCulture));
         }
         public void TdrSetRespAutoRange(DcaResponseE reponse)
         {
@@ -661,7 +662,7 @@ namespace TelbeRen.DormeDor.Instruments
         }
         public void TdrSetStimRate(double tdrRateHz)
         {
-            SendCommand(":TDR:STIMulus:RATE " + tdrRateHz.ToString() + "Hz");
+            SendCommand(":TDR:STIMulus:RATE " + tdrRateHz.ToString(CultureInfo.InvariantCulture) + "Hz");
         }
         public void TdrSetAutoStimulusRate()
         {
