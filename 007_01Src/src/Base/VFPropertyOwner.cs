@@ -40,6 +40,10 @@ namespace TelbeRen.DormeDor.Base
         {
             base.CopyTo(obj);
             VFPropertyOwner owner = (VFPropertyOwner)obj;
+            for (int i = 0; i < m_children.Count && i < owner.m_children.Count; i++)
+            {
+                m_children[i].CopyTo(owner.m_children[i]);
+            }
             for (int i = 0; i < Properties.Count && i < owner.Properties.Count; i++)
             {
                 Properties[i].CopyTo(owner.Properties[i]);
