@@ -1154,6 +1154,7 @@ namespace TelbeRen.DormeDor.Data
 			m_parameterName.Clear();
 			m_parameterValue.Clear();
 			m_categoryName.Clear();
+			m_parameterVisibleInEssentialGraphTable.Clear();
 
 			foreach (string currentCategoryName in categoryNamesOfTheProperties)
 			{
