@@ -362,7 +362,7 @@ namespace TelbeRen.DormeDor.Data
 				if (value >= GraphList.Count)
 				{
 					// clip to highest index
-					m_activeGraphIndex = GraphList.Count - 1;
+					m_activeGraphIndex = Math.Max (0, GraphList.Count - 1);
 					return;
 				}
 				m_activeGraphIndex = value;
