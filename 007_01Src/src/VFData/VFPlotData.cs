@@ -149,15 +149,15 @@ namespace TelbeRen.DormeDor.Data
     }
     public bool AddYdY(VFUncertainValue y)
     {
-      if (!AddY(y))
-      {
-        Log.Critical("Could not add y value");
-        return false;
-      }
-
       if (UncertaintyColumn == null)
       {
         Log.Critical("No uncertainty column found");
+        return false;
+      }
+
+      if (!AddY(y))
+      {
+        Log.Critical("Could not add y value");
         return false;
       }
 
@@ -166,6 +166,11 @@ namespace TelbeRen.DormeDor.Data
     }
     public bool AddXY(VFValue x, VFValue y)
     {
+      if ((XColumn == null) || ((XColumn.Unit != x.Unit) && (x.Unit != UnitType.Unknown)))
+      {
+        Log.Critical("Could not add x value");
+        return false;
+      }
       if (!AddY(y))
       {
         Log.Critical("Could not add y value");
@@ -180,6 +185,11 @@ namespace TelbeRen.DormeDor.Data
     }
     public bool AddXYdY(VFValue x, VFUncertainValue y)
     {
+      if ((XColumn == null) || ((XColumn.Unit != x.Unit) && (x.Unit != UnitType.Unknown)))
+      {
+        Log.Critical("Could not add x value");
+        return false;
+      }
       if (!AddYdY(y))
       {
         Log.Critical("Could not add uncertain y value");
