@@ -45,6 +45,7 @@ public class VFGraphTableView :
 	VFGraphTableView						m_mainView = null;
 	Object[,]								m_rowBuffer = null;
 	bool									m_bTableGridDrawn = false;
+	bool									m_bImagesPlaced = false;
 	string									m_sSheetName;
 
 	const int								m_ParameterNameColumnIndex = 1;
@@ -352,8 +353,13 @@ public class VFGraphTableView :
 
 	public bool Print(bool printGraph, bool printTable) {
 
+        if (m_viewer == null || m_oWorksheet == null) {
+			Log.Warning("Failed to print. Viewer or Worksheet is missing.");
+			return false;
+			}
+
         #region Images
-        if (m_tableData.ImageFilePaths.Count != 0)
+        if (m_tableData.ImageFilePaths.Count != 0 && !m_bImagesPlaced)
         {
             float addedHeight = 0;
             foreach (string filepath in m_tableData.ImageFilePaths)
@@ -375,13 +381,9 @@ public class VFGraphTableView :
 
                 addedHeight += img.Height * 72 / dpix + 10;
             }
+            m_bImagesPlaced = true;
         }
         #endregion
-
-        if (m_viewer == null || m_oWorksheet == null) {
-			Log.Warning("Failed to print. Viewer or Worksheet is missing.");
-			return false;
-			}
 
 		// Print
 		//
@@ -404,7 +406,8 @@ public class VFGraphTableView :
 				}
 			else if (printTable) {
 				string tmpRange1 = "A" + m_nFirstRow.ToString();
-				string tmpRange2 = m_sColumnEnd + m_nDisplayRowEnd.ToString();
+				int tmpRowEnd = m_viewer.OfflineMode ? m_nDisplayRowEnd : Math.Max(m_nDisplayRowEnd, m_nDisplayRowStart + GetMaximumOfRowCount());
+				string tmpRange2 = m_sColumnEnd + tmpRowEnd.ToString();
 				Range tmpRange = m_oWorksheet.get_Range(tmpRange1, tmpRange2);
 				tmpRange.Select();
 
@@ -619,11 +622,16 @@ public class VFGraphTableView :
 	public bool SetParameter(string parameterName, string parameterValue) {
 		if (!WorkbookLiving()) return false;
 
+		int skipped = 0;
 		for (int n = 0; n < m_tableData.ParameterNameList.Count; n++) {
 			string tmpString1 = m_tableData.ParameterNameList[n].ToString();
+			if (tmpString1 == "<Header>" || tmpString1 == "<Footer>") {
+				skipped++;
+				continue;
+				}
 			if (tmpString1.StartsWith(parameterName)) {
 				tmpString1 = string.Format("{0}", parameterValue);
-				m_oWorksheet.Cells[m_nParameterRowStart + n, m_ParameterValueColumnIndex] = tmpString1;
+				m_oWorksheet.Cells[m_nParameterRowStart + n - skipped, m_ParameterValueColumnIndex] = tmpString1;
 
 				return true;
 				}
@@ -755,6 +763,7 @@ public class VFGraphTableView :
 
                         usedHeight += img.Height * 72 / dpix + 10;
                     }
+                    m_bImagesPlaced = true;
                 }
                 #endregion
 
@@ -1285,6 +1294,7 @@ public class VFGraphTableView :
 				m_bSingleXColumn = false;
 				}
 			}
+		XColumn = tmpColumnOffset1;
 		if (m_bSingleXColumn) {
 			if (sRangeString.Length == 0) {
 				sRangeString = string.Format(
