@@ -306,9 +306,9 @@ namespace TelbeRen.DormeDor.ExcelGraphTableViewer
 				return null;
 			}
 
-			if ( m_oWorkbook == null )
+			if ( m_oWorkbook == null && !LoadTemplateWorkbook() )
 			{
-				LoadTemplateWorkbook();
+				return null;
 			}
 
 			if ( m_oSheets == null )
