@@ -493,6 +493,10 @@ namespace TelbeRen.DormeDor.ExcelGraphTableViewer
 					m_oExcel.WindowState = Microsoft.Office.Interop.Excel.XlWindowState.xlMinimized;
 					m_oExcel.Visible = false;
 				}
+				else if ( m_oWorkbooks == null )
+				{
+					Workbooks = m_oExcel.Workbooks;
+				}
 			}
 			catch (System.Exception ex)
 			{
