@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using InstrumentSimulator;
 using TelbeRen.DormeDor.Instruments;
 using Xunit;
@@ -12,10 +13,21 @@ namespace DormeDor.Tests
         [Fact]
         public void HostRunsTheE363xAJobOnTheSimulator()
         {
-            string output = Simulated.RunHost("E363xA", Plugin,
-                "GetNumberOfChannels()", "GetChannel(1).SetVoltage(3.3)", "GetChannel(1).GetVoltage()",
-                "GetChannel(1).SetCurrentLimit(0.5)", "GetChannel(1).GetCurrentLimit()", "GetChannel(1).GetMaxVoltage()",
-                "SetState(true)", "GetChannel(2)");
+            // on a PC with a decimal comma the numbers still reach the instrument with a point
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            string output;
+            try
+            {
+                output = Simulated.RunHost("E363xA", Plugin,
+                    "GetNumberOfChannels()", "GetChannel(1).SetVoltage(3.3)", "GetChannel(1).GetVoltage()",
+                    "GetChannel(1).SetCurrentLimit(0.5)", "GetChannel(1).GetCurrentLimit()", "GetChannel(1).GetMaxVoltage()",
+                    "SetState(true)", "GetChannel(2)");
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
 
             Assert.Contains("Model E3631A, Company Keysight Technologies", output);
             Assert.Contains("GetNumberOfChannels() = 1", output);

@@ -12,7 +12,7 @@ namespace TelbeRen.DormeDor.Instruments
         /* Override the IVFPowerSupplyChannel interface */
         public void SetVoltage(double voltage)
         {
-            SendCommand("VOLTage " + voltage.ToString());
+            SendCommand("VOLTage " + voltage.ToString(System.Globalization.CultureInfo.InvariantCulture));
             m_Voltage = voltage;
         }
 
@@ -24,7 +24,7 @@ namespace TelbeRen.DormeDor.Instruments
         public void SetVoltageLimit(double voltageLimit)
         {
             SendCommand("VOLTage:PROTection:STATe ON");
-            SendCommand("VOLTage:PROTection " + voltageLimit.ToString());
+            SendCommand("VOLTage:PROTection " + voltageLimit.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         public double GetVoltageLimit()
@@ -34,7 +34,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetCurrent(double current)
         {
-            SendCommand("CURRent " + current.ToString());
+            SendCommand("CURRent " + current.ToString(System.Globalization.CultureInfo.InvariantCulture));
             m_Current = current;
         }
 
@@ -46,7 +46,7 @@ namespace TelbeRen.DormeDor.Instruments
         public void SetCurrentLimit(double currentLimit)
         {
             SendCommand("CURRent:PROTection:STATe ON");
-            SendCommand("CURRent:PROTection " + currentLimit.ToString());
+            SendCommand("CURRent:PROTection " + currentLimit.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         public double GetCurrentLimit()
