@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using TelbeRen.DormeDor.Base;
@@ -52,7 +53,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         private void SetFrequencyInternal(double frequency)
         {
-            SendCommand((":FREQ" + m_Channel + " " + frequency));
+            SendCommand((":FREQ" + m_Channel + " " + frequency.ToString(CultureInfo.InvariantCulture)));
         }
 
         public double GetFrequency()
@@ -87,7 +88,7 @@ namespace TelbeRen.DormeDor.Instruments
             }
             if (amplitude < GetMinAmplitude())
                 amplitude = GetMinAmplitude();
-            SendCommand((":VOLT" + m_Channel + " " + amplitude));
+            SendCommand((":VOLT" + m_Channel + " " + amplitude.ToString(CultureInfo.InvariantCulture)));
         }
         public bool ForceAmplitudeToZeroMode { get { return m_ForceAmplitudeToZeroMode; } set { m_ForceAmplitudeToZeroMode = value; } }
 
@@ -98,7 +99,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetOffset(double offset)
         {
-            SendCommand((":VOLT" + m_Channel + ":OFFS " + offset));
+            SendCommand((":VOLT" + m_Channel + ":OFFS " + offset.ToString(CultureInfo.InvariantCulture)));
         }
 
         public double GetOffset()
@@ -114,7 +115,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetHighLevel(double voltage)
         {
-            SendCommand(("VOLT" + m_Channel + ":HIGH " + voltage));
+            SendCommand(("VOLT" + m_Channel + ":HIGH " + voltage.ToString(CultureInfo.InvariantCulture)));
         }
 
         public double GetHighLevel()
@@ -124,7 +125,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetLowLevel(double voltage)
         {
-            SendCommand(("VOLT" + m_Channel + ":LOW " + voltage));
+            SendCommand(("VOLT" + m_Channel + ":LOW " + voltage.ToString(CultureInfo.InvariantCulture)));
         }
 
         public void SetOutput(bool enable)
@@ -140,12 +141,12 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetOutputLoadImpedance(double ohms)
         {
-            SendCommand((":OUTP" + m_Channel + ":IMPedance:EXTernal " + ohms));
+            SendCommand((":OUTP" + m_Channel + ":IMPedance:EXTernal " + ohms.ToString(CultureInfo.InvariantCulture)));
         }
 
         public void SetDelay(double seconds)
         {
-            SendCommand((":PULS:DEL" + m_Channel + " " + seconds));
+            SendCommand((":PULS:DEL" + m_Channel + " " + seconds.ToString(CultureInfo.InvariantCulture)));
         }
 
         public void SetOutputNormal(bool enable)
@@ -256,7 +257,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetTriangleSymmetry(double sym)
         {
-            SendCommand((":FUNC" + m_Channel + ":RAMP:SYMM " + sym + "PCT"));
+            SendCommand((":FUNC" + m_Channel + ":RAMP:SYMM " + sym.ToString(CultureInfo.InvariantCulture) + "PCT"));
         }
 
         public void SetNoiseCrestFactor(VFCrestFactorE factor)
@@ -398,9 +399,9 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetupFrequencySweep(double startFrequ, double stopFrequ, double sweeptime, bool logarithmic)
         {
-            SendCommand((":FREQuency" + m_Channel + ":STARt " + startFrequ));
-            SendCommand((":FREQuency" + m_Channel + ":STOP " + stopFrequ));
-            SendCommand((":SWEep" + m_Channel + ":TIME " + sweeptime));
+            SendCommand((":FREQuency" + m_Channel + ":STARt " + startFrequ.ToString(CultureInfo.InvariantCulture)));
+            SendCommand((":FREQuency" + m_Channel + ":STOP " + stopFrequ.ToString(CultureInfo.InvariantCulture)));
+            SendCommand((":SWEep" + m_Channel + ":TIME " + sweeptime.ToString(CultureInfo.InvariantCulture)));
             if (logarithmic)
                 SendCommand((":SWEep" + m_Channel + ":SPAC LOGarithmic"));
             else
@@ -471,12 +472,12 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetPmFrequency(double freq)
         {
-            SendCommand((":PM" + m_Channel + ":INT:FREQ " + freq));
+            SendCommand((":PM" + m_Channel + ":INT:FREQ " + freq.ToString(CultureInfo.InvariantCulture)));
         }
 
         public void SetPmDeviation(double deviation)
         {
-            SendCommand((":PM" + m_Channel + ":DEV " + deviation));
+            SendCommand((":PM" + m_Channel + ":DEV " + deviation.ToString(CultureInfo.InvariantCulture)));
         }
 
         public void SetFmState(bool state)
@@ -521,12 +522,12 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetFmDeviationFrequency(double frequency)
         {
-            SendCommand((":FM" + m_Channel + ":DEV " + frequency));
+            SendCommand((":FM" + m_Channel + ":DEV " + frequency.ToString(CultureInfo.InvariantCulture)));
         }
 
         public void SetFmFrequency(double frequency)
         {
-            SendCommand((":FM" + m_Channel + ":INT:FREQ " + frequency));
+            SendCommand((":FM" + m_Channel + ":INT:FREQ " + frequency.ToString(CultureInfo.InvariantCulture)));
         }
 
         public void SetCouplingState(bool state)
@@ -727,7 +728,7 @@ namespace TelbeRen.DormeDor.Instruments
             StringBuilder dataString = new StringBuilder();
             foreach (double value in values)
             {
-                dataString.Append(value + ",");
+                dataString.Append(value.ToString(CultureInfo.InvariantCulture) + ",");
             }
             SendCommand((":DIG" + m_Channel + ":TRAN VOLATILE," + dataString.ToString(0, dataString.Length - 1)));
         }
@@ -803,8 +804,8 @@ namespace TelbeRen.DormeDor.Instruments
         [InstrumentOption("PAT Pattern Option")]
         public void SetExternalPatternThresholds(double lower, double upper)
         {
-            SendCommand((":DIG" + m_Channel + ":EXT:THR:LOW " + lower));
-            SendCommand((":DIG" + m_Channel + ":EXT:THR:UPP " + upper));
+            SendCommand((":DIG" + m_Channel + ":EXT:THR:LOW " + lower.ToString(CultureInfo.InvariantCulture)));
+            SendCommand((":DIG" + m_Channel + ":EXT:THR:UPP " + upper.ToString(CultureInfo.InvariantCulture)));
         }
 
         [InstrumentOption("PAT Pattern Option")]
@@ -845,12 +846,12 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetLeadingEdgeTime(double time)
         {
-            SendCommand((":PULS:TRAN" + m_Channel + " " + time));
+            SendCommand((":PULS:TRAN" + m_Channel + " " + time.ToString(CultureInfo.InvariantCulture)));
         }
 
         public void SetTrailingEdgeTime(double time)
         {
-            SendCommand((":PULS:TRAN" + m_Channel + ":TRAiling " + time));
+            SendCommand((":PULS:TRAN" + m_Channel + ":TRAiling " + time.ToString(CultureInfo.InvariantCulture)));
         }
 
         public void SetTrailingEdgeAutoMode(VFag81150ATrailingEdgeAutoModeE mode)
