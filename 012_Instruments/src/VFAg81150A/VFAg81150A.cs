@@ -315,12 +315,18 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetTermination(double dcTermAmplitude)
         {
-            m_Channels[0].SetTermination(dcTermAmplitude);
+            for (int i = 0; i < m_Channels.Length; i++)
+            {
+                m_Channels[i].SetTermination(dcTermAmplitude);
+            }
         }
 
         public void SetLevels(double amplitude, double offset, double termination)
         {
-            m_Channels[0].SetLevels(amplitude, offset, termination);
+            for (int i = 0; i < m_Channels.Length; i++)
+            {
+                m_Channels[i].SetLevels(amplitude, offset, termination);
+            }
         }
 
         public double GetMaxOffset()
