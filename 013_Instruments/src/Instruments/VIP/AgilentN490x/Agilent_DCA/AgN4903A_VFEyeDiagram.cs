@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading;
 
 namespace TelbeRen.DormeDor.Instruments
@@ -42,7 +43,7 @@ namespace TelbeRen.DormeDor.Instruments
             if (!(m_Parent as VFBaseInstrument).Connected)
                 return;
 
-            string command = "MEAS:EMAS" + Handle + ":PAR:BERT:THR " + threshold.ToString();
+            string command = "MEAS:EMAS" + Handle + ":PAR:BERT:THR " + threshold.ToString(CultureInfo.InvariantCulture);
             SendCommand(command);
 
             Thread.Sleep(m_WaitTime);
@@ -55,7 +56,7 @@ namespace TelbeRen.DormeDor.Instruments
                 return 1000000000000;
 
             string command = "MEAS:EMAS" + Handle + ":FETC:RES:SCO?";
-            double sampleCount = double.Parse(QueryString(command));
+            double sampleCount = double.Parse(QueryString(command), CultureInfo.InvariantCulture);
             Thread.Sleep(m_WaitTime);
             CheckForErrorAndThrowException();
 
