@@ -17,6 +17,8 @@ namespace ZedGraph
         public bool IsSmooth { get; set; }
 
         public bool IsAntiAlias { get; set; }
+
+        public bool IsVisible { get; set; } = true;
     }
 
     public class Symbol

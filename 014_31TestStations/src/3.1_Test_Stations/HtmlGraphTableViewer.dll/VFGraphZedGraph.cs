@@ -340,7 +340,7 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
             {
                 xAxis.Scale.Min = VFMath.Round(min, 4, RoundingDirectionE.Down);
                 xAxis.Scale.Max = VFMath.Round(max, 4, RoundingDirectionE.Up);
-                xAxis.Scale.MajorStep = Math.Round((max - min) / 5, 1);
+                xAxis.Scale.MajorStep = Math.Round((max - min) / 5, 1) != 0 ? Math.Round((max - min) / 5, 1) : (max - min) / 5;
                 xAxis.Scale.MinorStep = xAxis.Scale.MajorStep / 5;
                 xAxis.Scale.BaseTic = min;
             }
@@ -375,7 +375,7 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
             {
                 yAxis.Scale.Min = VFMath.Round(min, 4, RoundingDirectionE.Down);
                 yAxis.Scale.Max = VFMath.Round(max, 4, RoundingDirectionE.Up);
-                yAxis.Scale.MajorStep = Math.Round((max - min) / 10, 1);
+                yAxis.Scale.MajorStep = Math.Round((max - min) / 10, 1) != 0 ? Math.Round((max - min) / 10, 1) : (max - min) / 10;
                 yAxis.Scale.MinorStep = yAxis.Scale.MajorStep / 5;
                 yAxis.Scale.BaseTic = min;
             }
@@ -394,6 +394,7 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
             drawLine.IsAntiAlias = true;
             drawLine.Width = LineThicknessTranslator(plotItem.LineThickness);
             drawLine.Style = LineStyleTranslator(plotItem.LineStyle);
+            drawLine.IsVisible = plotItem.LineStyle != LineStyleType.NoLine;
 
             line.Symbol.Fill = new Fill(plotItem.PlotColor);
             line.Symbol.Size = 6.0f;
