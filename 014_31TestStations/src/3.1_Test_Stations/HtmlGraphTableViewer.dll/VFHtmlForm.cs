@@ -155,7 +155,23 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
 
             FlowLayoutPanel panel = m_Panes[pane];
             panel.SuspendLayout();
+            Control[] removed = panel.Controls.Cast<Control>().ToArray();
             panel.Controls.Clear();
+            foreach (Control old in removed)
+            {
+                PictureBox oldPicture = old as PictureBox;
+                Image oldImage = oldPicture != null ? oldPicture.Image : null;
+                Font oldFont = old is Label ? old.Font : null;
+                old.Dispose();
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
+                if (oldFont != null)
+                {
+                    oldFont.Dispose();
+                }
+            }
             string[] parts = Regex.Split(html, "<img[^>]*src=\"([^\"]*)\"[^>]*>", RegexOptions.IgnoreCase);
             for (int i = 0; i < parts.Length; i++)
             {
