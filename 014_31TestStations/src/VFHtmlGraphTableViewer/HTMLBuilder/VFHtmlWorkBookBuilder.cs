@@ -239,7 +239,7 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
             String holder;
             holder = m_WorkBookTemplateHolder.ToString();
 
-            holder = holder.Replace("[FIRSTPROCEDUREID]", m_TableDataList[0].Name);
+            holder = holder.Replace("[FIRSTPROCEDUREID]", m_TableDataList[0].NameForExportWithoutSpecialChars);
             holder = holder.Replace("[HEADTITLE]", m_WorkBookName.Replace(".html", ""));
             holder = holder.Replace("[LOGO1]", String.Format(".\\{0}\\{1}", m_WorkBookDir, Logo1));
             holder = holder.Replace("[LOGO2]", String.Format(".\\{0}\\{1}", m_WorkBookDir, Logo2));
