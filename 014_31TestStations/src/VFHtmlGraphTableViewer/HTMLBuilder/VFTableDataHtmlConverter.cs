@@ -335,7 +335,7 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
                                     {
                                         String[] hyperLink = CleanHyperlink(entry);
                                         writer.AddAttribute(HtmlTextWriterAttribute.Href, "javascript:void(0);");
-                                        string onclickAttr = "ShowOnly('" + hyperLink[0] + "');";
+                                        string onclickAttr = "ShowOnly('" + hyperLink[0].Trim('\'') + "');";
                                         writer.AddAttribute(HtmlTextWriterAttribute.Onclick, onclickAttr, false);
                                         writer.RenderBeginTag(HtmlTextWriterTag.A);
                                         writer.Write(hyperLink[1]);
