@@ -131,6 +131,8 @@ namespace TelbeRen.DormeDor.Instruments
             else if (current.Contains("RAMP")) selFunction = SignalFunctionE.Ramp;
             else if (current.Contains("SIN")) selFunction = SignalFunctionE.Sinewave;
             else if (current.Contains("PULS")) selFunction = SignalFunctionE.Pulse;
+            else if (current.Contains("USER")) selFunction = SignalFunctionE.User;
+            else if (current.Contains("DC")) selFunction = SignalFunctionE.Constant;
 
             return selFunction;
         }
@@ -155,7 +157,7 @@ namespace TelbeRen.DormeDor.Instruments
 
             for (int i = 0; i < data.Length; i++)
             {
-                buf.Append(", " + data[i].ToString());
+                buf.Append(", " + data[i].ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
 
             SendCommand(buf.ToString());
@@ -245,7 +247,7 @@ namespace TelbeRen.DormeDor.Instruments
         /// <param name="sym">0.0 = 0% , 1.0 = 100% </param>
         public void SetTriangleSymmetry(double sym)
         {
-            SendCommand("FUNCtion:RAMP:SYMMetry " + sym.ToString());
+            SendCommand("FUNCtion:RAMP:SYMMetry " + sym.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary> Sets the common mode of clock with defined amplitude and period. The amplitudes define a
@@ -342,7 +344,7 @@ namespace TelbeRen.DormeDor.Instruments
         public void SetFrequency(double frequency)
         {
             if (!Connected) return;
-            SendCommand("FREQuency " + frequency.ToString());
+            SendCommand("FREQuency " + frequency.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -410,7 +412,7 @@ namespace TelbeRen.DormeDor.Instruments
         public void SetPulsePeriod(double period)
         {
             if (!Connected) return;
-            SendCommand("PULS:PER " + period.ToString());
+            SendCommand("PULS:PER " + period.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -420,7 +422,7 @@ namespace TelbeRen.DormeDor.Instruments
         public void SetPulseWidth(double width)
         {
             if (!Connected) return;
-            SendCommand("PULS:WIDT " + width.ToString());
+            SendCommand("PULS:WIDT " + width.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -460,7 +462,7 @@ namespace TelbeRen.DormeDor.Instruments
                 voltagePeakPeak = minAmpli;
             }
 
-            SendCommand(":VOLTage " + voltagePeakPeak.ToString());
+            SendCommand(":VOLTage " + voltagePeakPeak.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -500,7 +502,7 @@ namespace TelbeRen.DormeDor.Instruments
         public void SetOffset(double offset)
         {
             if (!Connected) return;
-            SendCommand(":VOLTage:OFFSet " + offset.ToString());
+            SendCommand(":VOLTage:OFFSet " + offset.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -548,7 +550,7 @@ namespace TelbeRen.DormeDor.Instruments
                 amplitudePeakPeak = minAmpli;
             }
 
-            SendCommand(":VOLTage " + amplitudePeakPeak.ToString() + "; :VOLTage:OFFset " + offset.ToString());
+            SendCommand(":VOLTage " + amplitudePeakPeak.ToString(System.Globalization.CultureInfo.InvariantCulture) + "; :VOLTage:OFFset " + offset.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -643,7 +645,7 @@ namespace TelbeRen.DormeDor.Instruments
         /// <param name="fmWavefrom">The FM wave form.</param>
         public void SetFmWaveform(SignalFunctionE fmWavefrom)
         {
-            SendCommand(":FM:INT:FUNC " + fmWavefrom.ToString());
+            SendCommand(":FM:INT:FUNC " + (fmWavefrom == SignalFunctionE.Sinewave ? "SIN" : fmWavefrom.ToString()));
         }
 
         /// <summary>
@@ -652,7 +654,7 @@ namespace TelbeRen.DormeDor.Instruments
         /// <param name="fmFrequencyHz">The FM frequency in Hz.</param>
         public void SetFmFrequency(double fmFrequencyHz)
         {
-            SendCommand(":FM:INT:FREQ " + fmFrequencyHz.ToString());
+            SendCommand(":FM:INT:FREQ " + fmFrequencyHz.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -661,7 +663,7 @@ namespace TelbeRen.DormeDor.Instruments
         /// <param name="fmDeviationHz">The FM deviation in Hz.</param>
         public void SetFmDeviation(double fmDeviationHz)
         {
-            SendCommand(":FM:DEV " + fmDeviationHz.ToString());
+            SendCommand(":FM:DEV " + fmDeviationHz.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -688,7 +690,7 @@ namespace TelbeRen.DormeDor.Instruments
         /// <param name="pmWavefrom">The PM wave form.</param>
         public void SetPmWaveform(SignalFunctionE pmWavefrom)
         {
-            SendCommand(":PM:INT:FUNC " + pmWavefrom.ToString());
+            SendCommand(":PM:INT:FUNC " + (pmWavefrom == SignalFunctionE.Sinewave ? "SIN" : pmWavefrom.ToString()));
         }
 
         /// <summary>
@@ -697,7 +699,7 @@ namespace TelbeRen.DormeDor.Instruments
         /// <param name="pmFrequencyHz">The PM frequency in Hz.</param>
         public void SetPmFrequency(double pmFrequencyHz)
         {
-            SendCommand(":PM:INT:FREQ " + pmFrequencyHz.ToString());
+            SendCommand(":PM:INT:FREQ " + pmFrequencyHz.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -706,7 +708,7 @@ namespace TelbeRen.DormeDor.Instruments
         /// <param name="pmDeviationDeg">The PM deviation in degrees (from -180 to 180).</param>
         public void SetPmDeviation(double pmDeviationDeg)
         {
-            SendCommand(":PM:DEV " + pmDeviationDeg.ToString());
+            SendCommand(":PM:DEV " + pmDeviationDeg.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -753,7 +755,7 @@ namespace TelbeRen.DormeDor.Instruments
             {
                 amplitudePeakPeak = minAmpli;
             }
-            SendCommand(":VOLTage " + amplitudePeakPeak.ToString());
+            SendCommand(":VOLTage " + amplitudePeakPeak.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return amplitudePeakPeak;
         }
@@ -768,7 +770,7 @@ namespace TelbeRen.DormeDor.Instruments
 
             if (Model.StartsWith("335"))
             {
-                SendCommand("FUNCtion:NOISe:BANDwidth " + bandwidth.ToString());
+                SendCommand("FUNCtion:NOISe:BANDwidth " + bandwidth.ToString(System.Globalization.CultureInfo.InvariantCulture));
             }
         }
 
@@ -852,8 +854,8 @@ namespace TelbeRen.DormeDor.Instruments
         {
             if (!Connected) return false;
 
-            string val = QueryString("OUTPut?");
-            if (val == "ON")
+            string val = QueryString("OUTPut?").Trim();
+            if (val == "ON" || val == "1")
             {
                 return true;
             }
@@ -919,7 +921,7 @@ namespace TelbeRen.DormeDor.Instruments
                 return;
             }
 
-            SendCommand("OUTP:LOAD " + loadImpedanceInOhmIntoGnd.ToString());
+            SendCommand("OUTP:LOAD " + loadImpedanceInOhmIntoGnd.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
     }
