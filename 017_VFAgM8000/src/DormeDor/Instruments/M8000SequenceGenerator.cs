@@ -1351,6 +1351,7 @@ namespace TelbeRen.DormeDor.Instruments
       {
         XmlElement prbsNode = xmlDocument.CreateElement("prbs", xmlDocument.DocumentElement.NamespaceURI);
         prbsNode.SetAttribute("polynomial", "2^" + ((HardwarePrbsDescription)description).Order + "-1");
+        prbsNode.SetAttribute("invert", ((HardwarePrbsDescription)description).Invert.ToString().ToLowerInvariant());
 
         blockNode.AppendChild(prbsNode);
       }
@@ -1440,6 +1441,7 @@ namespace TelbeRen.DormeDor.Instruments
       {
         XmlElement prbsNode = xmlDocument.CreateElement("prbs", xmlDocument.DocumentElement.NamespaceURI);
         prbsNode.SetAttribute("polynomial", "2^" + ((HardwarePrbsDescription)description).Order + "-1");
+        prbsNode.SetAttribute("invert", ((HardwarePrbsDescription)description).Invert.ToString().ToLowerInvariant());
 
         blockNode.AppendChild(prbsNode);
       }
