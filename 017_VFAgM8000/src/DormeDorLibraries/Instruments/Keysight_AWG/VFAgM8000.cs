@@ -1009,7 +1009,7 @@ namespace TelbeRen.DormeDor.Instruments
             if(string.IsNullOrWhiteSpace(sequenceName)) {
                 return false;
             }
-            return ChannelsBoundToSequence.Get(sequenceName).All(identifier => { return GetChannel(identifier.Trim('"')).CanRestartSequence; });
+            return ChannelsBoundToSequence.Get(sequenceName).All(identifier => { return GetChannel(identifier.Trim('"'))?.CanRestartSequence == true; });
         }
 
         private IInstrumentParameter<string, string[]> ChannelsBoundToSequence
