@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace TelbeRen.DormeDor.Instruments
@@ -47,12 +48,12 @@ namespace TelbeRen.DormeDor.Instruments
             string[] points = Regex.Replace(channelString, filter, "").Split(',');
 
             // first point
-            double freq1 = Double.Parse(points[0].Split(':')[0]) * 1e9;
-            double iloss1 = Double.Parse(points[0].Split(':')[1]);
+            double freq1 = Double.Parse(points[0].Split(':')[0], CultureInfo.InvariantCulture) * 1e9;
+            double iloss1 = Double.Parse(points[0].Split(':')[1], CultureInfo.InvariantCulture);
 
             // second point
-            double freq2 = Double.Parse(points[1].Split(':')[0]) * 1e9;
-            double iloss2 = Double.Parse(points[1].Split(':')[1]);
+            double freq2 = Double.Parse(points[1].Split(':')[0], CultureInfo.InvariantCulture) * 1e9;
+            double iloss2 = Double.Parse(points[1].Split(':')[1], CultureInfo.InvariantCulture);
 
             return Build(freq1, iloss1, freq2, iloss2);
         }
@@ -63,7 +64,7 @@ namespace TelbeRen.DormeDor.Instruments
         /// <returns> string representation of ISI channel </returns>
         public override string ToString()
         {
-            return String.Format("{0} GHz: {1} dB, {2} GHz: {3} dB", GetFrequency(1) / 1e9, GetInsertionLoss(1), GetFrequency(2) / 1e9, GetInsertionLoss(2));
+            return String.Format(CultureInfo.InvariantCulture, "{0} GHz: {1} dB, {2} GHz: {3} dB", GetFrequency(1) / 1e9, GetInsertionLoss(1), GetFrequency(2) / 1e9, GetInsertionLoss(2));
         }
         #endregion
 
