@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace TelbeRen.DormeDor.Instruments
 {
     public class VFAgM8000InChannel : VFAgM8000Channel
@@ -15,12 +17,12 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetInputVoltageTreshold(double threshold)
         {
-            SendCommand(string.Format(":INP:THR '{0}',{1}", Identifier, threshold));
+            SendCommand(string.Format(CultureInfo.InvariantCulture, ":INP:THR '{0}',{1}", Identifier, threshold));
         }
 
         public void SetInputTerminationVoltage(double voltage)
         {
-            SendCommand(string.Format(":INP:TVOL '{0}',{1}", Identifier, voltage));
+            SendCommand(string.Format(CultureInfo.InvariantCulture, ":INP:TVOL '{0}',{1}", Identifier, voltage));
         }
 
         #endregion
