@@ -78,7 +78,8 @@ namespace TelbeRen.DormeDor.Instruments
 				return null;
 
 			var newIdentifier = channel.Identifier.Replace(channel.CouplingModule.Identifier, "");
-			var noOfNoiseModuleChannels = channel.CouplingModule.System.GetNumberOfChannels<IM8000CouplingChannel>();
+			var noOfNoiseModuleChannels = (channel as VFAgM8000Channel).System
+				.GetAllChannels<IM8000CouplingChannel>().Where(x => x.Identifier.Contains(channel.CouplingModule.Identifier)).ToList().Count;
 			var channelNumber = int.Parse(newIdentifier.Last().ToString());
 
 			if (noOfNoiseModuleChannels == 2)
