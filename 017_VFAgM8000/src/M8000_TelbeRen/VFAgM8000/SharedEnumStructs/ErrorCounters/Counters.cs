@@ -27,35 +27,35 @@ namespace TelbeRen.DormeDor.Instruments
 		public static Counters FromStringArray(string[] input)
 		{
 			var inpCounter = new Counters();
-			inpCounter.TimeStamp = double.Parse(input[0]);                  // #0   double, timestamp
-			inpCounter.Counted1s = double.Parse(input[2]);                  // #2   double, return counted 1s
-			inpCounter.Counted0s = double.Parse(input[3]);                  // #3   double, return counted 0s
-			inpCounter.Erroneous1s = double.Parse(input[4]);                // #4   double, return erroneous 1ss
-			inpCounter.Erroneous0s = double.Parse(input[5]);                // #5   double, return erroneous 0s
+			inpCounter.TimeStamp = double.Parse(input[0], System.Globalization.CultureInfo.InvariantCulture);                  // #0   double, timestamp
+			inpCounter.Counted1s = double.Parse(input[2], System.Globalization.CultureInfo.InvariantCulture);                  // #2   double, return counted 1s
+			inpCounter.Counted0s = double.Parse(input[3], System.Globalization.CultureInfo.InvariantCulture);                  // #3   double, return counted 0s
+			inpCounter.Erroneous1s = double.Parse(input[4], System.Globalization.CultureInfo.InvariantCulture);                // #4   double, return erroneous 1ss
+			inpCounter.Erroneous0s = double.Parse(input[5], System.Globalization.CultureInfo.InvariantCulture);                // #5   double, return erroneous 0s
 
 
 			if (input.Length > 6)
 			{
 				if (input.Length > 13)
 				{
-					inpCounter.ComparedSymbols = double.Parse(input[6]);    // #6   double, return compared symbols number
-					inpCounter.ErroredSymbols = double.Parse(input[7]);     // #7   double, return errored symbols number
-					inpCounter.IllegalSymbols = double.Parse(input[8]);     // #8   double, return illegal symbols number
-					inpCounter.WrongDisparity = double.Parse(input[9]);     // #9   double, return wrong dispairty symbols number
-					inpCounter.FillerSymbols = double.Parse(input[10]);     // #10   double, return filler symbols number
-					inpCounter.ReceivedSymbols = double.Parse(input[11]);   // #11  double, return received symbols number
-					inpCounter.Frames = double.Parse(input[12]);            // #12  double, return frames number
-					inpCounter.ErroredFrames = double.Parse(input[13]);     // #13  double, return errored frames number
+					inpCounter.ComparedSymbols = double.Parse(input[6], System.Globalization.CultureInfo.InvariantCulture);    // #6   double, return compared symbols number
+					inpCounter.ErroredSymbols = double.Parse(input[7], System.Globalization.CultureInfo.InvariantCulture);     // #7   double, return errored symbols number
+					inpCounter.IllegalSymbols = double.Parse(input[8], System.Globalization.CultureInfo.InvariantCulture);     // #8   double, return illegal symbols number
+					inpCounter.WrongDisparity = double.Parse(input[9], System.Globalization.CultureInfo.InvariantCulture);     // #9   double, return wrong dispairty symbols number
+					inpCounter.FillerSymbols = double.Parse(input[10], System.Globalization.CultureInfo.InvariantCulture);     // #10   double, return filler symbols number
+					inpCounter.ReceivedSymbols = double.Parse(input[11], System.Globalization.CultureInfo.InvariantCulture);   // #11  double, return received symbols number
+					inpCounter.Frames = double.Parse(input[12], System.Globalization.CultureInfo.InvariantCulture);            // #12  double, return frames number
+					inpCounter.ErroredFrames = double.Parse(input[13], System.Globalization.CultureInfo.InvariantCulture);     // #13  double, return errored frames number
 				}
 				else
 				{
-					inpCounter.Blocks = double.Parse(input[6]);             // #6   double, return blocks number
-					inpCounter.ErroredBlocks = double.Parse(input[7]);      // #7   double, return errored blocks number
-					inpCounter.IllegalSyncHeaders = double.Parse(input[8]); // #8   double, return illegal sync headers number
-					inpCounter.FillerSymbols = double.Parse(input[9]);      // #9   double, return filler symbols number
-					inpCounter.ModifiedFillerSymbols = double.Parse(input[10]); // #10  double, return modified filler symbols number
-					inpCounter.Frames = double.Parse(input[11]);            // #11  double, return frames number
-					inpCounter.ErroredFrames = double.Parse(input[12]);     // #12  double, return errored frames number
+					inpCounter.Blocks = double.Parse(input[6], System.Globalization.CultureInfo.InvariantCulture);             // #6   double, return blocks number
+					inpCounter.ErroredBlocks = double.Parse(input[7], System.Globalization.CultureInfo.InvariantCulture);      // #7   double, return errored blocks number
+					inpCounter.IllegalSyncHeaders = double.Parse(input[8], System.Globalization.CultureInfo.InvariantCulture); // #8   double, return illegal sync headers number
+					inpCounter.FillerSymbols = double.Parse(input[9], System.Globalization.CultureInfo.InvariantCulture);      // #9   double, return filler symbols number
+					inpCounter.ModifiedFillerSymbols = double.Parse(input[10], System.Globalization.CultureInfo.InvariantCulture); // #10  double, return modified filler symbols number
+					inpCounter.Frames = double.Parse(input[11], System.Globalization.CultureInfo.InvariantCulture);            // #11  double, return frames number
+					inpCounter.ErroredFrames = double.Parse(input[12], System.Globalization.CultureInfo.InvariantCulture);     // #12  double, return errored frames number
 				}
 			}
 
