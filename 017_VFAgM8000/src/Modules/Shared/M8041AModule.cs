@@ -128,7 +128,8 @@ namespace TelbeRen.DormeDor.Instruments
                 case M8000OptionE.AnalyzerEqualization:
                     return AvailableOptions.Contains("0A3") || AvailableOptions.Contains("UA3");
                 case M8000OptionE.InteractiveLinkTrainingPCIe4:
-                    return AvailableOptions.Contains("0S4") || AvailableOptions.Contains("US4");
+                    return AvailableOptions.Contains("0S4") || AvailableOptions.Contains("US4") ||
+                           AvailableOptions.Contains("U14");
                 default:
                     return false;
             }
