@@ -326,7 +326,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetClkMultFrequencyMultiplier(int multiplier)
         {
-            DataModuleClkGenChannel.SetClkMultFrequencyMultiplier(multiplier / 2);
+            DataModuleClkGenChannel.SetClkMultFrequencyMultiplier(multiplier);
         }
 
         public void SetClkMultLoopBandwidth(M8000ClkMultLoopBandwidthE loopBandwidth)
