@@ -40,7 +40,7 @@ namespace TelbeRen.DormeDor.Instruments
             ResetErrorCounter();
             Thread.Sleep(500);
             GetBitCountersSinceLastReset(out double receivedCounter, out double errorCounter);
-            if (receivedCounter == 0)
+            if (Connected && GetCounters().CountedBits == m_StartCounters.CountedBits)
                 return false;
             return true;
         }
