@@ -1243,7 +1243,7 @@ namespace TelbeRen.DormeDor.Instruments
         public void SetPeriodicJitter2SweepStandard(JitterSweepStandardE stand)
         {
             string SweepDataFile = (stand == JitterSweepStandardE.PCIe_8G)
-                                   ? ""
+                                   ? "Factory/PCIe_8G_CC.jcs"
                                    : "Factory/PCIe_8G_SRIS_and_SRNS.jcs"
                                    ;
             m_DataJitterChannelGroup.SelectJitterSweepDataFile(SweepDataFile);
@@ -2104,6 +2104,11 @@ namespace TelbeRen.DormeDor.Instruments
             {
                 m_DataOut1.SetInterferenceDifferentialModeState(false);
                 m_DataOut1.SetInterferenceCommonModeState(false);
+                if (m_Channel2DataOutMode == JBertAuxDataModeE.DATA && base.IsOptionInstalled(M8000OptionE.SecondGeneratorChannel))
+                {
+                    m_DataOut2.SetInterferenceDifferentialModeState(false);
+                    m_DataOut2.SetInterferenceCommonModeState(false);
+                }
             }
         }
 
