@@ -138,7 +138,7 @@ namespace TelbeRen.DormeDor.Instruments
         }
         public static void SetIsiTwoPoints(this IM8000IsiOutChannel channel, M8000IsiPoint point1, M8000IsiPoint point2)
         {
-            channel.BeginTransaction();
+            channel.IsiChannel.BeginTransaction();
             channel.IsiChannel.IsiFrequency1.Set(point1.Frequency);
             channel.IsiChannel.IsiInsertionLoss1.Set(point1.InsertionLoss);
             channel.IsiChannel.IsiFrequency2.Set(point2.Frequency);
