@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Threading;
 
@@ -163,7 +164,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetTermination(double dcTermAmplitude)
         {
-            SendCommand(":" + m_Route + m_Channel + ":VOLT:TERM " + dcTermAmplitude);
+            SendCommand(":" + m_Route + m_Channel + ":VOLT:TERM " + dcTermAmplitude.ToString(CultureInfo.InvariantCulture));
             m_DCTermAmplitude = dcTermAmplitude;
         }
 
@@ -191,8 +192,8 @@ namespace TelbeRen.DormeDor.Instruments
         /// <param name="frequency">The sampling frequency in Hz</param>
         public void SetFrequency(double frequency)
         {
-            SendCommand(":FREQ:RAST " + frequency);
-            SendCommand(":FREQ:RAST:EXT " + frequency);
+            SendCommand(":FREQ:RAST " + frequency.ToString(CultureInfo.InvariantCulture));
+            SendCommand(":FREQ:RAST:EXT " + frequency.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -222,7 +223,7 @@ namespace TelbeRen.DormeDor.Instruments
                 else
                     SetFunction(m_CurrentFunction);
             }
-            SendCommand(":" + m_Route + m_Channel + ":VOLT:AMPL " + amplitude);
+            SendCommand(":" + m_Route + m_Channel + ":VOLT:AMPL " + amplitude.ToString(CultureInfo.InvariantCulture));
             m_Amplitude = amplitude;
         }
 
@@ -237,7 +238,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetOffset(double offset)
         {
-            SendCommand(":" + m_Route + m_Channel + ":VOLT:OFFS " + offset);
+            SendCommand(":" + m_Route + m_Channel + ":VOLT:OFFS " + offset.ToString(CultureInfo.InvariantCulture));
             m_Offset = offset;
         }
 
@@ -253,19 +254,19 @@ namespace TelbeRen.DormeDor.Instruments
         /// <param name="offset">Offset in Volts</param>
         public void SetLevels(double amplitude, double offset)
         {
-            SendCommand(":" + m_Route + m_Channel + ":VOLT:AMPL " + amplitude + ";:" + m_Route + m_Channel + ":VOLT:OFFS " + offset);
+            SendCommand(":" + m_Route + m_Channel + ":VOLT:AMPL " + amplitude.ToString(CultureInfo.InvariantCulture) + ";:" + m_Route + m_Channel + ":VOLT:OFFS " + offset.ToString(CultureInfo.InvariantCulture));
             m_Amplitude = amplitude;
             m_Offset = offset;
         }
 
         public void SetSampleMarkerLevels(double amplitude, double offset)
         {
-            SendCommand(":MARK" + m_Channel + ":SAMP:VOLT:AMPL " + amplitude + ";:MARK" + m_Channel + ":SAMP:VOLT:OFFS " + offset);
+            SendCommand(":MARK" + m_Channel + ":SAMP:VOLT:AMPL " + amplitude.ToString(CultureInfo.InvariantCulture) + ";:MARK" + m_Channel + ":SAMP:VOLT:OFFS " + offset.ToString(CultureInfo.InvariantCulture));
         }
 
         public void SetSyncMarkerLevels(double amplitude, double offset)
         {
-            SendCommand(":MARK" + m_Channel + ":SYNC:VOLT:AMPL " + amplitude + ";:MARK" + m_Channel + ":SYNC:VOLT:OFFS " + offset);
+            SendCommand(":MARK" + m_Channel + ":SYNC:VOLT:AMPL " + amplitude.ToString(CultureInfo.InvariantCulture) + ";:MARK" + m_Channel + ":SYNC:VOLT:OFFS " + offset.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -276,7 +277,7 @@ namespace TelbeRen.DormeDor.Instruments
         /// <param name="termination">Termination voltage</param>
         public void SetLevels(double amplitude, double offset, double termination)
         {
-            SendCommand(":" + m_Route + m_Channel + ":VOLT:AMPL " + amplitude + ";:" + m_Route + m_Channel + ":VOLT:OFFS " + offset + ";:" + m_Route + m_Channel + ":VOLT:TERM " + termination);
+            SendCommand(":" + m_Route + m_Channel + ":VOLT:AMPL " + amplitude.ToString(CultureInfo.InvariantCulture) + ";:" + m_Route + m_Channel + ":VOLT:OFFS " + offset.ToString(CultureInfo.InvariantCulture) + ";:" + m_Route + m_Channel + ":VOLT:TERM " + termination.ToString(CultureInfo.InvariantCulture));
             m_Amplitude = amplitude;
             m_Offset = offset;
         }
@@ -371,7 +372,7 @@ namespace TelbeRen.DormeDor.Instruments
         {
             double fineDelay = Math.Round(seconds % 10e-12, 12);
             double coarseDelay = Math.Floor(seconds / 10e-12) * 10e-12;
-            SendCommand(":ARM:CDEL" + m_Channel + " " + coarseDelay + ";:ARM:DEL" + m_Channel + " " + fineDelay);
+            SendCommand(":ARM:CDEL" + m_Channel + " " + coarseDelay.ToString(CultureInfo.InvariantCulture) + ";:ARM:DEL" + m_Channel + " " + fineDelay.ToString(CultureInfo.InvariantCulture));
         }
 
         public double GetDelay()
@@ -870,7 +871,7 @@ namespace TelbeRen.DormeDor.Instruments
                 int firstMarkerSample = markerPos - offset;
                 for (int i = firstMarkerSample; i < firstMarkerSample + markerLength && i < iData.Length; i++)
                 {
-                    if (i > 0)
+                    if (i >= 0)
                         iData[i] |= flags;
                 }
             }
@@ -893,7 +894,7 @@ namespace TelbeRen.DormeDor.Instruments
             if (repetitions < 1)    // To get optimal granularity set repetitions to 0...
                 repetitions = VFMath.LeastCommonMultiple(length, Parent.m_Awg.MinGranularity) / length;
 
-            DefineSegment(id, length);
+            DefineSegment(id, length * repetitions);
 
             // Calculate the minimum length to a segment on chunks of minGranularity
 
