@@ -57,14 +57,14 @@ namespace DormeDor.Tests
         {
             string output = Simulated.RunHost("M8195A", "VFAgM8195A.dll", "GetChannelMode()", "GetNumberOfChannels()", "GetChannel(0).SetAmplitude(0.6)",
                 "GetChannel(0).GetAmplitude()", "GetChannel(0).SetDelay(1e-10)", "QueryString(\":ARM:SDEL1?\")", "QueryString(\":NON:ARM:SVD1?\")",
-                "GetChannel(1).SetSJitterByWaveform(0.2, 100000000, 0.1, 3)", "QueryString(\":TRAC2:DEF?\")");
+                "GetChannel(1).SetSJitterByWaveform(0.2, 100000000, 0.1, 3)", "QueryString(\":TRAC4:DEF?\")");
 
             Assert.Contains("GetChannelMode() = DUAL", output);
             Assert.Contains("GetNumberOfChannels() = 2", output);
             Assert.Contains("GetChannel(0).GetAmplitude() = 0.6", output);
             Assert.Contains("QueryString(\":ARM:SDEL1?\") = 6", output);
             Assert.Contains("QueryString(\":NON:ARM:SVD1?\") = 0", output);
-            Assert.Contains("QueryString(\":TRAC2:DEF?\") = 1,1000", output);
+            Assert.Contains("QueryString(\":TRAC4:DEF?\") = 1,1000", output);
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using TelbeRen.DormeDor.InstrumentBase;
 using TelbeRen.DormeDor.VisaInstrumentBase;
 using TelbeRen.DormeDor.WaveFormFrameGenerator.GeneratorFrames;
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -143,6 +144,9 @@ namespace TelbeRen.DormeDor.Instruments
                 }
             }
             GetInitialChannelMode();
+            this.m_Channels = m_ChannelMode == VFAgM8195AChannelModeE.DUAL
+                ? new VFAgM8195AChannel[] { new VFAgM8195AChannel(this, 1), new VFAgM8195AChannel(this, 4) }
+                : Enumerable.Range(1, GetNumberOfChannels()).Select(channel => new VFAgM8195AChannel(this, channel)).ToArray();
             DoNotConnect = false;
             SetupRegisterList();
             m_Awg.SamplingRate = m_Awg.MaxSamplingRate;
@@ -382,7 +386,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetExternalClockFrequency(double frequency)
         {
-            SendCommand(":ROSC:FREQ " + frequency.ToString());
+            SendCommand(":ROSC:FREQ " + frequency.ToString(CultureInfo.InvariantCulture));
         }
 
         public void SetChannelCoupling(bool enable)
@@ -403,7 +407,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetTriggerParameters(double threshold, ArmSlopeE slope, ArmOperationE operation)
         {
-            SendCommand(":ARM:TRIG:LEV " + threshold);
+            SendCommand(":ARM:TRIG:LEV " + threshold.ToString(CultureInfo.InvariantCulture));
             SendCommand(":ARM:TRIG:SLOP " + slope);
             SendCommand("ARM:TRIG:OPER " + operation);
         }
@@ -478,7 +482,7 @@ namespace TelbeRen.DormeDor.Instruments
         public void SetDelay(double seconds)
         {
             string delayCommand = ":ARM:MDEL";
-            SendCommand(delayCommand + " " + seconds);
+            SendCommand(delayCommand + " " + seconds.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -820,7 +824,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetFrequency(double frequency)
         {
-            SendCommand(":FREQ:RAST " + frequency);
+            SendCommand(":FREQ:RAST " + frequency.ToString(CultureInfo.InvariantCulture));
             m_Awg.SamplingRate = frequency / m_Awg.SampleRateDivider;
         }
 
@@ -832,7 +836,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetSSC(double frequency, double amplitude)
         {
-            SendCommand(":NON:ROSC:SWEEP:RANG " + amplitude + ";:NON:ROSC:SWEEP:FREQ " + frequency);
+            SendCommand(":NON:ROSC:SWEEP:RANG " + amplitude.ToString(CultureInfo.InvariantCulture) + ";:NON:ROSC:SWEEP:FREQ " + frequency.ToString(CultureInfo.InvariantCulture));
         }
 
         public void SetAmplitude(double amplitude)
@@ -1052,7 +1056,8 @@ namespace TelbeRen.DormeDor.Instruments
             if (!this.Connected)
                 return dirP;
 
-            string[] catStr = QueryString(":MMEM:CAT?").Split(new char[] { ',' });
+            string catCommand = string.IsNullOrEmpty(path) ? ":MMEM:CAT?" : ":MMEM:CAT? \"" + path + "\"";
+            string[] catStr = QueryString(catCommand).Split(new char[] { ',' });
             if (catStr.Length < 2)
                 return dirP;
             dirP.UsedSpace = long.Parse(catStr[0]);
@@ -1159,9 +1164,12 @@ namespace TelbeRen.DormeDor.Instruments
         {
             string path = Path.GetDirectoryName(filename);
             DirectoryParameter paramr = GetDirectoryContent(path);
+            if (paramr.Files == null)
+                return false;
+            string name = Path.GetFileName(filename);
             for (int i = 0; i < paramr.Files.Length; i++)
             {
-                if (paramr.Files[i].Name.ToLower() == filename.ToLower())
+                if (paramr.Files[i].Name.ToLower() == name.ToLower())
                 {
                     return true;
                 }
@@ -1185,7 +1193,7 @@ namespace TelbeRen.DormeDor.Instruments
             string[] lines = File.ReadAllLines(filename);
             foreach (string line in lines)
             {
-                double[] doubles = line.Trim(new char[] { '\"' }).Split(new char[] { ',' }).Select(entry => double.Parse(entry)).ToArray();
+                double[] doubles = line.Trim(new char[] { '\"' }).Split(new char[] { ',' }).Select(entry => double.Parse(entry, CultureInfo.InvariantCulture)).ToArray();
                 double frequency = doubles[0];
                 for (int i = 0; i < (doubles.Length - 1) / 2; i++)
                 {
