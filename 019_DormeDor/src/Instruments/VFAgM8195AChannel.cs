@@ -92,9 +92,9 @@ namespace TelbeRen.DormeDor.Instruments
                 string[] sparams = QueryString(":CHAR" + m_Channel + "?").Trim(new char[] { '\"' }).Split(new char[]{','});
                 for (int i = 0; i < sparams.Length; i += 3)
                 {
-                    double f = double.Parse(sparams[i + 0]);
-                    double m = double.Parse(sparams[i + 1]);
-                    double p = double.Parse(sparams[i + 2].Trim(new char[]{'\n', '\r','"'}));
+                    double f = double.Parse(sparams[i + 0], System.Globalization.CultureInfo.InvariantCulture);
+                    double m = double.Parse(sparams[i + 1], System.Globalization.CultureInfo.InvariantCulture);
+                    double p = double.Parse(sparams[i + 2].Trim(new char[]{'\n', '\r','"'}), System.Globalization.CultureInfo.InvariantCulture);
                     r.Add(f, Complex.FromPolarCoordinates(m, p * Math.PI / 180));
                 }
             }
@@ -109,11 +109,11 @@ namespace TelbeRen.DormeDor.Instruments
             // Floating point Magnitude, Degrees: freqency,#,Mag,deg,(,freqency)^+
             for (int i = 0; i < paramStrs.Length; i += 3)
             {
-                double mag = double.Parse(paramStrs[i + 1]);
-                double deg = double.Parse(paramStrs[i + 2].Trim( new char[] {'\n','\r','"'}));
+                double mag = double.Parse(paramStrs[i + 1], System.Globalization.CultureInfo.InvariantCulture);
+                double deg = double.Parse(paramStrs[i + 2].Trim( new char[] {'\n','\r','"'}), System.Globalization.CultureInfo.InvariantCulture);
                 VFsParameter chp = new VFsParameter()
                 {
-                    frequency = double.Parse(paramStrs[i + 0]),
+                    frequency = double.Parse(paramStrs[i + 0], System.Globalization.CultureInfo.InvariantCulture),
                     si = new double[,] { { 0, mag * Math.Sin(deg * Math.PI / 180) }, { mag * Math.Sin(deg * Math.PI / 180), 0 } },
                     sr = new double[,] { { 0, mag * Math.Cos(deg * Math.PI / 180) }, { mag * Math.Cos(deg * Math.PI / 180), 0 } }
                 };
@@ -201,7 +201,7 @@ namespace TelbeRen.DormeDor.Instruments
         /// <param name="dcTermAmplitude">The DC termination level to set.</param>
         public void SetTermination(double dcTermAmplitude)
         {
-            SendCommand(":VOLT" + m_Channel + ":TERM " + dcTermAmplitude);
+            SendCommand(":VOLT" + m_Channel + ":TERM " + dcTermAmplitude.ToString(System.Globalization.CultureInfo.InvariantCulture));
             m_DCTermAmplitude = dcTermAmplitude;
         }
 
@@ -227,7 +227,7 @@ namespace TelbeRen.DormeDor.Instruments
         /// <param name="frequency">The sample rate to set in Hz</param>
         public void SetFrequency(double frequency)
         {
-            SendCommand(":FREQ:RAST " + frequency);
+            SendCommand(":FREQ:RAST " + frequency.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace TelbeRen.DormeDor.Instruments
                 else
                     SetFunction(m_CurrentFunction);
             }
-            SendCommand(":VOLT" + m_Channel + ":AMPL " + amplitude);
+            SendCommand(":VOLT" + m_Channel + ":AMPL " + amplitude.ToString(System.Globalization.CultureInfo.InvariantCulture));
             m_Amplitude = amplitude;
         }
 
@@ -277,7 +277,7 @@ namespace TelbeRen.DormeDor.Instruments
         /// <param name="offset">Sets the offset of the instrument to the defined value</param>
         public void SetOffset(double offset)
         {
-            SendCommand(":VOLT" + m_Channel + ":OFFS " + offset);
+            SendCommand(":VOLT" + m_Channel + ":OFFS " + offset.ToString(System.Globalization.CultureInfo.InvariantCulture));
             m_Offset = offset;
         }
 
@@ -291,14 +291,14 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetLevels(double amplitude, double offset)
         {
-            SendCommand(":VOLT" + m_Channel + " " + amplitude + ";:VOLT" + m_Channel + ":OFFS " + offset);
+            SendCommand(":VOLT" + m_Channel + " " + amplitude.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";:VOLT" + m_Channel + ":OFFS " + offset.ToString(System.Globalization.CultureInfo.InvariantCulture));
             m_Amplitude = amplitude;
             m_Offset = offset;
         }
 
         public void SetLevels(double amplitude, double offset, double termination)
         {
-            SendCommand(":VOLT" + m_Channel + " " + amplitude + ";:VOLT" + m_Channel + ":OFFS " + offset + ";:VOLT" + m_Channel + ":TERM " + termination);
+            SendCommand(":VOLT" + m_Channel + " " + amplitude.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";:VOLT" + m_Channel + ":OFFS " + offset.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";:VOLT" + m_Channel + ":TERM " + termination.ToString(System.Globalization.CultureInfo.InvariantCulture));
             m_Amplitude = amplitude;
             m_Offset = offset;
         }
@@ -386,7 +386,7 @@ namespace TelbeRen.DormeDor.Instruments
             }
 
             string execDly = ":OUTP" + m_Channel + ":FILT:" + Parent.GetSampleRateDividerSubSystemName() + ":SCALe";
-            SendCommand(execDly + " " + scale);
+            SendCommand(execDly + " " + scale.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         public void SetDelay(double seconds)
@@ -554,7 +554,7 @@ namespace TelbeRen.DormeDor.Instruments
             }
             else
             {
-                SendCommand(execDly + ":DEL " + delayInSeconds + "s");
+                SendCommand(execDly + ":DEL " + delayInSeconds.ToString(System.Globalization.CultureInfo.InvariantCulture) + "s");
             }
         }
 
@@ -645,11 +645,11 @@ namespace TelbeRen.DormeDor.Instruments
                 result[i] /= maxGain;
             }
 
-            string coefficients = result[0].ToString();
+            string coefficients = result[0].ToString(System.Globalization.CultureInfo.InvariantCulture);
 
             for (int i = 1; i < result.Length; i++)
             {
-                coefficients += "," + result[i].ToString();
+                coefficients += "," + result[i].ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             return coefficients;
         }
@@ -670,7 +670,7 @@ namespace TelbeRen.DormeDor.Instruments
             }
             double execDly = QueryDouble("FIR delay", ":OUTP" + m_Channel + ":FILT:" + Parent.GetSampleRateDividerSubSystemName() + ":DEL?");
 
-            double arDly = QueryDouble("Barrel shifter delay", ":ARM:DEL" + m_Channel + "?") / GetFrequency();
+            double arDly = QueryDouble("Barrel shifter delay", ":ARM:SDEL" + m_Channel + "?") / GetFrequency();
             return execDly + arDly;
         }
 
