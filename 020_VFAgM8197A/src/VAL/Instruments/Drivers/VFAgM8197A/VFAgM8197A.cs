@@ -107,7 +107,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetTriggerParameters(double threshold, ArmSlopeE slope, ArmOperationE operation)
         {
-            SendCommand(":ARM:TRIG:LEV " + threshold);
+            SendCommand(":ARM:TRIG:LEV " + threshold.ToString(System.Globalization.CultureInfo.InvariantCulture));
             SendCommand(":ARM:TRIG:SLOP " + slope);
             SendCommand("ARM:TRIG:OPER " + operation);
         }
@@ -183,7 +183,7 @@ namespace TelbeRen.DormeDor.Instruments
 
         public void SetSSC(double frequency, double amplitude)
         {
-            SendCommand($":NON:ROSC:SWEEP:RANG {amplitude};:NON:ROSC:SWEEP:FREQ {frequency}");
+            SendCommand(FormattableString.Invariant($":NON:ROSC:SWEEP:RANG {amplitude};:NON:ROSC:SWEEP:FREQ {frequency}"));
         }
 
         public double GetFrequency()
@@ -198,7 +198,7 @@ namespace TelbeRen.DormeDor.Instruments
             if (!VFMath.AlmostEqual(synchModuleSampleRate, currentSampleRate, 0.00000000001, 1.0))
             {
                 SetConfigMode(true);
-                SendCommand(":FREQ:RAST " + synchModuleSampleRate);
+                SendCommand(":FREQ:RAST " + synchModuleSampleRate.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 Thread.Sleep(TimeSpan.FromMilliseconds(5));
                 SetConfigMode(false);
             }
