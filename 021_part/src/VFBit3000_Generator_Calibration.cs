@@ -5,17 +5,20 @@ namespace TelbeRen.DormeDor.Instruments.Bit3000.CalibrationAndTesting {
 		public static void SetRawOffset(this VFBit3000Generator generator, double offset, double shifterTrim, double positiveAmpTrim, double negativeTrim)
 		{
 			generator.Parent.SendCommand(":CAL:GEN" + generator.ChannelIndex + ":OFFS " +
-				offset + "," + shifterTrim + "," + positiveAmpTrim + "," + negativeTrim);
+				offset.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
+				shifterTrim.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
+				positiveAmpTrim.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
+				negativeTrim.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 		public static void SetRawSwing(this VFBit3000Generator generator, double swing)
 		{
-			generator.Parent.SendCommand(":CAL:GEN" + generator.ChannelIndex + ":SWIN " + swing);
+			generator.Parent.SendCommand(":CAL:GEN" + generator.ChannelIndex + ":SWIN " + swing.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 		public static void SetRawTrip(this VFBit3000Generator generator, double tripLow, double tripHigh)
 		{
-			generator.Parent.SendCommand(":CAL:GEN" + generator.ChannelIndex + ":TRIP " + tripLow + "," + tripHigh);
+			generator.Parent.SendCommand(":CAL:GEN" + generator.ChannelIndex + ":TRIP " + tripLow.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + tripHigh.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 		/// <summary>
@@ -30,7 +33,7 @@ namespace TelbeRen.DormeDor.Instruments.Bit3000.CalibrationAndTesting {
 		public static void SetRawModuleDelay(this VFBit3000Generator generator, double delaylineSeconds, int txDelay)
 		{
 			int moduleIndex = generator.ChannelIndex / 2;
-			generator.Parent.SendCommand(":CAL:GEN" + moduleIndex + ":DEL " + delaylineSeconds + "," + txDelay);
+			generator.Parent.SendCommand(":CAL:GEN" + moduleIndex + ":DEL " + delaylineSeconds.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + txDelay);
 		}
 
 		public static System.DateTime GetOutputCalDate(this VFBit3000Generator generator)
