@@ -81,7 +81,7 @@ namespace TelbeRen.DormeDor.Instruments.Bit3000.ExperimentalAndDebugFeatures {
 
 		public static void ConfigureChargePump(this VFBit3000 bit3000, double chargePumpGain, double chargePumpOffset)
 		{
-			bit3000.SendCommand(":DEB:PLL:CHAR " + chargePumpGain + "," + chargePumpOffset);
+			bit3000.SendCommand(":DEB:PLL:CHAR " + chargePumpGain.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + chargePumpOffset.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 
@@ -93,6 +93,7 @@ namespace TelbeRen.DormeDor.Instruments.Bit3000.ExperimentalAndDebugFeatures {
 		public static void ConfigureFracNPll(this VFBit3000 bit3000, int referenceDivider, int multiplierIntPart, int mutliplierFracPart, int outputDidiver, int exactFrequencyCounter, double chargePumpGain, double chargePumpOffset)
 		{
 			bit3000.SendCommand(":DEB:PLL:FRAC " + referenceDivider + "," + multiplierIntPart + "," + mutliplierFracPart + "," + outputDidiver + "," + exactFrequencyCounter);
+			bit3000.ConfigureChargePump(chargePumpGain, chargePumpOffset);
 		}
 
 		public static bool UsbFileExists(this VFBit3000 bit3000)
@@ -182,9 +183,9 @@ namespace TelbeRen.DormeDor.Instruments.Bit3000.ExperimentalAndDebugFeatures {
                 using (ManagementObjectCollection collection = searcher.Get())
                     foreach (ManagementObject manageObject in collection)
                     {
-                        string caption = manageObject["Caption"].ToString().ToUpper();
-                        string deviceId = manageObject["DeviceId"].ToString().ToUpper();
-                        if (deviceId.Contains(sPid) && deviceId.Contains(sVid))
+                        string caption = manageObject["Caption"]?.ToString().ToUpper();
+                        string deviceId = manageObject["DeviceId"]?.ToString().ToUpper();
+                        if (caption != null && deviceId != null && deviceId.Contains(sPid) && deviceId.Contains(sVid))
                         {
                             Match match = System.Text.RegularExpressions.Regex.Match(caption, @"COM\d+");
                             if (match.Success)
