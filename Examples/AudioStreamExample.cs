@@ -66,7 +66,7 @@ namespace TelbeRen.DormeDor.Examples
             VFAudioStream stream = new VFAudioStream();
             StringBuilder cells = new StringBuilder(Block(stream, tones));
             int blockLength = cells.Length, start = blockLength - 5 * 64;
-            while (cells.Length <= start + samples * stream.DataRate / sampleRate)
+            while (cells.Length <= start + samples * stream.DataRate / sampleRate || (corrupt && cells.Length <= blockLength + 100 * 2 * 64 + 8))
             {
                 cells.Append(Block(stream, tones));
             }
