@@ -166,7 +166,7 @@ namespace TelbeRen.DormeDor.Instruments
             {
                 m_Visa.WriteLine(ErrorQueryString);
                 string error = m_Visa.ReadLine().Trim();
-                if (error == DefaultNoErrorString)
+                if (error == DefaultNoErrorString || IsNoErrorCode(error))
                 {
                     break;
                 }
@@ -176,6 +176,15 @@ namespace TelbeRen.DormeDor.Instruments
             {
                 throw new VFInstrumentException(Name + ": '" + command + "' gave " + string.Join("; ", errors));
             }
+        }
+
+        private static bool IsNoErrorCode(string error)
+        {
+            int comma = error.IndexOf(',');
+            int code;
+            return comma > 0
+                && int.TryParse(error.Substring(0, comma).Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out code)
+                && code == 0;
         }
 
         /// <summary>
