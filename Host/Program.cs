@@ -187,9 +187,9 @@ namespace TelbeRen.DormeDor.Host
                 .Concat(ExtensionMethods(type, name, arguments.Count + 1)))
             {
                 ParameterInfo[] parameters = candidate.GetParameters();
-                int first = candidate.IsStatic ? 1 : 0;
+                int first = candidate.IsDefined(typeof(System.Runtime.CompilerServices.ExtensionAttribute), false) ? 1 : 0;
                 object[] values = new object[parameters.Length];
-                if (candidate.IsStatic)
+                if (first == 1)
                 {
                     values[0] = target;
                 }
