@@ -5,7 +5,7 @@ namespace TelbeRen.DormeDor.Instruments.Bit3000.CalibrationAndTesting {
 	{
 		public static void SetRawThreshold(this VFBit3000Analyzer analyzerInput, double threshold)
 		{
-			analyzerInput.Parent.SendCommand(string.Format(":CAL:ANA{0}:THR {1}", analyzerInput.ChannelIndex, threshold));
+			analyzerInput.Parent.SendCommand(string.Format(System.Globalization.CultureInfo.InvariantCulture, ":CAL:ANA{0}:THR {1}", analyzerInput.ChannelIndex, threshold));
 		}
 
 		public static System.DateTime GetCalDate(this VFBit3000Analyzer analyzerInput)
