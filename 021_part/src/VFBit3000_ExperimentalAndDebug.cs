@@ -8,7 +8,7 @@ namespace TelbeRen.DormeDor.Instruments.Bit3000.ExperimentalAndDebugFeatures
 	{
 		public static void SetModuleDelay(this VFBit3000Generator generator, double delaylineSeconds)
 		{
-			generator.Parent.SendCommand(":GEN" + generator.ChannelIndex + ":DEL " + delaylineSeconds);
+			generator.Parent.SendCommand(":GEN" + generator.ChannelIndex + ":DEL " + delaylineSeconds.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 
