@@ -15,7 +15,7 @@ namespace TelbeRen.DormeDor.Instruments.Bit3000.CalibrationAndTesting
 		/// </summary>
 		public static void SetPllBandwidth(this VFBit3000 bit3000, double requestedBandwidthHz)
 		{
-			bit3000.SendCommand(":CLOC:PLL:BAND:HZ " + requestedBandwidthHz);
+			bit3000.SendCommand(":CLOC:PLL:BAND:HZ " + requestedBandwidthHz.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 		/// <summary>
@@ -83,7 +83,7 @@ namespace TelbeRen.DormeDor.Instruments.Bit3000.CalibrationAndTesting
 		/// <param name="thresholdVoltage"></param>
 		public static void SetClockGlobalTriggerThreshold(this VFBit3000 bit3000, double thresholdVoltage)
 		{
-			bit3000.SendCommand(":CLOC:TRIG:THR " + thresholdVoltage);
+			bit3000.SendCommand(":CLOC:TRIG:THR " + thresholdVoltage.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 		/// <summary>
@@ -94,7 +94,7 @@ namespace TelbeRen.DormeDor.Instruments.Bit3000.CalibrationAndTesting
 		/// <param name="thresholdLevel0to1"></param>
 		public static void SetClockGlobalTriggerRawThreshold(this VFBit3000 bit3000, double thresholdLevel0to1)
 		{
-			bit3000.SendCommand(":CAL:CLOC:TRIG:THR " + thresholdLevel0to1);
+			bit3000.SendCommand(":CAL:CLOC:TRIG:THR " + thresholdLevel0to1.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 
 		public static void SetClockGlobalTriggerTermination(this VFBit3000 bit3000, bool enableTermination50OhmIntoGnd)
