@@ -4,7 +4,7 @@ namespace TelbeRen.DormeDor.Instruments.Bit3000.CalibrationAndTesting {
 	public static class VFBit3000TriggerInputCalibration {
 		public static void SetRawThreshold(this VFBit3000TriggerInput triggerInput, double threshold)
 		{
-			triggerInput.Parent.SendCommand(string.Format(":CAL:TRIG:INP{0}:THR {1}", triggerInput.ChannelIndex, threshold));
+			triggerInput.Parent.SendCommand(string.Format(System.Globalization.CultureInfo.InvariantCulture, ":CAL:TRIG:INP{0}:THR {1}", triggerInput.ChannelIndex, threshold));
 		}
 
 		public static System.DateTime GetCalDate(this VFBit3000TriggerInput triggerInput)
