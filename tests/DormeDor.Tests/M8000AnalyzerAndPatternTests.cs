@@ -8,9 +8,9 @@ using Xunit;
 
 namespace DormeDor.Tests
 {
-    /// <summary>The M8000 jobs of part 2 (analyzer, patterns and sequences, capture, PAM4, AWG modules, the J-BERT facade)
-    /// and the rules they rest on.</summary>
-    public class M8000Part2Tests
+    /// <summary>The M8000 analyzer, pattern and sequence, capture, PAM4, AWG module and J-BERT facade jobs, and the rules
+    /// they rest on.</summary>
+    public class M8000AnalyzerAndPatternTests
     {
         private const string In = "GetDataInChannel(0).";
 
