@@ -400,8 +400,7 @@ namespace TelbeRen.DormeDor.Instruments
                 return false;
 
             string sValue = QueryString(@":CREC:AREL:STAT?");
-            string state = (sValue ?? string.Empty).Trim();
-            if (string.Equals(state, "LOCK", StringComparison.OrdinalIgnoreCase) || string.Equals(state, "LOCKing", StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(sValue, "LOCK", StringComparison.OrdinalIgnoreCase) || string.Equals(sValue, "LOCKing", StringComparison.OrdinalIgnoreCase))
                 return true;
             else
                 return false;
