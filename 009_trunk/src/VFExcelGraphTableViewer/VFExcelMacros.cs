@@ -755,7 +755,7 @@ namespace TelbeRen.DormeDor.ExcelGraphTableViewer
             xlSelectedInterior = m_ExcelApp.Selection.Interior;
 
             xlSelectedInterior.Pattern = 1;           // xlSolid
-            xlSelectedInterior.PatternColorIndex = unchecked((int)0xFFFFEFF7);     // xlAutomatic
+            xlSelectedInterior.PatternColorIndex = XlColorIndex.xlColorIndexAutomatic;
             xlSelectedInterior.Color = ColourValue;
         }
 
