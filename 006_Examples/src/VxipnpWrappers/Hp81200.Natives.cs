@@ -4,11 +4,11 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 {
 	/// <summary>
 	/// The entry points of HP81200.DLL that the Raw methods call, declared as the ones in
-	/// pods/connectors/vxipnpNet_82000/optionals.cs (generated from the Raw call sites; those 29 are not repeated).
+	/// Hp81200.InputLevelAndSampling.cs (generated from the Raw call sites; those 29 are not repeated).
 	/// </summary>
 	public partial class Hp81200
 	{
-		// called from DLL/hp81200VxipnpNETWrapper.2.1.cs
+		// called from Hp81200.SpectralJitter.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalInpOpticThreshold_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_terminalInpOpticThreshold_Q(int vi, int portNumber, int terminalNumber, string unitOfThreshold, ref double threshold);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_connectorInpOpticThreshold", CallingConvention = CallingConvention.StdCall)]
@@ -138,7 +138,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_sequenceEvents_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_sequenceEvents_Q(int vi, int bufferSize, System.Text.StringBuilder eventDefinition);
 
-		// called from Hp81200/source/Hp81200.cs
+		// called from Hp81200.EyeDiagram.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measEyeDiagramMaxError_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_measEyeDiagramMaxError_Q(int vi, int measurementHdl, ref double maxErrors);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measEyeDiagramMaxErrorMode", CallingConvention = CallingConvention.StdCall)]
@@ -196,7 +196,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measFastEyeMaskTimeDispAbs_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_measFastEyeMaskTimeDispAbs_Q(int vi, int measurementHdl, ref bool result);
 
-		// called from Hp81200_Wrapper/Hp81200.cs
+		// called from Hp81200.Measurement.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measAbort", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_measAbort(int vi, int measurementHdl);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measClose", CallingConvention = CallingConvention.StdCall)]
@@ -258,7 +258,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measOutputTimingStepFixed_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_measOutputTimingStepFixed_Q(int vi, int measurementHdl, ref bool stepFixed);
 
-		// called from Instrument_Drivers/source/Vxipnp/Hp81200/Hp81200/Hp81200.cs
+		// called from Hp81200.FastEyeMask.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measFastEyeMaskNumberOfPoints", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_measFastEyeMaskNumberOfPoints(int vi, int measurementHdl, int number);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measFastEyeMaskNumberOfPoints_Q", CallingConvention = CallingConvention.StdCall)]
@@ -318,7 +318,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalDelayCycles", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_terminalDelayCycles(int vi, string portClass, int portNumber, int terminalNumber, double cycles, double offset);
 
-		// called from IviComponents/VxipnpWrappers/Hp81200.cs
+		// called from Hp81200.DelayControl.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_connectorDelCtrlSensitivity", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_connectorDelCtrlSensitivity(int vi, int clockGroupNumber, int moduleNumber, int connectorNumber, double sensitivity);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_connectorDelCtrlSensitivity_Q", CallingConvention = CallingConvention.StdCall)]
@@ -380,7 +380,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalOutputDisConnMode_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_terminalOutputDisConnMode_Q(int vi, string portClass, int portNumber, int terminalNumber, System.Text.StringBuilder mode);
 
-		// called from Product/Source/InstrDrvNETWrappers/Z4938-90001/Hp81200.cs
+		// called from Hp81200.PortTiming.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_sequenceControl", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_sequenceControl(int vi, int controlEvent);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_sequenceControl_Q", CallingConvention = CallingConvention.StdCall)]
@@ -448,7 +448,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalDutyCycle_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_terminalDutyCycle_Q(int vi, string portClass, int portNumber, int terminalNumber, ref double dutyCycle);
 
-		// called from VXIplug_play/Hp81200/CS/Hp81200.cs
+		// called from Hp81200.SystemInfo.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_init", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_init(string resourceName, bool idQuery, bool reset, ref int newSessionHandle);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_close", CallingConvention = CallingConvention.StdCall)]
@@ -512,7 +512,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_settingLoad", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_settingLoad(int vi, string settingName);
 
-		// called from VXIpnpWrappers/Hp81200.cs
+		// called from Hp81200.Polarity.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_segmentParameterList_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_segmentParameterList_Q(int vi, int inspectorNumber, System.Text.StringBuilder parameterNameList);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_segmentParameterValue", CallingConvention = CallingConvention.StdCall)]
@@ -574,7 +574,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalInputSenseVoltRange_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_terminalInputSenseVoltRange_Q(int vi, int portNumber, int terminalNumber, ref double voltageRange);
 
-		// called from VXIpnpWrappers/hp81200Wrapper.cs
+		// called from Hp81200.Optical.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalOutpOpticPower_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_terminalOutpOpticPower_Q(int vi, string portClass, int portNumber, int terminalNumber, string mode, ref double firstParam, ref double secondParam, string unitParam);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_connectorOutpOpticPower", CallingConvention = CallingConvention.StdCall)]
@@ -634,7 +634,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalInpOpticThreshold", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_terminalInpOpticThreshold(int vi, int portNumber, int terminalNumber, string unitOfThreshold, double threshold);
 
-		// called from VxipnpNETWrappers/Hp81200.cs
+		// called from Hp81200.MuxDemux.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalDelayCycles_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_terminalDelayCycles_Q(int vi, string portClass, int portNumber, int terminalNumber, ref double cycles, ref double offset);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_connectorDelayCycles", CallingConvention = CallingConvention.StdCall)]
@@ -696,7 +696,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalDelCtrlSensitivity_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_terminalDelCtrlSensitivity_Q(int vi, string portClass, int portNumber, int terminalNumber, ref double sensitivity);
 
-		// called from hp81200Vxipnp/VXIPanel.cs
+		// called from Hp81200.System.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_settingSave", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_settingSave(int vi, string settingName);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_settingNew", CallingConvention = CallingConvention.StdCall)]
@@ -768,7 +768,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_systemTriggerInputThreshold_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_systemTriggerInputThreshold_Q(int vi, ref double threshold);
 
-		// called from hp81200VxipnpNETWrapper.2.1.cs
+		// called from Hp81200.MeasurementPorts.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_connectorOutputExtAttenuator_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_connectorOutputExtAttenuator_Q(int vi, int clockGroupNumber, int moduleNumber, int connectorNumber, ref double extAttenuator);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measPortSpecies_Q", CallingConvention = CallingConvention.StdCall)]
@@ -832,7 +832,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measOutputLevelMaxCompBits", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_measOutputLevelMaxCompBits(int vi, int measurementHdl, double maxCompBits);
 
-		// called from hp81200VxipnpNETWrapper.2.1/Hp81200.cs
+		// called from Hp81200.VoltageCorrection.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measSJMinimumPower_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_measSJMinimumPower_Q(int vi, int measurementHdl, int portNumber, int terminalNumber, ref double minPower);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measSJMaximumPower_Q", CallingConvention = CallingConvention.StdCall)]
@@ -888,7 +888,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_syncAutoPolaritySelection_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_syncAutoPolaritySelection_Q(int vi, System.Text.StringBuilder autoPolaritySelection);
 
-		// called from hp81200VxipnpNETWrapper.2.1/Primary/hp81200Vxipnp.cs
+		// called from Hp81200.Segments.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalSignalFormat", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_terminalSignalFormat(int vi, int portNumber, int terminalNumber, string format);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalSignalFormat_Q", CallingConvention = CallingConvention.StdCall)]
@@ -954,7 +954,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_segmentParameterLength_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_segmentParameterLength_Q(int vi, int inspectorNumber, ref int length);
 
-		// called from hp81200VxipnpNETWrapper/hp81200.cs
+		// called from Hp81200.OutputLevelAndState.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalHighLowLevel", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_terminalHighLowLevel(int vi, string portClass, int portNumber, int terminalNumber, double highLevel, double lowLevel, double terminationVoltage, double externalImpedance);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalHighLowLevel_Q", CallingConvention = CallingConvention.StdCall)]
@@ -1010,7 +1010,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_connectorChannelAddMode", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_connectorChannelAddMode(int vi, int clockGroupNumber, int moduleNumber, int connectorNumber, string channelAddMode);
 
-		// called from hp81200VxipnpNETWrapper/hp81200VxipnpNETWrapper/hp81200VxipnpNETWrapper/hp81200Wrapper.cs
+		// called from Hp81200.BitErrorRate.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measOutputTimingData_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_measOutputTimingData_Q(int vi, int measurementHdl, int portSuffix, int termSuffix, ref bool itemsLeft, ref int nrOfItems, ref double delay, ref double comparedBits, ref double erroneousBits, ref double erroneousZeros, ref double erroneousOnes, ref bool extrapolatedFlag);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measOutputTimingMaxErrorMode", CallingConvention = CallingConvention.StdCall)]
@@ -1070,7 +1070,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_measEyeDiagramMaxError", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_measEyeDiagramMaxError(int vi, int measurementHdl, double maxErrors);
 
-		// called from hp81200VxipnpNETWrapper_2_1/Hp81200.cs
+		// called from Hp81200.SegmentPatternSearch.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_connectorOutputDisConnMode", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_connectorOutputDisConnMode(int vi, int clockGroupNumber, int moduleNumber, int connectorNumber, string mode);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_connectorOutputDisConnMode_Q", CallingConvention = CallingConvention.StdCall)]
@@ -1128,7 +1128,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_connectorOutputExtAttenuator", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_connectorOutputExtAttenuator(int vi, int clockGroupNumber, int moduleNumber, int connectorNumber, double extAttenuator);
 
-		// called from lib/VxipnpWrappers/Hp81200.cs
+		// called from Hp81200.ConnectorTiming.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalHold", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_terminalHold(int vi, string portClass, int portNumber, int terminalNumber, string hold);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalHold_Q", CallingConvention = CallingConvention.StdCall)]
@@ -1186,7 +1186,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_portAmplOffsLevel_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_portAmplOffsLevel_Q(int vi, string portClass, int portNumber, ref double amplitudeLevel, ref double offsetLevel, ref double terminationVoltage, ref double externalImpedance);
 
-		// called from source/Drivers/hp81200VxipnpNETWrapper.2.1/hp81200VxipnpNETWrapper.2.1.cs
+		// called from Hp81200.Termination.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_connectorInputPolarity", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_connectorInputPolarity(int vi, int clockGroupNumber, int moduleNumber, int connectorNumber, string polarity);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_connectorInputPolarity_Q", CallingConvention = CallingConvention.StdCall)]
@@ -1246,7 +1246,7 @@ namespace Agilent.TMFramework.InstrumentDriverInterop.VxipnpWrappers
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_terminalOutputDiffImpedance_Q", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_terminalOutputDiffImpedance_Q(int vi, string portClass, int portNumber, int terminalNumber, ref double differentialImpedance);
 
-		// called from source/src/VisaNpWrappers/vxipnp/win-nd-h/generic/hp81200.cs
+		// called from Hp81200.Synchronization.cs
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_connectorOutputTermConfig", CallingConvention = CallingConvention.StdCall)]
 		private static extern int hp81200_connectorOutputTermConfig(int vi, int clockGroupNumber, int moduleNumber, int connectorNumber, string terminationConfig);
 		[DllImport("HP81200.DLL", EntryPoint = "hp81200_connectorOutputTermConfig_Q", CallingConvention = CallingConvention.StdCall)]

@@ -1129,5 +1129,5 @@ public partial class Hp81200 : VxipnpDriver
 
 
 //================================================
-//END OF FILE	- VxipnpWrappers/hp81200Wrapper.cs
+//END OF FILE	- VxipnpWrappers/Hp81200.Optical.cs
 //================================================
