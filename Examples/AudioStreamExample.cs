@@ -65,14 +65,13 @@ namespace TelbeRen.DormeDor.Examples
             int[] tones = { 1000, 500 };
             VFAudioStream stream = new VFAudioStream();
             StringBuilder cells = new StringBuilder(Block(stream, tones));
-            int blockLength = cells.Length, start = blockLength - 5 * 64;
-            while (cells.Length <= start + samples * stream.DataRate / sampleRate || (corrupt && cells.Length <= blockLength + 100 * 2 * 64 + 8))
+            int blockLength = cells.Length, start = blockLength - 5 * 64, frame100 = blockLength + 100 * 2 * 64;
+            while (cells.Length <= start + samples * stream.DataRate / sampleRate || (corrupt && cells.Length <= frame100 + 8))
             {
                 cells.Append(Block(stream, tones));
             }
             if (corrupt)
             {
-                int frame100 = blockLength + 100 * 2 * 64;
                 cells.Remove(frame100, 8).Insert(frame100, VFAudioCoding.GetPreAmble(VFPreAmbleE.B, cells[frame100] == '1' ? 0 : 1));
             }
             StringBuilder line = new StringBuilder(Invariant($":WAVeform:DATA? 0,{samples}="));

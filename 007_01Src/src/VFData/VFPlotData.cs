@@ -166,7 +166,7 @@ namespace TelbeRen.DormeDor.Data
     }
     public bool AddXY(VFValue x, VFValue y)
     {
-      if ((XColumn == null) || ((XColumn.Unit != x.Unit) && (x.Unit != UnitType.Unknown)))
+      if (!CanAddX(x))
       {
         Log.Critical("Could not add x value");
         return false;
@@ -185,7 +185,7 @@ namespace TelbeRen.DormeDor.Data
     }
     public bool AddXYdY(VFValue x, VFUncertainValue y)
     {
-      if ((XColumn == null) || ((XColumn.Unit != x.Unit) && (x.Unit != UnitType.Unknown)))
+      if (!CanAddX(x))
       {
         Log.Critical("Could not add x value");
         return false;
@@ -202,6 +202,12 @@ namespace TelbeRen.DormeDor.Data
       }
 
       return true;
+    }
+
+    // checked before a y is added, so that a pair is added whole or not at all
+    private bool CanAddX(VFValue x)
+    {
+      return (XColumn != null) && ((XColumn.Unit == x.Unit) || (x.Unit == UnitType.Unknown));
     }
 
     protected bool AddX(VFValue x)

@@ -340,7 +340,7 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
             {
                 xAxis.Scale.Min = VFMath.Round(min, 4, RoundingDirectionE.Down);
                 xAxis.Scale.Max = VFMath.Round(max, 4, RoundingDirectionE.Up);
-                xAxis.Scale.MajorStep = Math.Round((max - min) / 5, 1) != 0 ? Math.Round((max - min) / 5, 1) : (max - min) / 5;
+                xAxis.Scale.MajorStep = MajorStep((max - min) / 5);
                 xAxis.Scale.MinorStep = xAxis.Scale.MajorStep / 5;
                 xAxis.Scale.BaseTic = min;
             }
@@ -375,10 +375,17 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
             {
                 yAxis.Scale.Min = VFMath.Round(min, 4, RoundingDirectionE.Down);
                 yAxis.Scale.Max = VFMath.Round(max, 4, RoundingDirectionE.Up);
-                yAxis.Scale.MajorStep = Math.Round((max - min) / 10, 1) != 0 ? Math.Round((max - min) / 10, 1) : (max - min) / 10;
+                yAxis.Scale.MajorStep = MajorStep((max - min) / 10);
                 yAxis.Scale.MinorStep = yAxis.Scale.MajorStep / 5;
                 yAxis.Scale.BaseTic = min;
             }
+        }
+
+        /// The step rounded to one decimal; unrounded where rounding would make it 0
+        private static double MajorStep(double step)
+        {
+            double rounded = Math.Round(step, 1);
+            return rounded != 0 ? rounded : step;
         }
 
         #region CreateLineItems

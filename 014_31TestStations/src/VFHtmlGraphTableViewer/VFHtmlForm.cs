@@ -159,18 +159,12 @@ namespace TelbeRen.DormeDor.HtmlGraphTableViewer
             panel.Controls.Clear();
             foreach (Control old in removed)
             {
-                PictureBox oldPicture = old as PictureBox;
-                Image oldImage = oldPicture != null ? oldPicture.Image : null;
-                Font oldFont = old is Label ? old.Font : null;
+                // each picture and label was given its own image or font
+                Image image = (old as PictureBox)?.Image;
+                Font font = (old as Label)?.Font;
                 old.Dispose();
-                if (oldImage != null)
-                {
-                    oldImage.Dispose();
-                }
-                if (oldFont != null)
-                {
-                    oldFont.Dispose();
-                }
+                image?.Dispose();
+                font?.Dispose();
             }
             string[] parts = Regex.Split(html, "<img[^>]*src=\"([^\"]*)\"[^>]*>", RegexOptions.IgnoreCase);
             for (int i = 0; i < parts.Length; i++)
