@@ -39,7 +39,6 @@ namespace TelbeRen.DormeDor.Instruments
         {
             ResetErrorCounter();
             Thread.Sleep(500);
-            GetBitCountersSinceLastReset(out double receivedCounter, out double errorCounter);
             if (Connected && GetCounters().CountedBits == m_StartCounters.CountedBits)
                 return false;
             return true;

@@ -113,8 +113,6 @@ namespace TelbeRen.DormeDor.Instruments
             else if (Company.Contains("Keysight"))
                 Name = "Keysight M8195A AWG";
 
-            this.m_Channels = Enumerable.Range(1, GetNumberOfChannels()).Select(channel => new VFAgM8195AChannel(this, channel)).ToArray();
-
             if (address.StartsWith("TCPIP"))
             {
                 string[] addressParts = address.Split(new char[] { ':' });
