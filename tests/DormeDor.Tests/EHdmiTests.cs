@@ -99,6 +99,8 @@ namespace DormeDor.Tests
                 box.Connect(Simulated.Address(dsga), TimeSpan.FromSeconds(5), false, false);
                 Assert.Equal("\"ANA0\"", box.QueryString(":EVEN:SOUR? \"EventEarcStop\""));
                 Assert.Equal("\"1100110010110011010011001100\"", box.QueryString(":EVEN:PATT? \"EventEarcStop\""));
+                // each of the DUT's four status confirmations has its own pattern, so each takes its own branch
+                Assert.Equal(4, new[] { "00", "11", "10", "01" }.Select(bits => box.QueryString(":EVEN:PATT? \"EventStatCapChng" + bits + "\"")).Distinct().Count());
                 string ack = string.Concat("10101010101011001100101100110011001011001011001101".Select(bit => new string(bit, 20)));
                 Assert.Equal("0,\"" + ack + "\"", box.QueryString(":SEQ:PATT:DEF? \"patternACK\""));
                 string program = Encoding.ASCII.GetString(box.QueryUInt8Array("Program", ":SEQ:PROG?"));

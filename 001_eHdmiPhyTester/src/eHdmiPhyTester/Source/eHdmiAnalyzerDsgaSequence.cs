@@ -426,9 +426,10 @@ delayCL12:PLAY idle,"                     + idle.Length + @"
       { EarcSequencerEventsE.EventEarcWrite,			"1100110010110011001100110100" },
       { EarcSequencerEventsE.EventEarcWriteOffset,		"1100110011001010110100110010" },
       { EarcSequencerEventsE.EventStatCapChng00,		"11001100110010110011001100" },
-      { EarcSequencerEventsE.EventStatCapChng11,		"10101010101011001100110010" },
-      { EarcSequencerEventsE.EventStatCapChng10,		"10101010101011001100110010" },
-      { EarcSequencerEventsE.EventStatCapChng01,		"10101010101011001100110010" },
+      // the data byte written after EventEarcWriteOffset as EventStatCapChng00, with bits 4 and 3 (those of the 0x18 read) as named
+      { EarcSequencerEventsE.EventStatCapChng11,		"11001100110010110010101100" },
+      { EarcSequencerEventsE.EventStatCapChng10,		"11001100110010110010110011" },
+      { EarcSequencerEventsE.EventStatCapChng01,		"11001100110010110011010011" },
       { EarcSequencerEventsE.EventDeviceId0xA0,			"1100110011001011010011001100" },
       { EarcSequencerEventsE.EventCdsOffset,			"101010101010110011001100" },
       { EarcSequencerEventsE.EventLatencyOffset,		"1100110011001010110100110100" },
