@@ -81,7 +81,8 @@ namespace TelbeRen.DormeDor.Base
             {
                 return false;
             }
-            VFXml2Serializer.Instance.SetSetting(parentKey, Name, ToString());
+            // a number is stored in full (round-trip form), not as its display text with a unit
+            VFXml2Serializer.Instance.SetSetting(parentKey, Name, Value is double number ? number.ToString("R", CultureInfo.InvariantCulture) : ToString());
             return true;
         }
     }

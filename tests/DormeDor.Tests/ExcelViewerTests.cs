@@ -106,6 +106,18 @@ namespace DormeDor.Tests
         }
 
         [Fact]
+        public void SavedValueSettingsLoadBackUnchanged()
+        {
+            foreach (double number in new[] { 1.23456789, VFNumber.NotApplicable })
+            {
+                VFValue saved = new VFValue("Level", number, UnitType.V) { SaveProperty = true }, loaded = new VFValue("Level", 0, UnitType.V);
+                Assert.True(saved.Save("ValueSettings"));
+                Assert.True(loaded.Load("ValueSettings"));
+                Assert.Equal(number, loaded.Value);
+            }
+        }
+
+        [Fact]
         public void ExcelIsNotAvailableHere()
         {
             StringWriter output = new StringWriter(), error = new StringWriter();
